@@ -1,0 +1,11 @@
+namespace AutoService
+{
+    enum RoWState
+    {
+        Existed,
+        New,
+        Modified,
+        ModifiedNew,
+        Deleted
+    }
+}

@@ -1,0 +1,379 @@
+namespace ValvoTix {
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Data.Common;
+    using System.Data.OleDb;
+    using System.Windows.Forms;
+    using DevExpress.Utils;
+    using DevExpress.XtraEditors;
+    using MySql.Data.MySqlClient;
+
+    public class Data {
+        public static System.Data.DataTable dt;
+        public static bool IsOleDb = true;
+        public static OleDbConnection OleConnection;
+        public static OleDbDataAdapter OleAdapter;
+        public static MySqlConnection MySqlConnect;
+        public static MySqlDataAdapter MySqlAdapter;
+        public static System.Data.Common.DbConnection BaseConnection;
+        public static System.Data.Common.DbDataAdapter BaseAdapter;
+        public static System.Data.Common.DbCommand BaseCommand;
+        public static System.Data.Common.DbParameter par;
+        public static ConnectionState PrevState = ConnectionState.Closed;
+        public static string top1 = "";
+        public static string limit1 = "";
+        public static int DBType = 0;
+        public static string AccessDBFileName = "";
+        public static string MSSQLServerName = "";
+        public static string MSSQLDBName = "";
+        public static string MSSQLLogin = "";
+        public static string MSSQLPassword = "";
+        //MySQL
+        public static string MySQLServerName = "";
+        public static string MySQLDBName = "";
+        public static string MySQLLogin = "";
+        public static string MySQLPassword = "";
+        public static string CurrDBName = "";
+        public static string AccessConnectionStrTemplate_32bit = "Provider=Microsoft.Jet.OLEDB.4.0;Jet OLEDB:Database Password={1};Data Source={0};Persist Security Info=True";
+        public static string AccessConnectionStrTemplate_64bit = "Provider=Microsoft.ACE.OLEDB.12.0;Jet OLEDB:Database Password={1};Data Source={0};Persist Security Info=True";
+        public static string HostingDemoServerName = "excel11.more.net,28482";
+        public static string LastID = "";
+
+        public static void ConnectionOpen() {
+            try {
+                ConnectionClose();
+                if (IsOleDb) {
+                    OleConnection = new OleDbConnection(GetDBConnectionStr());
+                    OleConnection.Open();
+                } else {
+                    MySqlConnect = new MySqlConnection(GetDBConnectionStr());
+                    MySqlConnect.Open();
+                }
+                PrevState = System.Data.ConnectionState.Open;
+            } catch (Exception exception1) {
+                Exception exception = exception1;
+                if (exception.Message.Contains("microsoft.ace.oledb.12.0")) {
+                    XtraMessageBox.Show("MS Access 2007 не установлен." + Environment.NewLine + "Пожалуйста, скачайте и установите «2010 Office system Driver: Components for Accessand Excel» по адресу " + Environment.NewLine + "https://www.microsoft.com/en-gb/download/details.aspx?id=13255:32", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                } else {
+                    XtraMessageBox.Show(exception.Message, "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                PrevState = System.Data.ConnectionState.Closed;
+            }
+        }
+
+        public static void ConnectionClose() {
+            if (PrevState == System.Data.ConnectionState.Open) {
+                if (IsOleDb) {
+                    if (OleConnection.State != System.Data.ConnectionState.Closed) {
+                        OleConnection.Close();
+                    }
+                } else {
+                    if (MySqlConnect.State != System.Data.ConnectionState.Closed) {
+                        MySqlConnect.Close();
+                    }
+                }
+            }
+        }
+
+        public static string ConvertSharpSQL(string e) {
+            while (e.Contains("{0}{0}")) {
+                e = e.Replace("{0}{0}", "{0}");
+            }
+
+            return e;
+        }
+
+        public static string ConvertAccessToSQL(string e) {
+            if (!IsOleDb) {
+                e = e.Replace("[", "`");
+                e = e.Replace("]", "`");
+                e = e.Replace("#", "'");
+                e = e.Replace("Не √", "!= ");
+                e = e.Replace("Ќе №", "!= ");
+                e = e.Replace("№", "= ");
+                e = e.Replace("&&", " ");
+                e = e.Replace("  ", " AND ");
+                e = e.Replace("От {", " ");
+                if (e.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
+                    e = e.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
+                }
+                e = e.Replace("SELECT -", "SELECT ");
+                if (e.Contains("Word¬ерси¤ '97-02") || e.Contains("Convert")) {
+                    e = e.Replace("' ", "'; ");
+                }
+
+                e = e.Replace("`CODE` = #", "`CODE` = '");
+                e = e.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
+                e = e.Replace("`Код органи<ации`", "`Код`");
+                e = e.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
+
+                e = e.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
+                e = e.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
+                e = e.Replace("`DEL_UP_ID` "," `UP_ID` ");
+                if (e.Contains("SELECT `CODE` FROM `PRPrice`")) {
+                    e = e.Replace("WHERE `FORM_ID`","WHERE  `TYPE` = 0 and  `FORM_ID`");
+                }
+            }
+            return e;
+        }
+
+        public static string DBRequestWithParam(string e, string o, string s, bool v) {
+            string returned_value = "";
+            e = e.Replace("{$}", Environment.NewLine);
+            e = e.Replace("{mojo}", "'");
+            if (e.Substring(0, 1) == "/") {
+                e = e.Remove(0, 1);
+            }
+
+            DBTableSystem.execlogAdd(ref o, ref s, ref e, ref v);
+            try {
+                try {
+                    if (s.Length > 30) {
+                        if (s.Substring(0, 30) == "SELECT ISNULL(MAX(`ID`), 0) + 1") {
+                            int id =0;
+                            dt = DBRequest(e, true);
+                            if (dt.Rows.Count == 0) {
+                                id = 0;
+                            } else {
+                                id = Convert.ToInt32(dt.Rows[0][0]);
+                            }
+                            returned_value = (id.ToString());
+                            DBTableSystem.execlogUpd(ref o, ref v, ref returned_value);
+                            return returned_value;
+                        }
+                        s = s.Substring(0, 11);
+                    }
+                    ConnectionOpen();
+                    if (IsOleDb) {
+                        if (OleConnection.State == System.Data.ConnectionState.Closed) {
+                            OleConnection.Open();
+                        }
+                        OleDbCommand insertQuerry = new OleDbCommand(e, OleConnection);
+                        OleAdapter = new OleDbDataAdapter(insertQuerry);
+                        if (s == "INSERT INTO " || s == "UPDATE `" || s == "UPDATE `" || s == "DELETE FROM" || s == "") {
+                            returned_value = insertQuerry.ExecuteNonQuery().ToString();
+                        } else {
+                            object scalar = insertQuerry.ExecuteScalar();
+                            returned_value = scalar == null ? "NULL" : scalar.ToString();
+                        }
+                    } else {
+                        if (MySqlConnect.State == System.Data.ConnectionState.Closed) {
+                            MySqlConnect.Open();
+                        }
+
+                        MySqlCommand insertQuerry = new MySqlCommand(e, MySqlConnect);
+                        MySqlAdapter = new MySqlDataAdapter(insertQuerry);
+                        if (s == "INSERT INTO" || s == "UPDATE `" || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
+                            try {
+                                returned_value = insertQuerry.ExecuteNonQuery().ToString();
+                            } catch (Exception exception1) {
+                                Exception exception = exception1; //непонятное место, добавлено после перехода на MySQL
+                                returned_value = "";
+                            }
+                        } else {
+                            object scalar = insertQuerry.ExecuteScalar();
+                            returned_value = scalar == null ? "NULL" : scalar.ToString();
+                        }
+                        try {
+                            LastID = insertQuerry.LastInsertedId.ToString();
+                        } catch (Exception) {
+                        }
+                    }
+
+                } catch (Exception exception1) {
+                    Exception exception = exception1;
+                    if (exception.Message != "Solution counting did not complete in the given time, please try again." && !exception.Message.Contains("You have an error in your SQL syntax; check the manual that corresponds to your")) {
+                        returned_value = "Ошибка запроса. Запрос в базу данных не выполнен: InsertQueryCommand.ExecuteReader ругается на запрос для t= " + Environment.NewLine + Environment.NewLine + " " + e;
+                        if (v) {
+                            XtraMessageBox.Show(returned_value + Environment.NewLine + e + Environment.NewLine + exception.Message + Environment.NewLine + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                    }
+                }
+            } catch (Exception exception) {
+                ;
+            }
+            DBTableSystem.execlogUpd(ref o, ref v, ref returned_value);
+            return returned_value;
+        }
+
+        public static System.Data.DataTable DBRequestWithParamDT(string e, string o, string s) {
+            bool v = false;
+            DBTableSystem.execlogAdd(ref o, ref s, ref e, ref v);
+            try {
+                ConnectionOpen();
+                if (IsOleDb) {
+                    OleDbCommand insertQuerry = new OleDbCommand();
+                    insertQuerry.Connection = OleConnection;
+                    insertQuerry.CommandText = e;
+                    OleAdapter = new OleDbDataAdapter(e, OleConnection);
+                    System.Data.DataTable dtret = new System.Data.DataTable();
+                    OleAdapter.Fill(dtret);
+                    DBTableSystem.execlogUpd(ref o, ref s, ref e);
+                    return dtret;
+                }
+                MySqlCommand insertQuerry2 = new MySqlCommand();
+                insertQuerry2.Connection = MySqlConnect;
+                insertQuerry2.CommandText = e;
+                MySqlAdapter = new MySqlDataAdapter(e, MySqlConnect);
+                System.Data.DataTable dt = new System.Data.DataTable();
+                MySqlAdapter.Fill(dt);
+                DBTableSystem.execlogUpd(ref o, ref s, ref e);
+                return dt;
+            } catch (Exception exception1) {
+                Exception exception = exception1;
+                XtraMessageBox.Show("Не удалось выполнить запрос в таблицу  " + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                System.Data.DataTable dtret = new System.Data.DataTable();
+                return dtret;
+            }
+        }
+
+        public static string DBRequestScalar(string e) {
+            DataTable dtl = DBRequest(e, false);
+            if (dtl.Rows.Count != 0) {
+                object val = dtl.Rows[0][0];
+                return val.ToString();
+            }
+            return "";
+        }
+
+        public static System.Data.DataTable DBRequest(string e, bool o) {
+            e = e.Replace("{mojo}", "'");
+            e = e.Replace("{$}", Environment.NewLine);
+            if (e.Contains("Microsoft JET database engine came across")) {
+                MessageBox.Show(e);
+            }
+            switch (DBType) {
+                case 0: {
+                    e = e.Replace("\n", "\r\n");
+                    e = e.Replace("--", "-");
+                    e = e.Replace("--", "-");
+                    e = e.Replace("--", "-");
+                    if (!string.IsNullOrEmpty(top1)) {
+                        e = e.Replace(top1, "");
+                    }
+                    if (!IsOleDb) {
+                        e = e.Replace("[", "`");
+                        e = e.Replace("]", "`");
+                        e = e.Replace("Не √", "!= ");
+                        e = e.Replace("Ќе №", "!= ");
+                        e = e.Replace("№", "= ");
+                        e = e.Replace("&&", " ");
+                        e = e.Replace("#", "'");
+                        e = e.Replace("  ", " AND ");
+                        e = e.Replace("От {", " ");
+                        if (e.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
+                            e = e.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
+                        }
+                        e = e.Replace("SELECT -", "SELECT ");
+                        if (e.Contains("Word¬ерси¤ '97-02") || e.Contains("Convert")) {
+                            e = e.Replace("' ", "'; ");
+                        }
+
+                        e = e.Replace("`CODE` = #", "`CODE` = '");
+                        e = e.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
+                        e = e.Replace("`Код органи<ации`", "`Код`");
+                        e = e.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
+
+                        e = e.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
+                        e = e.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
+
+                        e = e.Replace("`  `SYSTEM_ID`", "`  SYSTEM_ID`");
+
+                        e = e.Replace("`DEL_UP_ID` "," `UP_ID` ");
+                        if (e.Contains("SELECT `CODE` FROM `PRPrice`")) {
+                            e = e.Replace("WHERE `FORM_ID`", "WHERE  `TYPE` = 0 and  `FORM_ID`");
+                        }
+
+                    }
+
+                    break;
+                }
+
+                case 1: {
+                    break;
+                }
+            }
+
+            Boolean priznakoshibki = false;
+            DataTable dt2 = new DataTable();
+            try {
+                if (e == "") {
+                    return dt2;
+                }
+
+                ConnectionOpen();
+                if (IsOleDb) {
+                    var insertQuerry = new OleDbCommand() { Connection = OleConnection, CommandText = e };
+                    OleDbDataReader result = insertQuerry.ExecuteReader();
+                    dt2.Load(result);
+                } else {
+                    var insertQuerry = new MySqlCommand() { Connection = MySqlConnect, CommandText = e };
+                    MySqlDataReader result = insertQuerry.ExecuteReader();
+                    dt2.Load(result);
+                }
+            } catch (Exception exception1) {
+                Exception exception = exception1;
+                if (exception.Message.Contains(".oledb.12.0")) {
+                    if (o) {
+                        XtraMessageBox.Show("MS Access 2007 не установлен." + Environment.NewLine + "Пожалуйста, скачайте и установите «2010 Office system Driver: Components for Accessand Excel» по адресу " + Environment.NewLine + "https://www.microsoft.com/en-gb/download/details.aspx?id=13255:32", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        Environment.Exit(0);
+                    }
+                } else {
+                    if (exception.Message != "Несовместимый тип ячейки на листе." && !exception.Message.Contains("Too many connections") && !exception.Message.Contains("Microsoft JET database engine") && !exception.Message.Contains("«PERIOD»") && !exception.Message.Contains("BEGIN_DATE") && !exception.Message.Contains("Недостаточно прав доступа")) {
+                        if (o) {
+                            XtraMessageBox.Show("Возникла ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + e + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                    } else {
+                        priznakoshibki = true;
+                        if (o) {
+                            XtraMessageBox.Show("Возникла новая ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + e + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        }
+                    }
+                }
+            }
+
+            if (priznakoshibki && o) {
+                XtraMessageBox.Show("Возникла ошибка{ Недостаточно прав доступа на чтение} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + e, "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+
+            return dt2;
+        }
+
+        public static void CreateConnection() {
+            switch (DBType) {
+                case 0: {
+                    IsOleDb = true;
+                    break;
+                }
+
+                case 1: {
+                    IsOleDb = false;
+                    break;
+                }
+            }
+        }
+
+        public static void SetDBConnectionStr(int DBType, string AccessDBFileName, string MSSQLServerName, string MSSQLDBName, bool IsOleDb, string MSSQLLogin, string MSSQLPassword, string MySQLServerName, string MySQLDBName, string MySQLLogin, string MySQLPassword) {
+            Data.DBType = DBType;
+            Data.AccessDBFileName = AccessDBFileName;
+            Data.MSSQLServerName = MSSQLServerName;
+            Data.MSSQLDBName = MSSQLDBName;
+            Data.IsOleDb = IsOleDb;
+            Data.MSSQLLogin = MSSQLLogin;
+            Data.MSSQLPassword = MSSQLPassword;
+            Data.MySQLServerName = MySQLServerName;
+            Data.MySQLDBName = MySQLDBName;
+            Data.MySQLLogin = MySQLLogin;
+            Data.MySQLPassword = MySQLPassword;
+        }
+
+        public static string GetDBConnectionStr() {
+            if (IsOleDb) {
+                return Environment.Is64BitOperatingSystem ? string.Format(AccessConnectionStrTemplate_64bit, AccessDBFileName, Constants.AccessDBPassword) : string.Format(AccessConnectionStrTemplate_32bit, AccessDBFileName, Constants.AccessDBPassword);
+            }
+
+            return "Data Source=" + MySQLServerName + ";Initial Catalog=" + MySQLDBName + ";Persist Security Info=True;User ID=" + MySQLLogin + ";Password=" + MySQLPassword + ";CharSet=utf8;Allow User Variables=True;default command timeout=0;Connection Timeout=600;";
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraEditors;
+
+namespace ValvoTix
+{
+    public partial class CL_TreeListControl : System.Windows.Forms.UserControl
+    {
+        private System.Data.DataTable legacyItems;
+        public string TreeName; // наименование дерева
+        public string NodePath;// Путь папки в файловой системе для заполнения дерева
+        /// <summary>
+        ///  Признак навигаторного дерева  
+        /// </summary>
+        public bool IsNavigatorTree;
+        private System.ComponentModel.IContainer components;
+        public DevExpress.XtraTreeList.TreeList TreeList;
+        private System.Windows.Forms.ImageList imageList;
+        private System.Windows.Forms.Panel treePanel;
+        private System.Windows.Forms.Panel buttonsPanel;
+        private DevExpress.XtraEditors.SimpleButton firstButton;
+        private DevExpress.XtraEditors.SimpleButton secondButton;
+        private DevExpress.XtraEditors.SimpleButton thirdButton;
+        public DevExpress.XtraEditors.PanelControl TopPanelControl;
+        public CL_TreeListControl()
+        {
+            InitializeComponent();
+        }
+        // Курсор на узле
+        private void CursorNode(object sender, NodeEventArgs e)
+        {
+            if(e.Node == null)
+            {
+                 return;
+            }
+        }
+        // Развернут узел TreeListNode
+        private void ExpandNode(object sender, NodeEventArgs e)
+        {
+            if (e.Node == null)
+            {
+                return;
+            }
+            
+        }
+        // Выбор узла
+        private void SelectNode(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            if (TreeList.FocusedNode == null)
+            {
+                return;
+            }
+            TreeList.FocusedNode.Expanded = true;
+        }
+        public  void LoadTree(string NodePath)
+        {            
+        }
+        //  Путь до заполняемого узла и таблица заполнения папками
+        private void FillNode(string Path, string NodeName, TreeListNode NodeP)
+        {            
+        }
+        public void ExportToExcel()
+        {
+        }
+        private void AddToolStripMenuItem_Click(object sender, EventArgs e)
+        {            
+        }
+        private void ExpandAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TreeList.ExpandAll();
+        }
+        private void CollapseAllToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TreeList.CollapseAll();
+        }
+        private void CollapseOtherNodesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (TreeList.FocusedNode == null)
+            {
+                return;
+            }
+            TreeList.FocusedNode.ExpandAll();
+            foreach (TreeListNode tr in TreeList.Selection)
+            {
+                TreeListNode ptr = tr.ParentNode;
+                while (ptr != null)
+                {
+                    TreeList.CollapseAll();
+                    ptr.ExpandAll();
+                    ptr = ptr.ParentNode;
+                }
+            }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,615 @@
+namespace ValvoTix
+{
+    using DevExpress.Utils;
+    using DevExpress.XtraBars;
+    using DevExpress.XtraBars.Docking;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using DevExpress.XtraEditors.Repository;
+    using DevExpress.XtraGrid;
+    using DevExpress.XtraGrid.Views.Base;
+    using DevExpress.XtraGrid.Views.Card;
+    using DevExpress.XtraGrid.Views.Layout;
+    using DevExpress.XtraLayout;
+    using DevExpress.XtraPrinting;
+    using DevExpress.XtraScheduler;
+    using DevExpress.XtraScheduler.Drawing;
+    using DevExpress.XtraTab;
+    using DevExpress.XtraTabbedMdi;
+    using DevExpress.XtraTabbedMdi.ViewInfo;
+    using DevExpress.XtraTreeList;
+    using DevExpress.XtraTreeList.Nodes;
+    using DevExpress.XtraTreeList.ViewInfo;
+    using DirectShowLib;
+    using MySql.Data.MySqlClient;
+
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Media;
+    using System.Runtime.CompilerServices;
+    using System.Security;
+    using System.Security.Cryptography;
+    using System.Text;
+    using System.Windows.Forms;
+
+    public partial class Sys_MainForm : Form
+    {
+
+        private DataTable companyInfoTable;
+
+        public static DataTable RemindLogDT;
+        private Timer refreshTimer;
+        private Timer reminderTimer;
+        private CL_DataGrid keysLogGrid;
+        private DateTime workDate;
+        private ToolTipController toolTipController;
+        private IContainer components;
+        private CL_TreeListControl navigationTreeList;
+        private DockManager dockManager;
+        private ControlContainer navigationContainer;
+        private BarDockControl barDockControl1;
+        private BarDockControl barDockControl2;
+        private BarDockControl barDockControl3;
+        private BarDockControl barDockControl4;
+        private BarManager mainBarManager;
+        private Bar mainBar;
+        private BarSubItem barSubItem1;
+        private BarButtonItem barButtonItem1;
+        private BarButtonItem barButtonItem2;
+        private BarButtonItem barButtonItem3;
+        private BarButtonItem barButtonItem4;
+        private BarButtonItem barButtonItem5;
+        private BarSubItem barSubItem2;
+        private BarButtonItem barButtonItem6;
+        private BarButtonItem barButtonItem7;
+        private BarButtonItem barButtonItem8;
+        private BarButtonItem barButtonItem9;
+        private BarButtonItem barButtonItem10;
+        private BarButtonItem barButtonItem11;
+        private BarStaticItem accountStaticItem;
+        private BarStaticItem factoryStaticItem;
+        private BarStaticItem macStaticItem;
+        private BarStaticItem barStaticItem4;
+        private BarStaticItem barStaticItem5;
+        private BarButtonItem barButtonItem12;
+        private BarButtonItem barButtonItem13;
+        private BarButtonItem barButtonItem14;
+        private BarButtonItem barButtonItem15;
+        private BarSubItem barSubItem3;
+        private BarButtonItem barButtonItem16;
+        private BarEditItem progressEditItem;
+        private RepositoryItemProgressBar repositoryItemProgressBar;
+        private RepositoryItemTextEdit repositoryItemTextEdit;
+        private BarStaticItem barStaticItem6;
+        private BarButtonItem controlPanelButtonItem;
+        private Timer flashTimer;
+        public XtraTabbedMdiManager TabbedMdiManager;
+        private BarButtonItem barButtonItem18;
+        private BarButtonItem barButtonItem19;
+        private BarButtonItem barButtonItem20;
+        private BarButtonItem barButtonItem21;
+        public DockPanel MainNavigationDockPanel;
+        public Bar MainMenuBar;
+        private BarButtonItem barButtonItem22;
+        private BarButtonItem barButtonItem23;
+        private BarButtonItem barButtonItem24;
+        private ControlContainer notesContainer;
+        public DockPanel NotesDockPanel;
+        private BarButtonItem barButtonItem25;
+        private LabelControl notesLabel;
+        private BarDockControl barDockControl5;
+        private BarDockControl barDockControl6;
+        private BarDockControl barDockControl7;
+        private BarDockControl barDockControl8;
+        private BarManager notesBarManager;
+
+        public Sys_MainForm()
+        {
+
+            this.InitializeComponent();
+
+            base.MinimumSize = new Size(800, 600);
+            base.ShowInTaskbar = true;
+            this.refreshTimer = new Timer();
+            this.refreshTimer.Interval = 0x1388;
+            this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Width;
+
+            this.MainNavigationDockPanel.Width = AppGlobals._BaoCunSet.MainNaiYueBiao_Width;
+            if (AppGlobals._BaoCunSet.MainNaiYueBiao_X != "")
+            {
+                this.MainNavigationDockPanel.Location = new Point(int.Parse(AppGlobals._BaoCunSet.MainNaiYueBiao_X), int.Parse(AppGlobals._BaoCunSet.MainNaiYueBiao_Y));
+            }
+            this.refreshTimer.Enabled = true;
+        }
+     
+
+        private void InitializeTabbedMdi()
+        {
+            this.TabbedMdiManager.PageVisibilityChanging += new TabFormVisibilityChangingEventHandler(this.TabbedMdiManager_PageVisibilityChanging);
+            base.Text = "CL" + this.companyInfoTable.Rows[0]["RL_QiYemingcheng"];
+            this.MdiChildActivate += new EventHandler((sender, e) => {
+                this.TabbedMdiManager.CustomHeaderButtons[0].Visible = this.TabbedMdiManager.Pages.Count > 0;
+            });
+        }
+
+        private void RefreshBarItems(object sender, EventArgs e)
+        {
+            for (int i = 0; (i < this.mainBarManager.Items.Count) & (Form.ActiveForm != this); i++)
+            {
+                this.UpdateBarItem(this.mainBarManager.Items[i]);
+            }
+        }
+        private void FocusNavigationNode(string formName)
+        {
+            TreeListNode focusedNode = this.navigationTreeList.nodes[formName];
+            while (focusedNode != null)
+            {
+                focusedNode.Expanded = true;
+                if (focusedNode.Expanded)
+                {
+                    focusedNode = focusedNode.ParentNode;
+                }
+            }
+            this.navigationTreeList.SetFocusedNode(this.navigationTreeList.nodes[formName]);
+        }
+
+
+        private string ExecuteEncryptedCommand(string encryptedSql)
+        {
+            string str = new DESCryptoServiceProvider().DecryptString(encryptedSql, "<ENCRYPTION_KEY>");
+            this.MySQLConnection.Database = UseValue.GetDB(AppGlobals.FactoryGroupID);
+            if ((this.MySQLConnection.State == ConnectionState.Closed) || (this.MySQLConnection.State == ConnectionState.Broken))
+            {
+                this.MySQLConnection.Open();
+            }
+            MySqlTransaction transaction = this.MySQLConnection.BeginTransaction();
+            MySqlCommand command = new MySqlCommand(str, this.MySQLConnection, transaction);
+            string str2 = "";
+            try
+            {
+                command.ExecuteNonQuery();
+                transaction.Commit();
+                str2 = "1";
+            }
+            catch (Exception exception)
+            {
+                transaction.Rollback();
+                str2 = exception.Message;
+            }
+            finally
+            {
+                if (this.MySQLConnection.State == ConnectionState.Open)
+                {
+                    this.MySQLConnection.Close();
+                }
+            }
+            return str2;
+        }
+
+
+        public static byte[] SCV(string text)
+        {
+            return new ASCIIEncoding().GetBytes(text);
+        }
+
+
+
+        public static char[] GCV(byte[] bytes)
+        {
+            Encoding encoding = Encoding.GetEncoding(0x4e3b);
+            char[] chars = new char[encoding.GetCharCount(bytes, 0, bytes.Length)];
+            encoding.GetChars(bytes, 0, bytes.Length, chars, 0);
+            return chars;
+        }
+
+
+        public string SSCV(string sInputString)
+        {
+            return null;
+        }
+
+        private void RefreshNavigationTree(object sender, EventArgs e)
+        {
+            CL_InputForm.Dispose();
+            string sQLStr = @"
+SELECT
+    'Material-BuyerMaterial' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Material' AND Connect.NowItemFromType = 'BuyerMaterial')" + this.GetUserFilter() + @"
+
+{0}
+
+  UNION
+SELECT 'Material-BuyerMaterial' AS ItemType, 
+    Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Material' AND Connect.NowItemFromType = 'BuyerMaterial')" + this.GetUserFilter() + @"
+
+{1}
+
+  UNION
+SELECT 'Material-BuyerMaterial' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_CLForm.ItemClassThirId, Sys_CLForm.Name, Sys_CLForm.FormID, Sys_CLForm.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_CLForm ON Connect.ItemClassThirId = Sys_CLForm.ItemClassThirId 
+    INNER JOIN Sys_UserItems ON Sys_CLForm.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Material' AND Connect.NowItemFromType = 'BuyerMaterial')" + this.GetUserFilter() + @"
+
+{2}
+
+UNION
+SELECT
+    'Material-BuyerMaterial' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Material' AND Connect.NowItemFromType = 'BuyerMaterial')" + this.GetUserFilter() + @"
+
+{3}
+
+UNION
+SELECT
+    'Product-ProductOrder' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Product' AND Connect.NowItemFromType = 'ProductOrder')" + this.GetUserFilter() + @"
+
+{4}
+
+UNION
+SELECT
+    'Product-ProductOrder' AS ItemType, Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Product' AND Connect.NowItemFromType = 'ProductOrder')" + this.GetUserFilter() + @"
+
+{5}
+
+UNION
+SELECT
+    'Product-ProductOrder' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassThirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE (Connect.DisItemClassType = 'Product' AND Connect.NowItemFromType = 'ProductOrder')" + this.GetUserFilter() + @"
+
+{6}
+
+UNION
+SELECT
+    'Product-ProductOrder' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE  (Connect.DisItemClassType = 'Product' AND Connect.NowItemFromType = 'ProductOrder')" + this.GetUserFilter() + @"
+
+{7}
+
+UNION
+SELECT
+    'Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'Locate' AND Connect.NowItemFromType = 'CompOrder')" + this.GetUserFilter() + @"
+
+{8}
+
+UNION
+SELECT
+    'Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'Locate' AND Connect.NowItemFromType = 'CompOrder')" + this.GetUserFilter() + @"
+
+{9}
+
+UNION
+SELECT
+    'Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassThirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE  (Connect.DisItemClassType = 'Locate' AND Connect.NowItemFromType = 'CompOrder')" + this.GetUserFilter() + @"
+
+{10}
+
+UNION
+SELECT
+    'Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays 
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'Locate' AND Connect.NowItemFromType = 'CompOrder')" + this.GetUserFilter() + @"
+
+{11}
+
+UNION
+SELECT
+    'ProByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'ProByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{12}
+
+UNION
+SELECT
+    'ProByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'ProByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{13}
+
+UNION
+SELECT
+    'ProByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassThirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'ProByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{14}
+
+UNION
+SELECT
+    'ProByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'ProByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{15}
+
+UNION
+SELECT
+    'ScopeByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'ScopeByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{16}
+
+UNION
+SELECT
+    'ScopeByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'ScopeByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{17}
+
+UNION
+SELECT
+    'ScopeByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassThirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'ScopeByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{18}
+
+UNION
+SELECT
+    'ScopeByJob-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'ScopeByJob' AND Connect.NowItemFromType = 'Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{19}
+
+UNION
+SELECT
+    'Asset-Device-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassFirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Device-Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{20}
+
+UNION
+SELECT
+    'Asset-Device-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 2 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassSecId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Device-Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{21}
+
+UNION
+SELECT
+    'Asset-Device-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 3 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, 0 AS FormID, Sys_FormGroup.GroupName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_FormGroup ON Connect.ItemClassThirId = Sys_FormGroup.GroupID 
+    INNER JOIN Sys_Form ON Sys_FormGroup.GroupID = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE   (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Device-Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{22}
+
+UNION
+SELECT
+    'Asset-Device-Locate-CompOrder' AS ItemType, Sys_UserItems.UserID, 4 AS ItemLevel, Connect.ItemClassFourId AS GroupID, Connect.ItemClassFourName AS GroupName, 0 AS FormID, Connect.ItemClassFourName AS FormName, Connect.PassDays
+FROM
+    Connect 
+    INNER JOIN Sys_Form ON Connect.ItemClassThirId = Sys_Form.GroupID 
+    INNER JOIN Sys_UserItems ON Sys_Form.FormID = Sys_UserItems.BaseID
+WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Device-Locate-CompOrder')" + this.GetUserFilter() + @"
+
+{23}
+";
+            string[] strArray = new string[0x18];
+            strArray[0] = "AND Sys_Form.FormID = 'f12001'";
+            strArray[1] = this.GetSecondLevelFilter();
+            strArray[2] = this.GetThirdLevelFilter();
+            strArray[3] = this.GetFourthLevelFilter();
+            strArray[4] = "AND Sys_Form.FormID = 'f14001'";
+            strArray[5] = this.GetSecondLevelFilter();
+            strArray[6] = this.GetThirdLevelFilter();
+            strArray[7] = this.GetFourthLevelFilter();
+            strArray[8] = "AND Sys_Form.FormID = 'f97002'";
+            strArray[9] = this.GetSecondLevelFilter();
+            strArray[10] = this.GetThirdLevelFilter();
+            strArray[11] = this.GetFourthLevelFilter();
+            strArray[12] = "AND Sys_Form.FormID = 'f93002'";
+            strArray[13] = this.GetSecondLevelFilter();
+            strArray[14] = this.GetThirdLevelFilter();
+            strArray[15] = this.GetFourthLevelFilter();
+            strArray[0x10] = "AND Sys_Form.FormID = 'f85001'";
+            strArray[0x11] = this.GetSecondLevelFilter();
+            strArray[0x12] = this.GetThirdLevelFilter();
+            strArray[0x13] = this.GetFourthLevelFilter();
+            strArray[20] = "AND Sys_Form.FormID = 'f92001'";
+            strArray[0x15] = this.GetSecondLevelFilter();
+            strArray[0x16] = this.GetThirdLevelFilter();
+            strArray[0x17] = this.GetFourthLevelFilter();
+            sQLStr = string.Format(sQLStr, strArray);
+            DataTable dataTable = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            this.ApplyDateToTable(dataTable, this.workDate);
+            sQLStr = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
+            DataTable table2 = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            this.navigationTreeList.BeginUpdate();
+            for (int i = 0; i < table2.Rows.Count; i++)
+            {
+                DataRow row1 = dataTable.NewRow();
+                row1["ItemType"] = table2.Rows[i]["DocType"];
+                row1["ItemLevel"] = 1;
+                row1["FormName"] = table2.Rows[i]["ProduceKey"];
+                dataTable.Rows.Add(row1);
+            }
+            this.navigationTreeList.DataSource = dataTable;
+            this.navigationTreeList.ExpandAll();
+            this.navigationTreeList.EndUpdate();
+            if ((this.tabControl.PageCollection.Count > 0) && (this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Text == "临时窗体"))
+            {
+                this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Close();
+            }
+            this.UpdateKeysLog();
+            this.UpdateNavigationState();
+        }
+
+        private void UpdateControlPanelCaption()
+        {
+            string name = string.Empty;
+            foreach (TreeListNode node in this.navigationTreeList.Nodes)
+            {
+                if (node.GetValue("FormName").ToString() == "系统-控制面板")
+                {
+                    name = node.GetValue("FormName").ToString();
+                    break;
+                }
+            }
+            this.controlPanelButtonItem.Caption = name;
+        }
+
+        private void StatusTimer_Tick(object sender, EventArgs e)
+        {
+            DateTime now = DateTime.Now;
+            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow(string.Concat(new object[] { "SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = ", AppGlobals._CompanyGroupID })) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd hh:mm:ss ");
+            this.factoryStaticItem.Caption = "工厂:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
+            this.macStaticItem.Caption = AppGlobals.CurrentUser.Mac;
+        }
+
+        private void UpdateKeysLog()
+        {
+            string[] strArray = new string[2];
+            if (this.TabbedMdiManager.SelectedPage == null)
+            {
+                strArray[0] = AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text;
+                int startIndex = (AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.IndexOf("->") + "->".Length) + 1;
+                strArray[1] = AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.Substring(startIndex, (AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.Length - "（示例厂）进销存->".Length) - 1);
+            }
+            else
+            {
+                strArray[0] = this.TabbedMdiManager.SelectedPage.Text;
+                if (this.TabbedMdiManager.SelectedPage.Text == "临时窗体")
+                {
+                    this.OpenFormByName(this.lastFormName);
+                    strArray[0] = this.lastFormName;
+                }
+            }
+            strArray[1] = this.navigationTreeList.GetSelectNodeValue();
+            DataTable dataTable = new DataTable();
+            if (this.TabbedMdiManager.SelectedPage != null)
+            {
+                dataTable = LoadDataView.CurrentKeysLog(this.TabbedMdiManager.SelectedPage.MdiChild, strArray[1]);
+            }
+            this.keysLogGrid.UseDataTable = dataTable;
+        }
+
+        private void ShowKeysLogFindPanel()
+        {
+            this.keysLogGrid.MainView.ShowFindPanel();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+
+        private void InitializeMainWindow()
+        {
+
+            this.InitializeComponent();
+            base.Icon = AppGlobals.MainIcon;
+            base.ShowInTaskbar = true;
+        }
+
+
+    }
+}

@@ -1,0 +1,245 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraReports.UserDesigner;
+
+using MySql.Data;
+using MySql.Data.MySqlClient;
+
+
+namespace ValvoTix
+{
+	public static class Sys_Methods
+    {
+        #region "Пулы DataTable системы"
+        public static DataTable DT_Sys_General_Reference = new DataTable(), DT_Sys_Forms = new DataTable(), DT_Sys_Forms_Fields = new DataTable(),
+                                DT_Sys_Forms_Links = new DataTable(), DT_Sys_Forms_Conditions = new DataTable(), DT_Sys_Forms_Reports = new DataTable(),
+                                DT_Sys_Forms_Menus = new DataTable(), DT_Sys_Forms_Menus_Groups = new DataTable(), DT_Sys_Forms_Menus_Actions = new DataTable(),
+                                DT_Sys_Forms_Params = new DataTable(), DT_Sys_Forms_CategorysParams = new DataTable(), DT_Sys_Forms_CategorysTreeParams = new DataTable(),
+                                DT_Sys_Forms_Triggers = new DataTable(), DT_Sys_Forms_Reminders = new DataTable(),
+                                DT_Sys_CRM = new DataTable(), DT_Sys_CRM_Fields_Base = new DataTable(), DT_Sys_CRM_Fields_Custom = new DataTable(),
+                                DT_Sys_Reports = new DataTable(), DT_Sys_Reports_Actions = new DataTable(), DT_Sys_Reports_Params = new DataTable(), DT_Sys_Reports_Conditions = new DataTable(), DT_Sys_Reports_Charts = new DataTable(), DT_Sys_Reports_Charts_Series = new DataTable(),
+                                DT_Sys_Procedures = new DataTable(),
+                                DT_Sys_Roles_Access_Settings = new DataTable(), DT_Sys_Roles_Access_Forms = new DataTable(), DT_Sys_Roles_Access_Forms_Fields = new DataTable(),
+                                DT_Sys_Roles_Access_Forms_Reports = new DataTable(), DT_Sys_Roles_Access_Forms_Menus_Items = new DataTable(), DT_Sys_Roles_Access_Forms_Menus_Groups = new DataTable(),
+                                DT_DB_Table_List_All = new DataTable(), DT_DB_Table_List_Sys = new DataTable(), DT_DB_Table_List_User = new DataTable(),
+                                DT_DB_Columns_List_All = new DataTable(),
+                                DT_DB_Primary_Keys_List_All = new DataTable();
+        #endregion
+
+
+        #region "Глобальный контекст"
+        public static Sys_MainForm MainFormRef = null;
+        public static Dictionary<string, SysFormBase> Cache_SysBaseForms = new Dictionary<string, SysFormBase>();
+        public static Dictionary<string, SysFormCRM> Cache_SysCRMForms = new Dictionary<string, SysFormCRM>();
+        public static Dictionary<string, SysFormBase> Cache_SysSearchForms = new Dictionary<string, SysFormBase>();
+        #endregion
+
+
+        #region "Стартер приложения"
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Launch_App(string connection_string, string user_current_email_code)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Load_DB_Table_List()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Load_Sys_Objects()
+        {
+        }
+        #endregion
+
+
+        #region "Утилиты навигации в системе"
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static object Get_Sys_Forms_Value(string branch_select, string key_words)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static object Get_Sys_Forms_Fields_Value(string branch_select, string form_key_words, string form_type)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static object Get_Sys_CRM_Value(string branch_select, string key_words)
+        {
+            return null;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static object Get_Sys_Reports_Value(string branch_select, string key_words)
+        {
+            return null;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool Get_Sys_Role_Access_Settings_Value(string branch_select)
+        {
+            return true;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool Get_Sys_Role_Access_Forms_Value(string branch_select, string form_key_words)
+        {
+            return true;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static int Get_Sys_Role_Access_Forms_Fields_Value(string branch_select, string form_key_words)
+        {
+            return 0;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool Get_Sys_Role_Access_Forms_Reports_Value(string branch_select, string form_key_words)
+        {
+            return true;
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool Get_Sys_Role_Access_Forms_Menus_Items_Value(string branch_select)
+        {
+            return true;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static bool Get_Sys_Role_Access_Forms_Menus_Groups_Value(string branch_select)
+        {
+            return true;
+        }
+        #endregion
+
+
+        #region "Утишуовщик"
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void GCCollect()
+        {
+        }
+        #endregion
+
+
+        #region "Панель управления на форме"
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static BarSubItem Menu_Add_Group(Bar BarItemsControll, string key_words, string first_caption, byte[] image)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption, string type, int keyID, Keys shc)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption, string type_1, string type_2, string date_to, bool use_settings, byte[] image, int keyID, Keys shc)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static BarItem Menu_Get_Item(Bar barItems, string item_tag)
+        {
+            return null;
+        }
+        #endregion
+
+
+        #region "Раздежчик активных форм"
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static SysFormBase Open_Form(string key_words, int form_sett_id, string researcher_form_id, string a3_value, string a3_tag, bool show_all_records)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static SysFormBase Open_Form(string key_words, int form_sett_id, string researcher_form_id, string a3_value, string a3_tag, CL_DataGrid key_words_grid, bool is_value_header, int max_width, int max_height, bool is_modal_dialog)
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static SysFormCRM Open_CRM(string key_words, string sys_forms_kwors, string researcher_form_id, string value_object)
+        {
+            return null;
+        }
+        #endregion
+
+
+        #region "Менеджер печатных отчётов"
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Open_Report(string sys_reports_key_words, string branch_select, DataRow researh_header, bool is_designer_only, bool setfi, bool is_dialog, bool is_database_report, bool is_preview_only)
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void Clear_System_Cache()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static System.Drawing.Bitmap GetScreenshot()
+        {
+            return null;
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public static void PrintBitmap(Bitmap m_CurrentBitmap)
+        {
+        }
+        #endregion
+
+
+        public class SaveCommandHandler : ICommandHandler
+        {
+            private XRDesignPanel panel;
+            private XRDesignFormEx form;
+            private ReportCommand PrevComman;
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public SaveCommandHandler(XRDesignPanel panel, XRDesignFormEx _form)
+            {
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public virtual void HandleCommand(ReportCommand command, object[] args)
+            {
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            public virtual bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
+            {
+                return true;
+            }
+
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+            private void Save()
+            {
+            }
+        }
+    }
+}
