@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

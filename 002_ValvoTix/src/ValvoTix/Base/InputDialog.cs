@@ -324,12 +324,14 @@ namespace ValvoTix
             CancelBtn.Size = new Size(75, 29);
             CancelBtn.TabIndex = 1;
             CancelBtn.Text = "Cancel";
+            CancelBtn.DialogResult = DialogResult.Cancel;
             OKBtn.Dock = DockStyle.Bottom;
             OKBtn.Location = new Point(528, 22);
             OKBtn.Name = "OKBtn";
             OKBtn.Size = new Size(75, 29);
             OKBtn.TabIndex = 0;
             OKBtn.Text = "OK";
+            OKBtn.DialogResult = DialogResult.OK;
             // Panel
             panel2.Controls.Add(LayoutPanel1);
             panel2.Controls.Add(panel3);

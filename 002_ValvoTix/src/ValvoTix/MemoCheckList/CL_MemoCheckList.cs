@@ -10,18 +10,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Paint;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Skins;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraReports;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraLayout;
 using System.Drawing.Text;
 
 namespace ValvoTix

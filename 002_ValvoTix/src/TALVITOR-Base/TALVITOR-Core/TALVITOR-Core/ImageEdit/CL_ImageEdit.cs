@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using ValvoTix;
 using ValvoTix.Utils;
-using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 namespace ValvoTix
 {

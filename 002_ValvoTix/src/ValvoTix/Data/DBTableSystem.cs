@@ -1,0 +1,57 @@
+namespace ValvoTix {
+    using System;
+    using System.Data;
+
+    /// <summary>
+    /// Журнал запросов к базе данных: кто выполнил запрос, тип запроса, текст, показывать ли ошибку, время и результат.
+    /// </summary>
+    public static class DBTableSystem {
+        public static int ExecLogMaxRows = 1000;
+        public static DataTable ExecLog = CreateExecLog();
+
+        private static DataTable CreateExecLog() {
+            DataTable log = new DataTable("ExecLog");
+            log.Columns.Add("Owner", typeof(string));
+            log.Columns.Add("Type", typeof(string));
+            log.Columns.Add("Query", typeof(string));
+            log.Columns.Add("ShowError", typeof(bool));
+            log.Columns.Add("Started", typeof(DateTime));
+            log.Columns.Add("Finished", typeof(DateTime));
+            log.Columns.Add("Result", typeof(string));
+            return log;
+        }
+
+        /// <summary>Начало запроса: o - кто выполняет, s - тип запроса, e - текст запроса, v - показывать ли ошибку</summary>
+        public static void execlogAdd(ref string o, ref string s, ref string e, ref bool v) {
+            lock (ExecLog) {
+                if (ExecLog.Rows.Count >= ExecLogMaxRows) {
+                    ExecLog.Rows.RemoveAt(0);
+                }
+                ExecLog.Rows.Add(o, s, e, v, DateTime.Now, DBNull.Value, DBNull.Value);
+            }
+        }
+
+        /// <summary>Завершение запроса с результатом r</summary>
+        public static void execlogUpd(ref string o, ref bool v, ref string r) {
+            Finish(o, r);
+        }
+
+        /// <summary>Завершение запроса, вернувшего таблицу</summary>
+        public static void execlogUpd(ref string o, ref string s, ref string e) {
+            Finish(o, "");
+        }
+
+        private static void Finish(string o, string r) {
+            lock (ExecLog) {
+                for (int i = ExecLog.Rows.Count - 1; i >= 0; i--) {
+                    DataRow row = ExecLog.Rows[i];
+                    if (Equals(row["Owner"], o) && row["Finished"] == DBNull.Value) {
+                        row["Finished"] = DateTime.Now;
+                        row["Result"] = r;
+                        return;
+                    }
+                }
+            }
+        }
+    }
+}

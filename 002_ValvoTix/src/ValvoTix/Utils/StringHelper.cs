@@ -1,0 +1,9 @@
+using System;
+
+namespace ValvoTix
+{
+    public static class StringHelper
+    {
+        public static readonly string NewLine = Environment.NewLine;
+    }
+}
