@@ -16,10 +16,10 @@ namespace Program.Tests
             ((SimpleButton)typeof(CL_ImageEdit).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit)).PerformClick();
         }
 
-        /// <summary>A 2×1 picture: red on the left, blue on the right.</summary>
+        /// <summary>A 2×1 picture in 24 bits: red on the left, blue on the right.</summary>
         static byte[] Picture()
         {
-            var bitmap = new Bitmap(2, 1);
+            var bitmap = new Bitmap(2, 1, PixelFormat.Format24bppRgb);
             bitmap.SetPixel(0, 0, Color.Red);
             bitmap.SetPixel(1, 0, Color.Blue);
             var stream = new MemoryStream();
@@ -41,6 +41,7 @@ namespace Program.Tests
                 form.Controls.Add(edit);
                 form.Show();
                 edit.EditValue = Picture();
+                Application.DoEvents();
                 Assert.Equal(new Size(2, 1), edit.PictureEdit1.Image.Size);
 
                 Click(edit, "sbtnRotateRight");

@@ -2,6 +2,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
@@ -237,6 +238,8 @@ namespace DevExpress.XtraEditors
 
     public class PictureEdit : BaseEdit
     {
+        private Image picture;
+
         public PictureEdit() : base(new PictureBox(), new RepositoryItemPictureEdit())
         {
         }
@@ -245,17 +248,32 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)RepositoryProperties; } }
 
-        /// <summary>The picture shown; EditValue holds it, or the image bytes it was given.</summary>
+        /// <summary>The picture: the one EditValue holds, or read from the image bytes it holds.</summary>
         public Image Image
         {
-            get { return PictureBox.Image; }
+            get { return picture; }
             set { EditValue = value; }
         }
 
         protected override void ShowEditValue(object value)
         {
             var bytes = value as byte[];
-            PictureBox.Image = bytes != null && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : value as Image;
+            picture = bytes != null && bytes.Length > 0 ? Image.FromStream(new MemoryStream(bytes)) : value as Image;
+            ShowCopy();
+        }
+
+        /// <summary>The box shows a copy: Mono's libgdiplus no longer rotates or flips a picture once it has been drawn.</summary>
+        private void ShowCopy()
+        {
+            if (picture == null)
+            {
+                PictureBox.Image = null;
+                return;
+            }
+            var stream = new MemoryStream();
+            picture.Save(stream, ImageFormat.Png);
+            stream.Position = 0;
+            PictureBox.Image = Image.FromStream(stream);
         }
 
         protected override void ApplyProperties()
@@ -267,8 +285,8 @@ namespace DevExpress.XtraEditors
 
         public override void Refresh()
         {
+            ShowCopy();
             base.Refresh();
-            PictureBox.Invalidate();
         }
     }
 
