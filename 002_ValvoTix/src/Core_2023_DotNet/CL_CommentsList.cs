@@ -30,9 +30,9 @@ namespace ValvoTix
 
             base.Dock = DockStyle.Fill;
 
-            this.CL_CommentsGC.SqlTableTblName = "Comments";
+            this.CL_CommentsGC.BaseSQLTable = "Comments";
 
-            ValvoTix_Common.CreateLocalizatonFromItem(this.CL_CommentsGC.Columns["LocalizationString"], CL_CommentsGC.DefView);
+            ValvoTix_Common.CreateLocalizatonFromItem(this.CL_CommentsGC.GV.Columns["LocalizationString"], CL_CommentsGC.GV);
 
             //====================================================
             ValvoTix_Common.CreatePopupMenu(CL_CommentsGC);
@@ -53,7 +53,7 @@ namespace ValvoTix
 
         public void LoadCommentsList()
         {
-            CL_CommentsGC.LoadItems(FormSQLTableName);                      
+            CL_CommentsGC.LoadGridEditData(FormSQLTableName, "Comments", "Comments", true, true, true, "TableName&&ItemID", FormSQLTableName + "&&" + ItemID);                      
         }
 
         public bool AddNewComment()

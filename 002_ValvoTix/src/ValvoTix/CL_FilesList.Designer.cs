@@ -75,11 +75,11 @@ namespace ValvoTix {
             this.CL_FilesGC.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.CL_FilesGC.Appearance.Font = new System.Drawing.Font("Segoe UI", 9F);
-            this.CL_FilesGC.Appearance.FontSizeDelta = 1;
-            this.CL_FilesGC.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+            this.CL_FilesGC.GV.Appearance.Row.Font = new System.Drawing.Font("Segoe UI", 9F);
+            this.CL_FilesGC.GV.Appearance.Row.FontSizeDelta = 1;
+            this.CL_FilesGC.GV.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
             this.CL_FilesGC.Location = new System.Drawing.Point(3, 68);
-            this.CL_FilesGC.MainView = null;
+            this.CL_FilesGC.GC.MainView = this.CL_FilesGC.GV;
             this.CL_FilesGC.Margin = new System.Windows.Forms.Padding(0);
             this.CL_FilesGC.Name = "CL_FilesGC";
             this.CL_FilesGC.Size = new System.Drawing.Size(634, 384);

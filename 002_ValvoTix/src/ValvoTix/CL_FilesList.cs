@@ -33,7 +33,7 @@ namespace ValvoTix
 
             this.Load += new System.EventHandler(this.CL_FilesList_Load);
 
-            this.CL_FilesGC.Appearance.FontSizeDelta = ValvoTix.C_CONSTS.FontSize_Inc;
+            this.CL_FilesGC.GV.Appearance.Row.FontSizeDelta = ValvoTix.C_CONSTS.FontSize_Inc;
         }
 
         //------------------
@@ -107,7 +107,7 @@ namespace ValvoTix
 
         private void ClearFilterBtn_Click(object sender, EventArgs e)
         {
-           this.CL_FilesGC.DataSource = null;
+           this.CL_FilesGC.GC.DataSource = null;
         }
 
         private void ReplaceBtn_Click(object sender, EventArgs e)
@@ -127,7 +127,7 @@ namespace ValvoTix
 
         private void AddBtn_Click(object sender, EventArgs e)
         {
-
+            AddNewFile();
         }
 
         #endregion

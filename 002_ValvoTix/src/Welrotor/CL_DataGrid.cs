@@ -366,14 +366,14 @@ namespace ValvoTix
                     break;
 
                 case NavigatorButtonType.Append:
-                    ((SysFormBase)ParentForm).MBtnNew_Click(this, new EventArgs());
+                    ((SysFormBase)ParentForm).ButtonAdd_Click(this, new EventArgs());
                     e.Handled = true;
                     break;
 
                 case NavigatorButtonType.Refresh:
                     if (ParentTabPage == null)
                     {
-                        ((SysFormBase)ParentForm).MBtnRefresh_Click(this, new EventArgs());
+                        ((SysFormBase)ParentForm).ButtonRefresh_Click(this, new EventArgs());
                     }
                     else
                     {
@@ -490,24 +490,24 @@ namespace ValvoTix
             {
                 if (GV.GetSelectedRows().Length > 0)
                 {
-                    ((SysFormBase)this.ParentForm).DetailForm.GC.DataSource = null;
-                    ((SysFormBase)this.ParentForm).DetailForm.GridDataTable.Clear();
+                    ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = null;
+                    ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable.Clear();
 
-                    DataTable DetailTable = ((SysFormBase)this.ParentForm).DetailForm.GridDataTable;
+                    DataTable DetailTable = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
 
                     string addWhere = "";
 
-                    if (BaseFormName == ((SysFormBase)this.ParentForm).DetailForm.BaseFormName)
+                    if (BaseFormName == ((SysFormBase)this.ParentForm).MainDataGrid.BaseFormName)
                     {
                         try
                         {
-                            string sqlQuery = MappingFields.FormMain.NewSelectQuery(((SysFormBase)this.ParentForm).DetailForm.BaseSQLTable, addWhere);
+                            string sqlQuery = MappingFields.FormMain.NewSelectQuery(((SysFormBase)this.ParentForm).MainDataGrid.BaseSQLTable, addWhere);
 
                             FormMain.LoadGridData(ref DetailTable, sqlQuery);
-                            ((SysFormBase)this.ParentForm).DetailForm.GridDataTable = DetailTable;
+                            ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable = DetailTable;
 
-                            ((SysFormBase)this.ParentForm).DetailForm.GC.DataSource = ((SysFormBase)this.ParentForm).DetailForm.GridDataTable;
-                            ((CL_GridCommon)(((SysFormBase)this.ParentForm).DetailForm.GC)).GridRefreshFromRefreshData();
+                            ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
+                            ((CL_GridCommon)(((SysFormBase)this.ParentForm).MainDataGrid.GC)).GridRefreshFromRefreshData();
                         }
                         catch (Exception)
                         {
@@ -566,6 +566,29 @@ namespace ValvoTix
 
         public void LoadGridEditData(string formName, string baseFormName, string baseSQLTable, bool canInsert, bool canUpdate, bool canDelete, string conditionField, string conditionValue)
         {
+            FormName = formName;
+            BaseFormName = baseFormName;
+            BaseSQLTable = baseSQLTable;
+            DataCanInsert = canInsert;
+            DataCanUpdate = canUpdate;
+            DataCanDelete = canDelete;
+            ConditionField = conditionField;
+            ConditionValue = conditionValue;
+            GridDataTable = new DataTable(baseSQLTable);
+
+            // 원본 테이블의 INSERT, UPDATE, DELETE 명령은 조회 쿼리로부터 만든다
+            var adapter = new MySqlDataAdapter(MappingFields.FormMain.NewSelectQuery(baseSQLTable, conditionField, conditionValue), Data.GetDBConnectionStr());
+            var builder = new MySqlCommandBuilder(adapter);
+            adapter.InsertCommand = canInsert ? builder.GetInsertCommand() : null;
+            adapter.UpdateCommand = canUpdate ? builder.GetUpdateCommand() : null;
+            adapter.DeleteCommand = canDelete ? builder.GetDeleteCommand() : null;
+            GridBaseAdapter = adapter;
+
+            RefreshData();
+
+            // 체크 열은 원본의 bool 열, 필수 열은 NULL 을 허용하지 않는 열
+            FieldCheckColumns = GridDataTable.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(bool)).Select(c => c.ColumnName).ToList();
+            IsNotBlankColumns = GridDataTable.Columns.Cast<DataColumn>().Where(c => !c.AllowDBNull && !c.AutoIncrement && c.DataType != typeof(bool)).Select(c => c.ColumnName).ToList();
         }
 
         public void LoadGridEditDataFromBaseForm(DbDataAdapter adapter, DataTable table, bool canInsert, bool canUpdate, bool canDelete, string baseFormName)
@@ -594,6 +617,30 @@ namespace ValvoTix
 
         private void GV_SelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
         {
+        }
+
+        /// <summary>
+        /// 선택된 행들을 (선택이 없으면 초점 행을) 삭제하고 원본에 반영
+        /// </summary>
+        /// <param name="askQuestion">삭제 전에 묻는다</param>
+        public void DeleteGridRow(bool askQuestion)
+        {
+            var rows = GV.GetSelectedRows();
+            if (rows.Length == 0 && GV.FocusedRowHandle >= 0) rows = new[] { GV.FocusedRowHandle };
+            if (!DataCanDelete || rows.Length == 0) return;
+            if (askQuestion && MessageBox.Show("선택한 행을 삭제하시겠습니까?", "Welrotor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+
+            foreach (var rowHandle in rows.OrderByDescending(r => r))
+            {
+                GV.DeleteRow(rowHandle);
+            }
+
+            if (GridBaseAdapter != null && GridBaseAdapter.DeleteCommand != null && GridDataTable.GetChanges() != null)
+            {
+                GridBaseAdapter.Update(GridDataTable.GetChanges());
+                GridDataTable.AcceptChanges();
+            }
+            RefreshParentTabCountText();
         }
 
         /// <summary>

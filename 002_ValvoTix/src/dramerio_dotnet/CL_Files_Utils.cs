@@ -1,4 +1,7 @@
 using System;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -11,6 +14,24 @@ namespace ValvoTix
 {
     public static class CL_Files_Utils
     {
+        /// <summary>
+        /// Папка хранилища файлов записей (App.config FilesPath)
+        /// </summary>
+        public static string FilesPath = ConfigurationManager.AppSettings["FilesPath"] ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ValvoTix", "Files");
+
+        /// <summary>
+        /// Повернуть или отразить картинку в её файле
+        /// </summary>
+        public static void ImageFlip(string fileName, RotateFlipType transform)
+        {
+            using (Image image = Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName))))
+            {
+                var format = image.RawFormat;
+                image.RotateFlip(transform);
+                image.Save(fileName, format);
+            }
+        }
+
         public struct AnyFile
         {
             public string FileID;

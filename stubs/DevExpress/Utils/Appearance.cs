@@ -9,6 +9,8 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
@@ -45,6 +47,11 @@ namespace DevExpress.Utils
             Font f = Font;
             if (fontSizeDelta == 0 && fontStyleDelta == FontStyle.Regular) return f;
             return new Font(f.FontFamily, f.Size + fontSizeDelta, f.Style | fontStyleDelta);
+        }
+
+        public Brush GetBackBrush(GraphicsCache cache)
+        {
+            return new SolidBrush(backColor.IsEmpty ? SystemColors.Control : backColor);
         }
 
         public SizeF CalcTextSize(GraphicsCache cache, string text, int width)

@@ -107,8 +107,15 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        /// <summary>The zoom of the picture; -1 fits it.</summary>
+        public int ZoomPercent { get; set; } = 100;
+
         private PictureSizeMode sizeMode;
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
+    }
+
+    public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
+    {
     }
 
     public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit

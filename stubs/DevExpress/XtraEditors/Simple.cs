@@ -35,6 +35,20 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public PrintOptions OptionsPrint { get; } = new PrintOptions();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public bool AutoWidthInLayoutControl { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+
+        /// <summary>NoBorder: a flat button without a border.</summary>
+        public DevExpress.XtraEditors.Controls.BorderStyles ButtonStyle
+        {
+            get { return FlatStyle == FlatStyle.Flat ? DevExpress.XtraEditors.Controls.BorderStyles.NoBorder : DevExpress.XtraEditors.Controls.BorderStyles.Default; }
+            set
+            {
+                FlatStyle = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? FlatStyle.Flat : FlatStyle.Standard;
+                FlatAppearance.BorderSize = value == DevExpress.XtraEditors.Controls.BorderStyles.NoBorder ? 0 : 1;
+            }
+        }
 
         public ImageLocation ImageLocation
         {
@@ -90,8 +104,42 @@ namespace DevExpress.XtraEditors
 
     public class PanelControl : Panel, ISupportInitialize
     {
+        private readonly ToolTip toolTip = new ToolTip();
+        private string toolTipText = "";
+
+        public string ToolTip
+        {
+            get { return toolTipText; }
+            set { toolTipText = value; toolTip.SetToolTip(this, value); }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class UserLookAndFeel
+    {
+        public string SkinName { get; set; } = "";
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+    }
+
+    /// <summary>A zoom slider: EditValue is its position.</summary>
+    public class ZoomTrackBarControl : TrackBar
+    {
+        public ZoomTrackBarControl()
+        {
+            Minimum = 1;
+            Maximum = 50;
+            TickStyle = TickStyle.None;
+        }
+
+        public DevExpress.XtraEditors.Repository.RepositoryItem Properties { get; } = new DevExpress.XtraEditors.Repository.RepositoryItem();
+
+        public object EditValue
+        {
+            get { return Value; }
+            set { Value = System.Math.Max(Minimum, System.Math.Min(Maximum, System.Convert.ToInt32(value))); }
+        }
     }
 
     public static class XtraMessageBox

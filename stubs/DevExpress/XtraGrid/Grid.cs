@@ -6,7 +6,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -16,6 +20,9 @@ namespace DevExpress.XtraGrid
 {
     public class GridControl : UserControl
     {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = int.MinValue + 1;
+
         private object dataSource;
         private GridView mainView;
 
@@ -26,15 +33,30 @@ namespace DevExpress.XtraGrid
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
                 AllowUserToAddRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing,
                 BackgroundColor = SystemColors.Window,
             };
             Grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            Grid.MouseClick += (s, e) => OnMouseClick(e);
+            Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
+            Grid.KeyUp += (s, e) => OnKeyUp(e);
+            ContextMenuStripChanged += (s, e) => Grid.ContextMenuStrip = ContextMenuStrip;
+            EmbeddedNavigator = new ControlNavigator(this) { Dock = DockStyle.Bottom, Visible = false };
             Controls.Add(Grid);
+            Controls.Add(EmbeddedNavigator);
         }
 
         /// <summary>The Windows Forms grid that shows the main view.</summary>
         public DataGridView Grid { get; }
+
+        public ControlNavigator EmbeddedNavigator { get; }
+
+        public bool UseEmbeddedNavigator
+        {
+            get { return EmbeddedNavigator.Visible; }
+            set { EmbeddedNavigator.Visible = value; }
+        }
 
         public GridView MainView
         {
@@ -60,6 +82,100 @@ namespace DevExpress.XtraGrid
             }
         }
     }
+
+    /// <summary>The navigator under the grid: a bar of buttons that move through the rows and append, remove, save or cancel them.</summary>
+    public class ControlNavigator : FlowLayoutPanel
+    {
+        private readonly GridControl grid;
+
+        public ControlNavigator(GridControl grid)
+        {
+            this.grid = grid;
+            Height = 26;
+            WrapContents = false;
+            var types = new[] { NavigatorButtonType.First, NavigatorButtonType.Prev, NavigatorButtonType.Next, NavigatorButtonType.Last, NavigatorButtonType.Append, NavigatorButtonType.Remove, NavigatorButtonType.EndEdit, NavigatorButtonType.CancelEdit, NavigatorButtonType.Refresh };
+            var texts = new[] { "|◀", "◀", "▶", "▶|", "+", "−", "✓", "✗", "↻" };
+            for (int i = 0; i < types.Length; i++)
+            {
+                var button = new NavigatorButton(types[i]);
+                Buttons.Add(button);
+                var control = new Button { Text = texts[i], Width = 28, Height = 22, Margin = new Padding(1), Name = types[i].ToString() };
+                control.Click += (s, e) => DoClick(button);
+                Controls.Add(control);
+            }
+        }
+
+        public List<NavigatorButton> Buttons { get; } = new List<NavigatorButton>();
+
+        public event NavigatorButtonClickEventHandler ButtonClick;
+
+        /// <summary>Raises ButtonClick; when no handler handles it, the button does its own work on the main view.</summary>
+        public void DoClick(NavigatorButton button)
+        {
+            var e = new NavigatorButtonClickEventArgs(button);
+            ButtonClick?.Invoke(this, e);
+            if (e.Handled) return;
+            var view = grid.MainView;
+            switch (button.ButtonType)
+            {
+                case NavigatorButtonType.First: view.FocusedRowHandle = 0; break;
+                case NavigatorButtonType.Prev: view.FocusedRowHandle = Math.Max(0, view.FocusedRowHandle - 1); break;
+                case NavigatorButtonType.Next: view.FocusedRowHandle = Math.Min(view.RowCount - 1, view.FocusedRowHandle + 1); break;
+                case NavigatorButtonType.Last: view.FocusedRowHandle = view.RowCount - 1; break;
+                case NavigatorButtonType.Append: view.AddNewRow(); break;
+                case NavigatorButtonType.Remove: view.DeleteRow(view.FocusedRowHandle); break;
+                case NavigatorButtonType.EndEdit: view.UpdateCurrentRow(); break;
+                case NavigatorButtonType.CancelEdit: view.CancelUpdateCurrentRow(); break;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit, Refresh }
+
+    public class NavigatorButton
+    {
+        public NavigatorButton(NavigatorButtonType buttonType) { ButtonType = buttonType; }
+        public NavigatorButtonType ButtonType { get; }
+    }
+
+    public class NavigatorButtonClickEventArgs : EventArgs
+    {
+        public NavigatorButtonClickEventArgs(NavigatorButton button) { Button = button; }
+        public NavigatorButton Button { get; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+
+    public class InvalidValueExceptionEventArgs : BaseContainerValidateEditorEventArgs
+    {
+        public InvalidValueExceptionEventArgs(Exception exception, string errorText) { Exception = exception; ErrorText = errorText; }
+        public Exception Exception { get; }
+    }
+
+    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
+}
+
+namespace DevExpress.Data
+{
+    public class SelectionChangedEventArgs : EventArgs
+    {
+    }
+
+    public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -76,8 +192,6 @@ namespace DevExpress.XtraGrid.Columns
         private bool visible = true;
         private int width = 75;
         private string caption = "";
-
-        public GridColumn() { }
 
         public string FieldName { get; set; } = "";
         public string Name { get; set; } = "";
@@ -97,6 +211,12 @@ namespace DevExpress.XtraGrid.Columns
         {
             get { return visible; }
             set { visible = value; if (GridViewColumn != null) GridViewColumn.Visible = value; }
+        }
+
+        public int VisibleIndex
+        {
+            get { return !visible ? -1 : GridViewColumn != null ? GridViewColumn.DisplayIndex : View.Columns.ToList().IndexOf(this); }
+            set { Visible = value >= 0; if (GridViewColumn != null && value >= 0) GridViewColumn.DisplayIndex = Math.Min(value, GridViewColumn.DataGridView.Columns.Count - 1); }
         }
 
         public int Width
@@ -141,12 +261,6 @@ namespace DevExpress.XtraGrid.Columns
             view.OnColumnsChanged();
         }
 
-        public void Clear()
-        {
-            columns.Clear();
-            view.OnColumnsChanged();
-        }
-
         public IEnumerator<GridColumn> GetEnumerator() { return columns.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return columns.GetEnumerator(); }
     }
@@ -161,6 +275,43 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
+
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+
+    public class ValidateRowEventArgs : RowObjectEventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; } = "";
+    }
+
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+
+    public class BaseViewInfo
+    {
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid
@@ -181,14 +332,43 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
     }
 
-    /// <summary>The table view of a GridControl: its columns and rows are those of the DataGridView it drives.</summary>
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+    }
+
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+    }
+
+    public class GridHitInfo
+    {
+        public bool InRow { get; internal set; }
+        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
+    }
+
+    /// <summary>The table view of a GridControl: its rows are the DataGridView's rows (a row handle is a row index there), its columns the DataGridView's columns.</summary>
     public class GridView
     {
         private GridControl gridControl;
         private object dataSource;
         private int columnPanelRowHeight = -1;
+        private int focusedRowHandle = GridControl.InvalidRowHandle;
 
         public GridView()
         {
@@ -203,6 +383,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler EndSorting;
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event InitNewRowEventHandler InitNewRow;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InvalidValueExceptionEventHandler InvalidValueException;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event RowStyleEventHandler RowStyle;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler RowCountChanged;
+
+        private DataGridView Grid { get { return gridControl.Grid; } }
 
         public GridControl GridControl
         {
@@ -210,9 +400,26 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 gridControl = value;
-                value.Grid.ColumnWidthChanged += (s, e) => ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(Columns.FirstOrDefault(c => c.GridViewColumn == e.Column)));
-                value.Grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
-                value.Grid.ReadOnly = !OptionsBehavior.Editable;
+                var grid = value.Grid;
+                grid.ColumnWidthChanged += (s, e) => ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(Columns.FirstOrDefault(c => c.GridViewColumn == e.Column)));
+                grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
+                grid.CurrentCellChanged += (s, e) => OnFocusedRowChanged();
+                grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
+                grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+                grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
+                grid.DefaultValuesNeeded += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index));
+                grid.DataError += (s, e) =>
+                {
+                    if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) == 0) return;
+                    var args = new InvalidValueExceptionEventArgs(e.Exception, e.Exception.Message);
+                    InvalidValueException?.Invoke(this, args);
+                    e.ThrowException = false;
+                    e.Cancel = args.ErrorText != "";
+                };
+                grid.RowPostPaint += OnRowPostPaint;
+                grid.RowPrePaint += (s, e) => ApplyRowStyle(e.RowIndex);
+                grid.ReadOnly = !OptionsBehavior.Editable;
+                if (columnPanelRowHeight > 0) ColumnPanelRowHeight = columnPanelRowHeight;
                 OnColumnsChanged();
             }
         }
@@ -226,7 +433,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public List<GridColumn> VisibleColumns
         {
-            get { return Columns.Where(c => c.Visible).OrderBy(c => c.GridViewColumn != null ? c.GridViewColumn.DisplayIndex : 0).ToList(); }
+            get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }
         }
 
         /// <summary>The height of the column headers; -1 leaves it to the grid.</summary>
@@ -236,13 +443,234 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 columnPanelRowHeight = value;
-                if (gridControl != null && value > 0) gridControl.Grid.ColumnHeadersHeight = Math.Max(value, 4);
+                if (gridControl != null && value > 0) Grid.ColumnHeadersHeight = Math.Max(value, 4);
+            }
+        }
+
+        /// <summary>The width of the row indicator (the row headers).</summary>
+        public int IndicatorWidth
+        {
+            get { return gridControl == null ? 0 : Grid.RowHeadersWidth; }
+            set { if (gridControl != null) Grid.RowHeadersWidth = Math.Max(value, 4); }
+        }
+
+        /// <summary>The rows, the new item row left out.</summary>
+        public int RowCount
+        {
+            get { return gridControl == null ? 0 : Grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow); }
+        }
+
+        public int FocusedRowHandle
+        {
+            get
+            {
+                if (gridControl == null || Grid.CurrentCell == null) return GridControl.InvalidRowHandle;
+                return Grid.Rows[Grid.CurrentCell.RowIndex].IsNewRow ? GridControl.NewItemRowHandle : Grid.CurrentCell.RowIndex;
+            }
+            set
+            {
+                if (gridControl == null) return;
+                if (value == GridControl.NewItemRowHandle) value = Grid.NewRowIndex;
+                var column = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                if (value < 0 || value >= Grid.Rows.Count || column == null) Grid.CurrentCell = null;
+                else Grid.CurrentCell = Grid.Rows[value].Cells[column.Index];
+                OnFocusedRowChanged();
+            }
+        }
+
+        public GridColumn FocusedColumn
+        {
+            get { return gridControl == null || Grid.CurrentCell == null ? null : Columns.FirstOrDefault(c => c.GridViewColumn == Grid.Columns[Grid.CurrentCell.ColumnIndex]); }
+        }
+
+        public bool IsEditing
+        {
+            get { return gridControl != null && Grid.IsCurrentCellInEditMode; }
+        }
+
+        public int SelectedRowsCount
+        {
+            get { return GetSelectedRows().Length; }
+        }
+
+        public int[] GetSelectedRows()
+        {
+            if (gridControl == null) return new int[0];
+            return Grid.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+
+        public void BeginSelection() { }
+
+        public void EndSelection() { }
+
+        public void SelectRow(int rowHandle)
+        {
+            if (gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count) Grid.Rows[rowHandle].Selected = true;
+        }
+
+        public bool IsGroupRow(int rowHandle)
+        {
+            return false;
+        }
+
+        public bool IsNewItemRow(int rowHandle)
+        {
+            return rowHandle == GridControl.NewItemRowHandle || (gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && Grid.Rows[rowHandle].IsNewRow);
+        }
+
+        /// <summary>The row handle of the data source's row (the DataTable's row) at that index.</summary>
+        public int GetRowHandle(int dataSourceIndex)
+        {
+            var table = DataSource as DataTable;
+            if (gridControl == null || table == null || dataSourceIndex < 0 || dataSourceIndex >= table.Rows.Count) return GridControl.InvalidRowHandle;
+            var row = table.Rows[dataSourceIndex];
+            var gridRow = Grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.DataBoundItem is DataRowView && ((DataRowView)r.DataBoundItem).Row == row);
+            return gridRow == null ? GridControl.InvalidRowHandle : gridRow.Index;
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column)
+        {
+            return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
+        }
+
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            if (rowHandle == GridControl.NewItemRowHandle && gridControl != null) rowHandle = Grid.NewRowIndex;
+            if (gridControl == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count) return null;
+            var rowView = Grid.Rows[rowHandle].DataBoundItem as DataRowView;
+            if (rowView != null && rowView.Row.Table.Columns.Contains(fieldName)) return rowView[fieldName];
+            var column = Columns[fieldName];
+            return column == null || column.GridViewColumn == null ? null : Grid.Rows[rowHandle].Cells[column.GridViewColumn.Index].Value;
+        }
+
+        public object GetFocusedRowCellValue(string fieldName)
+        {
+            return GetRowCellValue(FocusedRowHandle, fieldName);
+        }
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            if (rowHandle == GridControl.NewItemRowHandle && gridControl != null) rowHandle = Grid.NewRowIndex;
+            if (column == null || gridControl == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count || column.GridViewColumn == null) return;
+            Grid.Rows[rowHandle].Cells[column.GridViewColumn.Index].Value = value;
+        }
+
+        public void AddNewRow()
+        {
+            if (gridControl == null) return;
+            Grid.AllowUserToAddRows = true;
+            FocusedRowHandle = Grid.NewRowIndex;
+            Grid.BeginEdit(false);
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            if (gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && !Grid.Rows[rowHandle].IsNewRow) Grid.Rows.RemoveAt(rowHandle);
+        }
+
+        public void CloseEditor()
+        {
+            if (gridControl != null) Grid.EndEdit();
+        }
+
+        /// <summary>Validates the focused row (ValidateRow) and, when it is valid, ends its edit so that it stands in the data source; else shows the error and keeps the row.</summary>
+        public bool UpdateCurrentRow()
+        {
+            if (gridControl == null || Grid.CurrentCell == null) return true;
+            Grid.EndEdit();
+            int rowHandle = Grid.CurrentCell.RowIndex;
+            var rowView = Grid.Rows[rowHandle].DataBoundItem as DataRowView;
+            var e = new ValidateRowEventArgs(rowHandle, rowView);
+            ValidateRow?.Invoke(this, e);
+            if (!e.Valid)
+            {
+                MessageBox.Show(e.ErrorText, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            if (rowView != null) rowView.EndEdit();
+            var manager = Grid.BindingContext == null || Grid.DataSource == null ? null : Grid.BindingContext[Grid.DataSource, Grid.DataMember] as CurrencyManager;
+            if (manager != null) manager.EndCurrentEdit();
+            return true;
+        }
+
+        public void CancelUpdateCurrentRow()
+        {
+            if (gridControl == null) return;
+            Grid.CancelEdit();
+            var manager = Grid.BindingContext == null || Grid.DataSource == null ? null : Grid.BindingContext[Grid.DataSource, Grid.DataMember] as CurrencyManager;
+            if (manager != null) manager.CancelCurrentEdit();
+        }
+
+        public GridHitInfo CalcHitInfo(Point point)
+        {
+            var info = new GridHitInfo();
+            if (gridControl == null) return info;
+            var hit = Grid.HitTest(point.X - Grid.Left, point.Y - Grid.Top);
+            if (hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
+            {
+                info.InRow = true;
+                info.RowHandle = hit.RowIndex;
+            }
+            return info;
+        }
+
+        public void LayoutChanged()
+        {
+            if (gridControl != null) Grid.Refresh();
+        }
+
+        /// <summary>Writes the columns' field names, visibility, order and widths.</summary>
+        public void SaveLayoutToXml(string path)
+        {
+            new XElement("Layout", new XAttribute("View", Name),
+                Columns.Select(c => new XElement("Column", new XAttribute("FieldName", c.FieldName), new XAttribute("Visible", c.Visible), new XAttribute("VisibleIndex", c.VisibleIndex), new XAttribute("Width", c.Width)))).Save(path);
+        }
+
+        public void RestoreLayoutFromXml(string path)
+        {
+            foreach (var element in XElement.Load(path).Elements("Column"))
+            {
+                var column = Columns[(string)element.Attribute("FieldName")];
+                if (column == null) continue;
+                column.Visible = (bool)element.Attribute("Visible");
+                column.Width = (int)element.Attribute("Width");
+                if (column.Visible) column.VisibleIndex = (int)element.Attribute("VisibleIndex");
             }
         }
 
         public BaseViewInfo GetViewInfo()
         {
             return new GridViewInfo(this);
+        }
+
+        private void OnFocusedRowChanged()
+        {
+            int handle = FocusedRowHandle;
+            if (handle == focusedRowHandle) return;
+            int previous = focusedRowHandle;
+            focusedRowHandle = handle;
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, handle));
+        }
+
+        private void ApplyRowStyle(int rowHandle)
+        {
+            if (RowStyle == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count || Grid.Rows[rowHandle].IsNewRow) return;
+            var appearance = new AppearanceObject { Font = Grid.Font };
+            appearance.Options.UseFont = false;
+            RowStyle(this, new RowStyleEventArgs(rowHandle, appearance));
+            var style = Grid.Rows[rowHandle].DefaultCellStyle;
+            // set only what changes: a changed style repaints the row
+            if (appearance.Options.UseFont && (style.Font == null || !style.Font.Equals(appearance.Font))) style.Font = appearance.Font;
+            if (appearance.Options.UseForeColor && style.ForeColor != appearance.ForeColor) style.ForeColor = appearance.ForeColor;
+            if (appearance.Options.UseBackColor && style.BackColor != appearance.BackColor) style.BackColor = appearance.BackColor;
+        }
+
+        private void OnRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            if (CustomDrawRowIndicator == null) return;
+            var bounds = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, Grid.RowHeadersWidth, e.RowBounds.Height);
+            var info = new IndicatorObjectInfoArgs(bounds, e.RowIndex == Grid.CurrentCellAddress.Y ? 0 : -1);
+            CustomDrawRowIndicator(this, new RowIndicatorCustomDrawEventArgs(e.Graphics, bounds, e.RowIndex, info));
         }
 
         /// <summary>Columns follow the data source's columns when the view has none of its own.</summary>
@@ -253,27 +681,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 foreach (DataColumn dataColumn in table.Columns) Columns.AddField(dataColumn.ColumnName);
             }
-            if (gridControl != null) gridControl.Grid.DataSource = DataSource;
+            if (gridControl != null) Grid.DataSource = DataSource;
+            focusedRowHandle = GridControl.InvalidRowHandle;
+            if (gridControl != null) OnFocusedRowChanged();
         }
 
         internal void OnColumnsChanged()
         {
             if (gridControl == null) return;
-            var grid = gridControl.Grid;
             foreach (var column in Columns)
             {
-                if (column.GridViewColumn != null && grid.Columns.Contains(column.GridViewColumn)) continue;
+                if (column.GridViewColumn != null && Grid.Columns.Contains(column.GridViewColumn)) continue;
                 int width = column.Width;
-                column.GridViewColumn = new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, Name = column.FieldName, HeaderText = column.GetCaption(), Visible = column.Visible, Width = width };
-                grid.Columns.Add(column.GridViewColumn);
+                var table = DataSource as DataTable;
+                bool picture = table != null && table.Columns.Contains(column.FieldName) && table.Columns[column.FieldName].DataType == typeof(byte[]);
+                column.GridViewColumn = picture ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
+                column.GridViewColumn.DataPropertyName = column.FieldName;
+                column.GridViewColumn.Name = column.FieldName;
+                column.GridViewColumn.HeaderText = column.GetCaption();
+                column.GridViewColumn.Visible = column.Visible;
+                column.GridViewColumn.Width = width;
+                Grid.Columns.Add(column.GridViewColumn);
             }
         }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Base
-{
-    public class BaseViewInfo
-    {
     }
 }

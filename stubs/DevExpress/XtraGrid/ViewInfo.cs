@@ -1,5 +1,8 @@
 // Stand-in for DevExpress.XtraGrid view infos and painters (DevExpress WinForms is not served here): header bounds measured from the real captions, fonts and column widths.
+using System;
 using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Drawing;
@@ -69,4 +72,61 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumnsInfo ColumnsInfo { get; }
         public GridPainter Painter { get; } = new GridPainter();
     }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Draws a row indicator: its text inside its display rectangle.</summary>
+    public class IndicatorObjectPainter
+    {
+        public void DrawObject(ObjectInfoArgs info)
+        {
+            var indicator = (IndicatorObjectInfoArgs)info;
+            if (indicator.Graphics == null || string.IsNullOrEmpty(indicator.DisplayText)) return;
+            TextRenderer.DrawText(indicator.Graphics, indicator.DisplayText, indicator.Appearance.GetFont(), indicator.DisplayRectangle, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+    }
+
+    public class IndicatorObjectInfoArgs : ObjectInfoArgs
+    {
+        public IndicatorObjectInfoArgs(Rectangle bounds, int imageIndex)
+        {
+            Bounds = bounds;
+            DisplayRectangle = bounds;
+            ImageIndex = imageIndex;
+        }
+
+        /// <summary>0: the focused row's arrow; -1: none.</summary>
+        public int ImageIndex { get; set; }
+        public Rectangle DisplayRectangle { get; set; }
+        public string DisplayText { get; set; } = "";
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public IndicatorObjectPainter Painter { get; } = new IndicatorObjectPainter();
+        internal Graphics Graphics { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public RowIndicatorCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, IndicatorObjectInfoArgs info)
+        {
+            Graphics = graphics;
+            Bounds = bounds;
+            RowHandle = rowHandle;
+            Info = info;
+            info.Graphics = graphics;
+            Cache = new GraphicsCache(graphics);
+        }
+
+        public Graphics Graphics { get; }
+        public Rectangle Bounds { get; }
+        public int RowHandle { get; }
+        public IndicatorObjectInfoArgs Info { get; }
+        public GraphicsCache Cache { get; }
+        public bool Handled { get; set; }
+    }
+
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 }

@@ -30,7 +30,30 @@ namespace ValvoTix
         protected override void Dispose(bool disposing)
         {}
 
-        private void InitializeComponent()
-        {}
+        /// <summary>
+        /// Номер окна в цепочке: 0 - каталог, 1 - открытая из него карточка поиска
+        /// </summary>
+        public int i_win_id = 0;
+
+        /// <summary>
+        /// Карточка полнотекстового поиска, открытая каталогом в режиме поиска
+        /// </summary>
+        public SysFormBase sc_card = null;
+
+        /// <summary>
+        /// Содержимое каталога, скрываемое когда карточка поиска открыта из отчёта
+        /// </summary>
+        private Control hider;
+
+        /// <summary>
+        /// Имя формы для сохранения разметки гридов
+        /// </summary>
+        public string DataGridFormName = "Unknown";
+
+        private void InitFormDefaults()
+        {
+            FormFirstLoad = true;
+            hider = splitContainerMain;
+        }
     }
 }

@@ -9,10 +9,8 @@ using MySql.Data.MySqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ValvoTix;
-using ValvoTix.Localization;
-using ValvoTix.CL_Entities;
+using ValvoTix.CL_DataAccess;
 using CL_Forms = ValvoTix.CL_Forms;
-using CL_Files_Utils;
 using System.Data.Common;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
@@ -394,7 +392,7 @@ namespace ValvoTix
                 CL_ImageFile w2image = viewerPictureEdit.Tag as CL_ImageFile;
                 try
                 {
-                    CL_Files_Utils.CL_Files_Utils.ImageFlip(w2image.FileName, w2transform);
+                    CL_Files_Utils.ImageFlip(w2image.FileName, w2transform);
                 }
                 catch (Exception w2Exc)
                 {

@@ -16,6 +16,7 @@ namespace ValvoTix
         public System.Windows.Forms.LinkLabel TopNumberLabel;
         public System.Windows.Forms.LinkLabel BottomNumberLabel;
         public System.Windows.Forms.LinkLabel ToothLabel;
+        public System.Windows.Forms.Panel ToothStatePNL;
         private System.Windows.Forms.ImageList imageList1;
 
         public CL_Tooth()
@@ -26,14 +27,27 @@ namespace ValvoTix
 
         public void SetToothNo(int n)
         {
+            ToothNo = n;
+            TopNumberLabel.Text = n.ToString();
+            BottomNumberLabel.Text = n.ToString();
+            // номер у верхних зубов сверху, у нижних снизу
+            TopNumberLabel.Visible = n < 30;
+            BottomNumberLabel.Visible = n >= 30;
         }
 
         public void SetToothSelect(bool v)
         {
         }
 
+        /// <summary>
+        /// Состояние зуба: f - цвет, c - код состояния, s - наименование
+        /// </summary>
         public void SetToothState(string f, string c, string s)
         {
+            CurrStateCode = c;
+            ToothLabel.Text = c;
+            ToothStatePNL.BackColor = f == "" ? SystemColors.ButtonFace : Color.FromName(f);
+            toolTip1.SetToolTip(ToothLabel, s);
         }
 
         /// <summary> 
@@ -55,6 +69,7 @@ namespace ValvoTix
             this.TopNumberLabel = new System.Windows.Forms.LinkLabel();
             this.BottomNumberLabel = new System.Windows.Forms.LinkLabel();
             this.ToothLabel = new System.Windows.Forms.LinkLabel();
+            this.ToothStatePNL = new System.Windows.Forms.Panel();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.SuspendLayout();
@@ -99,6 +114,13 @@ namespace ValvoTix
             this.ToothLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.ToothLabel.VisitedLinkColor = System.Drawing.Color.Black;
             // 
+            // ToothStatePNL
+            // 
+            this.ToothStatePNL.Controls.Add(this.ToothLabel);
+            this.ToothStatePNL.Location = new System.Drawing.Point(0, 14);
+            this.ToothStatePNL.Name = "ToothStatePNL";
+            this.ToothStatePNL.Size = new System.Drawing.Size(36, 53);
+            // 
             // imageList1
             // 
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
@@ -110,7 +132,7 @@ namespace ValvoTix
             this.BackColor = System.Drawing.SystemColors.ButtonFace;
             this.Controls.Add(this.TopNumberLabel);
             this.Controls.Add(this.BottomNumberLabel);
-            this.Controls.Add(this.ToothLabel);
+            this.Controls.Add(this.ToothStatePNL);
             this.Name = "CL_Tooth";
             this.Size = new System.Drawing.Size(64, 112);
             this.ResumeLayout(false);

@@ -11,10 +11,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Printing;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace ValvoTix
 {
@@ -123,7 +121,7 @@ namespace ValvoTix
         }
         private void CopyToCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.MainView;
+            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
             if ((BaseCardOrderID != "" || CardOrderID != "") && CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 SaveTCState(
@@ -141,7 +139,7 @@ namespace ValvoTix
         }
         private void SelectCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.MainView;
+            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
             if (CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 LoadToothCard(
@@ -149,6 +147,61 @@ namespace ValvoTix
                     CL_HistoryGCV.GetFocusedRowCellValue("CardOrderID").ToString() !=
                     BaseCardOrderID);
             }
+        }
+
+        /// <summary>
+        /// Reloads the orders of the current order's client into the history grid, keeps the focused order and shows its tooth states
+        /// </summary>
+        public void LoadToothCardHistory()
+        {
+            IsLoading = true;
+            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            string focusedOrderID = focused != null ? focused.ToString() : CardOrderID;
+            string clientID = Data.DBRequestScalar("SELECT ClientID FROM CardOrders WHERE CardOrderID = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(BaseCardOrderID != "" ? BaseCardOrderID : CardOrderID) + "'");
+            CL_HistoryGC.LoadGridEditData("CardOrders", "CardOrders", "CardOrders", false, false, false, "ClientID", clientID);
+            CL_HistoryGC.FindAndFocusGridRow("CardOrderID", focusedOrderID);
+            ToothStateDT = Data.DBRequest("SELECT Code, Name, Color FROM ToothStates", false);
+            ToothStateLUE.Properties.View.DataSource = ToothStateDT;
+            IsLoading = false;
+            ShowToothStates(focusedOrderID);
+        }
+
+        /// <summary>
+        /// Shows the card of the focused history order; when it is another order, the current order stays as BaseCardOrderID
+        /// </summary>
+        private void LoadToothCard(bool otherOrder)
+        {
+            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            if (otherOrder && focused != null)
+            {
+                if (BaseCardOrderID == "") BaseCardOrderID = CardOrderID;
+                CardOrderID = focused.ToString();
+            }
+            ShowToothStates(CardOrderID);
+        }
+
+        /// <summary>
+        /// Copies the tooth states of one order to another, replacing the other's
+        /// </summary>
+        private void SaveTCState(string fromOrderID, string toOrderID)
+        {
+            string from = MySql.Data.MySqlClient.MySqlHelper.EscapeString(fromOrderID);
+            string to = MySql.Data.MySqlClient.MySqlHelper.EscapeString(toOrderID);
+            Data.DBRequestWithParam("DELETE FROM ToothCard WHERE CardOrderID = '" + to + "'", "CL_ToothCard", "DELETE FROM", true);
+            Data.DBRequestWithParam("INSERT INTO ToothCard (CardOrderID, ToothNo, StateCode) SELECT '" + to + "', ToothNo, StateCode FROM ToothCard WHERE CardOrderID = '" + from + "'", "CL_ToothCard", "INSERT INTO", true);
+        }
+
+        private void ShowToothStates(string orderID)
+        {
+            DataTable states = Data.DBRequest("SELECT t.ToothNo, t.StateCode, s.Name, s.Color FROM ToothCard t LEFT JOIN ToothStates s ON s.Code = t.StateCode " +
+                                              "WHERE t.CardOrderID = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(orderID) + "'", false);
+            foreach (CL_Tooth tooth in Teeth)
+            {
+                DataRow[] state = states.Select("ToothNo = " + tooth.ToothNo);
+                if (state.Length == 0) tooth.SetToothState("", "", "");
+                else tooth.SetToothState(state[0]["Color"].ToString(), state[0]["StateCode"].ToString(), state[0]["Name"].ToString());
+            }
+            TopStatusLabel.Text = "Заказ " + orderID;
         }
 
         protected override void Dispose(bool disposing)
@@ -167,7 +220,7 @@ namespace ValvoTix
         private void CL_HistoryGridView_RowStyle(
             object sender, RowStyleEventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.MainView;
+            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
             if (e.RowHandle >= 0)
             {
                 if (CL_HistoryGCV.GetRowCellValue(e.RowHandle, "IsCheckOutStatus").ToString() == "1")

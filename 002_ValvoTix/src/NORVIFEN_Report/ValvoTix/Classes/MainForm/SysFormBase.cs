@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ValvoTix;
-using ValvoTix.Controls;
-using ValvoTix.Instruments;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -15,10 +13,8 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraCharts.Native;
 using System.Data.Common;
 using DevExpress.XtraGrid.Columns;
-using ValvoTix.Classes.XtraReports.MainForm;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
 using System.Windows.Forms.VisualStyles;
@@ -399,11 +395,69 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
+            this.splitContainerMain = new DevExpress.XtraEditors.SplitContainerControl();
+            this.tabControlCard = new DevExpress.XtraTab.XtraTabControl();
+            this.labelControlTitle = new DevExpress.XtraEditors.LabelControl();
+            this.splitContainerMain.Panel2.SuspendLayout();
+            this.splitContainerMain.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // splitContainerMain: сверху основной грид, снизу вкладки карточки
+            // 
+            this.splitContainerMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.splitContainerMain.Horizontal = false;
+            this.splitContainerMain.Name = "splitContainerMain";
+            this.splitContainerMain.Panel2.Controls.Add(this.tabControlCard);
+            this.splitContainerMain.Size = new System.Drawing.Size(900, 576);
+            this.splitContainerMain.SplitterPosition = 300;
+            // 
+            // tabControlCard: комментарии, картинки, файлы, история, карта зубов
+            // 
+            this.tabControlCard.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlCard.Name = "tabControlCard";
+            string[,] pages = { { "tabPageComments", "Комментарии" }, { "tabPageImages", "Картинки" }, { "tabPageFiles", "Файлы" }, { "tabPageHistory", "История" }, { "tabPageToothCard", "Карта зубов" } };
+            for (int i = 0; i < pages.GetLength(0); i++)
+            {
+                this.tabControlCard.TabPages.Add(new DevExpress.XtraTab.XtraTabPage { Name = pages[i, 0], Text = pages[i, 1] });
+            }
+            this.tabControlCard.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.CardTabControl_SelectedPageChanged);
+            // 
+            // labelControlTitle
+            // 
+            this.labelControlTitle.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControlTitle.Dock = System.Windows.Forms.DockStyle.Top;
+            this.labelControlTitle.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Bold);
+            this.labelControlTitle.Name = "labelControlTitle";
+            this.labelControlTitle.Size = new System.Drawing.Size(900, 24);
+            // 
+            // SysFormBase
+            // 
+            this.ClientSize = new System.Drawing.Size(900, 600);
+            this.Controls.Add(this.splitContainerMain);
+            this.Controls.Add(this.labelControlTitle);
+            this.Name = "SysFormBase";
+            this.TextChanged += (sender, e) => this.labelControlTitle.Text = this.Text;
+            this.splitContainerMain.Panel2.ResumeLayout(false);
+            this.splitContainerMain.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SCBaseForm_VLoad(object sender, System.EventArgs e)
         {
+            DataGridFormName = FormName;
+            // вкладки только тех списков, что есть у каталога
+            bool[] hasPage = { HasCommentsList, HasImagesList, HasFilesList, HasHistoryList, true };
+            for (int i = hasPage.Length - 1; i >= 0; i--)
+            {
+                if (!hasPage[i]) tabControlCard.TabPages.RemoveAt(i);
+            }
+            MainDataGrid = Load_Table_Form(BaseMainSQLTable, BaseMainKeyFieldName, MainDataGridOneRowSelect, BaseMainSQLTableLastRefreshRowCount, CardConditionValue,
+                                           IsDataAdding, IsDataRefreshing, FormFirstLoad, false,
+                                           HasCommentsList, HasImagesList, HasFilesList, HasHistoryList,
+                                           IsDialogForm, IsSearchMode, MainDataGrid);
+            if (tabControlCard.SelectedTabPage != null) LoadTabPage(tabControlCard.SelectedTabPage);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -431,6 +485,38 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadTabPage(DevExpress.XtraTab.XtraTabPage page)
         {
+            Control list = null;
+            switch (page.Name)
+            {
+                case "tabPageComments":
+                    if (CommentsList == null) list = CommentsList = new CL_CommentsList(BaseMainSQLTable) { ParentTabPage = page, IsActive = true };
+                    break;
+                case "tabPageImages":
+                    if (ImagesList == null) list = ImagesList = new CL_ImagesList(BaseMainSQLTable) { ParentTabPage = page, IsActive = true };
+                    break;
+                case "tabPageFiles":
+                    if (FilesList == null) list = FilesList = new CL_FilesList(BaseMainSQLTable) { ParentTabPage = page, IsActive = true };
+                    break;
+                case "tabPageHistory":
+                    if (HistoryList == null) list = HistoryList = new CL_HistoryList(BaseMainSQLTable) { ParentTabPage = page, IsActive = true };
+                    break;
+                case "tabPageToothCard":
+                    if (ToothCard == null) list = ToothCard = new CL_ToothCard();
+                    break;
+            }
+            if (list == null) return;
+            list.Dock = DockStyle.Fill;
+            page.Controls.Add(list);
+            RefreshImageCommentsFilesHistoryGrids(FocusedRecordId());
+        }
+
+        /// <summary>
+        /// Ключ записи в фокусе основного грида
+        /// </summary>
+        private string FocusedRecordId()
+        {
+            object id = MainDataGrid == null ? null : MainDataGrid.GV.GetFocusedRowCellValue(BaseMainKeyFieldName);
+            return id == null ? "" : id.ToString();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -441,6 +527,7 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CardTabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
+            if (e.Page != null) LoadTabPage(e.Page);
         }
         #endregion
         #region Все о Адаптере DataAdapter и карточке CarditemForm
@@ -468,6 +555,8 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshAllData(bool refresh_all, bool RestoreReport)
         {
+            if (MainDataGrid != null) MainDataGrid.RefreshData();
+            RefreshImageCommentsFilesHistoryGrids(FocusedRecordId());
         }
         /// <summary>
         /// Функция сохранения данных в SQL таблице сервиса
@@ -556,7 +645,15 @@ namespace ValvoTix {
                                             bool IsDialog_, bool IsSearch_,
                                             CL_DataGrid FormDataGrid)
         {
-            return null;
+            if (FormDataGrid == null)
+            {
+                FormDataGrid = new CL_DataGrid { Dock = DockStyle.Fill, IsMainGrid = true, ParentSysBaseForm = this, Name = "MainDataGrid" };
+                splitContainerMain.Panel1.Controls.Add(FormDataGrid);
+                FormDataGrid.GV.FocusedRowChanged += MainGridView_FocusedRowChanged;
+            }
+            FormDataGrid.LoadGridEditData(FormName, BaseMainFormName, BaseMainSQLTable_, true, true, true, CardConditionField, ConditionValue_);
+            MainDataTable = FormDataGrid.GridDataTable;
+            return FormDataGrid;
         }
         #endregion
 
@@ -574,6 +671,7 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
+            RefreshImageCommentsFilesHistoryGrids(FocusedRecordId());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -618,8 +716,9 @@ namespace ValvoTix {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ButtonAdd_Click(object sender, System.EventArgs e)
+        public void ButtonAdd_Click(object sender, System.EventArgs e)
         {
+            if (MainDataGrid != null && MainDataGrid.DataCanInsert) MainDataGrid.GV.AddNewRow();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -638,8 +737,9 @@ namespace ValvoTix {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ButtonRefresh_Click(object sender, System.EventArgs e)
+        public void ButtonRefresh_Click(object sender, System.EventArgs e)
         {
+            RefreshAllData(true, false);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -768,31 +868,51 @@ namespace ValvoTix {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshImageCommentsFilesHistoryGrids(string recordId)
         {
+            RefreshCommentsList(recordId);
+            RefreshImagesList(recordId);
+            RefreshFilesList(recordId);
+            RefreshHistoryList(recordId);
+            RefreshToothCard(recordId);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshCommentsList(string recordId)
         {
+            if (CommentsList == null) return;
+            CommentsList.ItemID = recordId;
+            CommentsList.LoadCommentsList();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshImagesList(string recordId)
         {
+            if (ImagesList == null) return;
+            ImagesList.ItemID = recordId;
+            ImagesList.LoadImagesList();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshFilesList(string recordId)
         {
+            if (FilesList == null) return;
+            FilesList.ItemID = recordId;
+            FilesList.LoadFilesList();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshHistoryList(string recordId)
         {
+            if (HistoryList == null) return;
+            HistoryList.ItemID = recordId;
+            HistoryList.LoadHistoryList();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshToothCard(string recordId)
         {
+            if (ToothCard == null) return;
+            ToothCard.CardOrderID = recordId;
+            ToothCard.LoadToothCardHistory();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

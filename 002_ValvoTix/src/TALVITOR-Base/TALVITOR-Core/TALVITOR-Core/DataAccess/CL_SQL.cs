@@ -90,6 +90,50 @@ namespace ValvoTix.CL_DataAccess
             }
         }
 
+        /// <summary>
+        /// Ejecuta la consulta y devuelve sus filas.
+        /// </summary>
+        public static DataSet ExecuteDataSetRequest(string consulta)
+        {
+            DataSet datos = new DataSet();
+            using (MySqlDataAdapter adaptador = new MySqlDataAdapter(consulta, Data.GetDBConnectionStr()))
+            {
+                adaptador.Fill(datos);
+            }
+            return datos;
+        }
+
+        /// <summary>
+        /// Ejecuta una o varias sentencias (separadas por ';').
+        /// </summary>
+        public static int ExecuteSQLRequest(string consulta)
+        {
+            using (MySqlConnection conexionSql = new MySqlConnection(Data.GetDBConnectionStr()))
+            {
+                conexionSql.Open();
+                return new MySqlCommand(consulta, conexionSql).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// El servicio de base de datos está disponible (se puede conectar).
+        /// </summary>
+        public static bool NotOffService()
+        {
+            try
+            {
+                using (MySqlConnection conexionSql = new MySqlConnection(Data.GetDBConnectionStr()))
+                {
+                    conexionSql.Open();
+                    return true;
+                }
+            }
+            catch (MySqlException)
+            {
+                return false;
+            }
+        }
+
         private static void Prepare(string consulta)
         {
             Close();

@@ -1,0 +1,50 @@
+// Stand-in for DevExpress split containers, layout controls, track bars and style conditions (DevExpress WinForms is not served here), on Windows Forms.
+using System.Windows.Forms;
+
+namespace DevExpress.XtraEditors
+{
+    public class SplitContainerControl : SplitContainer
+    {
+        /// <summary>True: the panels side by side; false: one above the other.</summary>
+        public bool Horizontal
+        {
+            get { return Orientation == Orientation.Vertical; }
+            set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
+        }
+
+        public int SplitterPosition
+        {
+            get { return SplitterDistance; }
+            set { SplitterDistance = value; }
+        }
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    public class BaseLayoutItem
+    {
+        public string Name { get; set; } = "";
+        public string Text { get; set; } = "";
+    }
+
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        public Control Control { get; set; }
+    }
+
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+    }
+
+    public class LayoutControl : Panel
+    {
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public class StyleFormatCondition
+    {
+    }
+}
