@@ -42,9 +42,12 @@ namespace ValvoTix
             statusBox.Text = fileName;
         }
 
+        /// <summary>
+        /// The file's name with its folder.
+        /// </summary>
         public string Name
         {
-            get { return path == null ? "" : Path.GetFileName(path); }
+            get { return path ?? ""; }
         }
 
         /// <summary>
@@ -114,9 +117,18 @@ namespace ValvoTix
             PreviewKeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) Remove?.Invoke(this, EventArgs.Empty); };
         }
 
+        /// <summary>
+        /// The file has a picture's extension and reads as a picture.
+        /// </summary>
         public static bool IsImageFile(string fileName)
         {
-            return new[] { ".bmp", ".gif", ".jpg", ".jpeg", ".png", ".tif", ".tiff" }.Contains(Path.GetExtension(fileName ?? "").ToLowerInvariant());
+            if (!new[] { ".bmp", ".gif", ".jpg", ".jpeg", ".png", ".tif", ".tiff" }.Contains(Path.GetExtension(fileName ?? "").ToLowerInvariant())) return false;
+            try
+            {
+                using (Image.FromStream(new MemoryStream(File.ReadAllBytes(fileName)))) return true;
+            }
+            catch (ArgumentException) { return false; }
+            catch (OutOfMemoryException) { return false; }
         }
 
         /// <summary>
