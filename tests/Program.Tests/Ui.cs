@@ -54,6 +54,29 @@ namespace Program.Tests
             return result;
         }
 
+        /// <summary>Runs the action, which shows a dialog of type T, and runs the step on that dialog once it is shown; true when it was.</summary>
+        public static bool WhenShown<T>(Action<T> step, Action action) where T : Form
+        {
+            Exception error = null;
+            bool shown = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+                {
+                    if (!(form is T) || !form.Visible || shown) continue;
+                    shown = true;
+                    try { step((T)form); }
+                    catch (Exception ex) { error = ex; form.Close(); }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
+            return shown;
+        }
+
         /// <summary>Runs the action and closes each message box it shows; returns their captions and texts, one line each.</summary>
         public static string Messages(Action action)
         {

@@ -99,10 +99,16 @@ namespace ValvoTix
             this.Controls.Add(this.RecalcOrderBtn);
             this.Name = "CL_DataGrid";
             this.Size = new System.Drawing.Size(400, 300);
-            this.Load += (sender, e) =>
+            bool layoutRestored = false;
+            this.VisibleChanged += (sender, e) =>
             {
-                if (this.ParentForm != null) this.ParentForm.FormClosing += this.FormClosingEvent;
-                this.CL_DataGrid_ParentChanged(sender, new System.ComponentModel.CancelEventArgs());
+                // 폼이 처음 보이면 데이터를 불러온 뒤에 레이아웃을 복원하고, 닫힐 때 저장한다
+                if (layoutRestored || !this.Visible || this.ParentForm == null) return;
+                layoutRestored = true;
+                // 한 폼의 그리드마다 레이아웃 파일이 따로 있도록 뷰 이름은 그리드 이름
+                this.GV.Name = this.Name;
+                this.ParentForm.FormClosing += this.FormClosingEvent;
+                this.ParentForm.BeginInvoke(new System.Action(() => this.CL_DataGrid_ParentChanged(sender, new System.ComponentModel.CancelEventArgs())));
             };
             this.contextMenuStrip1.ResumeLayout(false);
             this.SortChangePanel.ResumeLayout(false);

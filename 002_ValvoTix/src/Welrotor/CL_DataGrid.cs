@@ -582,6 +582,7 @@ namespace ValvoTix
             adapter.InsertCommand = canInsert ? builder.GetInsertCommand() : null;
             adapter.UpdateCommand = canUpdate ? builder.GetUpdateCommand() : null;
             adapter.DeleteCommand = canDelete ? builder.GetDeleteCommand() : null;
+            adapter.RowUpdated += MySqlAdapterRowUpdated;
             GridBaseAdapter = adapter;
 
             RefreshData();
@@ -601,6 +602,16 @@ namespace ValvoTix
 
         private void MySqlAdapterRowUpdated(object sender, MySqlRowUpdatedEventArgs e)
         {
+            if (e.StatementType != StatementType.Insert || e.Status != UpdateStatus.Continue) return;
+            LastIdentity = e.Command.LastInsertedId.ToString();
+
+            // Update 는 GetChanges() 사본에 대해 실행되므로 DB 가 매긴 키를 원본의 같은 새 행에 넣는다
+            var key = GridDataTable.PrimaryKey.FirstOrDefault(c => c.AutoIncrement);
+            if (key == null) return;
+            var changedRows = GridDataTable.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Unchanged).ToList();
+            var row = changedRows[e.Row.Table.Rows.IndexOf(e.Row)];
+            key.ReadOnly = false;
+            row[key] = e.Command.LastInsertedId;
         }
 
         private void GridDataTableRowChanged(object sender, DataRowChangeEventArgs e)

@@ -21,7 +21,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
 
         private object dataSource;
         private GridView mainView;
@@ -407,7 +406,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
                 grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
                 grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
-                grid.DefaultValuesNeeded += (s, e) => InitNewRow?.Invoke(this, new InitNewRowEventArgs(e.Row.Index));
                 grid.DataError += (s, e) =>
                 {
                     if ((e.Context & (DataGridViewDataErrorContexts.Parsing | DataGridViewDataErrorContexts.Commit)) == 0) return;
@@ -454,23 +452,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (gridControl != null) Grid.RowHeadersWidth = Math.Max(value, 4); }
         }
 
-        /// <summary>The rows, the new item row left out.</summary>
         public int RowCount
         {
-            get { return gridControl == null ? 0 : Grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow); }
+            get { return gridControl == null ? 0 : Grid.Rows.Count; }
         }
 
         public int FocusedRowHandle
         {
             get
             {
-                if (gridControl == null || Grid.CurrentCell == null) return GridControl.InvalidRowHandle;
-                return Grid.Rows[Grid.CurrentCell.RowIndex].IsNewRow ? GridControl.NewItemRowHandle : Grid.CurrentCell.RowIndex;
+                return gridControl == null || Grid.CurrentCell == null ? GridControl.InvalidRowHandle : Grid.CurrentCell.RowIndex;
             }
             set
             {
                 if (gridControl == null) return;
-                if (value == GridControl.NewItemRowHandle) value = Grid.NewRowIndex;
                 var column = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (value < 0 || value >= Grid.Rows.Count || column == null) Grid.CurrentCell = null;
                 else Grid.CurrentCell = Grid.Rows[value].Cells[column.Index];
@@ -496,7 +491,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int[] GetSelectedRows()
         {
             if (gridControl == null) return new int[0];
-            return Grid.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Index).OrderBy(i => i).ToArray();
+            return Grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
         }
 
         public void BeginSelection() { }
@@ -513,9 +508,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return false;
         }
 
+        /// <summary>The row was added and is not updated yet.</summary>
         public bool IsNewItemRow(int rowHandle)
         {
-            return rowHandle == GridControl.NewItemRowHandle || (gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && Grid.Rows[rowHandle].IsNewRow);
+            var rowView = gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count ? Grid.Rows[rowHandle].DataBoundItem as DataRowView : null;
+            return rowView != null && rowView.IsNew;
         }
 
         /// <summary>The row handle of the data source's row (the DataTable's row) at that index.</summary>
@@ -535,7 +532,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
-            if (rowHandle == GridControl.NewItemRowHandle && gridControl != null) rowHandle = Grid.NewRowIndex;
             if (gridControl == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count) return null;
             var rowView = Grid.Rows[rowHandle].DataBoundItem as DataRowView;
             if (rowView != null && rowView.Row.Table.Columns.Contains(fieldName)) return rowView[fieldName];
@@ -550,22 +546,32 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
-            if (rowHandle == GridControl.NewItemRowHandle && gridControl != null) rowHandle = Grid.NewRowIndex;
             if (column == null || gridControl == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count || column.GridViewColumn == null) return;
             Grid.Rows[rowHandle].Cells[column.GridViewColumn.Index].Value = value;
         }
 
+        /// <summary>Adds a new row to the data source (pending until it is updated or cancelled), raises InitNewRow and focuses it.</summary>
         public void AddNewRow()
         {
-            if (gridControl == null) return;
-            Grid.AllowUserToAddRows = true;
-            FocusedRowHandle = Grid.NewRowIndex;
-            Grid.BeginEdit(false);
+            var manager = CurrencyManager;
+            if (manager == null) return;
+            manager.AddNew();
+            int rowHandle = manager.Position;
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(rowHandle));
+            FocusedRowHandle = rowHandle;
+        }
+
+        private CurrencyManager CurrencyManager
+        {
+            get { return gridControl == null || Grid.BindingContext == null || Grid.DataSource == null ? null : Grid.BindingContext[Grid.DataSource, Grid.DataMember] as CurrencyManager; }
         }
 
         public void DeleteRow(int rowHandle)
         {
-            if (gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count && !Grid.Rows[rowHandle].IsNewRow) Grid.Rows.RemoveAt(rowHandle);
+            if (gridControl == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count) return;
+            var rowView = Grid.Rows[rowHandle].DataBoundItem as DataRowView;
+            if (rowView != null) rowView.Delete();
+            else Grid.Rows.RemoveAt(rowHandle);
         }
 
         public void CloseEditor()
@@ -588,8 +594,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return false;
             }
             if (rowView != null) rowView.EndEdit();
-            var manager = Grid.BindingContext == null || Grid.DataSource == null ? null : Grid.BindingContext[Grid.DataSource, Grid.DataMember] as CurrencyManager;
-            if (manager != null) manager.EndCurrentEdit();
+            if (CurrencyManager != null) CurrencyManager.EndCurrentEdit();
             return true;
         }
 
@@ -597,8 +602,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (gridControl == null) return;
             Grid.CancelEdit();
-            var manager = Grid.BindingContext == null || Grid.DataSource == null ? null : Grid.BindingContext[Grid.DataSource, Grid.DataMember] as CurrencyManager;
-            if (manager != null) manager.CancelCurrentEdit();
+            if (CurrencyManager != null) CurrencyManager.CancelCurrentEdit();
         }
 
         public GridHitInfo CalcHitInfo(Point point)
@@ -628,7 +632,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void RestoreLayoutFromXml(string path)
         {
-            foreach (var element in XElement.Load(path).Elements("Column"))
+            XElement layout;
+            using (var stream = System.IO.File.OpenRead(path)) layout = XElement.Load(stream);
+            foreach (var element in layout.Elements("Column"))
             {
                 var column = Columns[(string)element.Attribute("FieldName")];
                 if (column == null) continue;
@@ -654,7 +660,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ApplyRowStyle(int rowHandle)
         {
-            if (RowStyle == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count || Grid.Rows[rowHandle].IsNewRow) return;
+            if (RowStyle == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count) return;
             var appearance = new AppearanceObject { Font = Grid.Font };
             appearance.Options.UseFont = false;
             RowStyle(this, new RowStyleEventArgs(rowHandle, appearance));

@@ -343,10 +343,10 @@ namespace ValvoTix
             panel3.Dock = DockStyle.Bottom;
             panel3.Location = new Point(0, 0);
             panel3.Name = "panel3";
-            panel3.Size = new Size(617, 512);
+            panel3.Size = new Size(617, 2);
             panel3.TabIndex = 1;
             // LayoutPanel
-            LayoutPanel1.Dock = DockStyle.Bottom;                        
+            LayoutPanel1.Dock = DockStyle.Fill;
             LayoutPanel1.Location = new Point(0, 529);
             LayoutPanel1.Name = "LayoutPanel1";
             LayoutPanel1.Size = new Size(617, 512);

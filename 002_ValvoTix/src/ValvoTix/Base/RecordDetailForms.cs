@@ -7,6 +7,22 @@ using DevExpress.XtraEditors;
 
 namespace ValvoTix
 {
+    internal static class RecordLayout
+    {
+        /// <summary>
+        /// Две колонки: подпись поля и его значение, по строке на поле
+        /// </summary>
+        public static void Columns(InputDialog dialog, int rows)
+        {
+            dialog.LayoutPanel1.ColumnCount = 2;
+            dialog.LayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35));
+            dialog.LayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 65));
+            dialog.LayoutPanel1.RowCount = rows + 1;
+            for (int i = 0; i < rows; i++) dialog.LayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 28));
+            dialog.LayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
+        }
+    }
+
     /// <summary>
     /// Новая запись грида: поле ввода на каждую колонку, кроме ключа и полей условия грида (они берутся из условия)
     /// </summary>
@@ -19,6 +35,7 @@ namespace ValvoTix
         {
             this.grid = grid;
             var conditionFields = (grid.ConditionField ?? "").Split(new[] { "&&" }, StringSplitOptions.RemoveEmptyEntries);
+            RecordLayout.Columns(this, grid.GridDataTable.Columns.Count);
             int row = 0;
             foreach (DataColumn column in grid.GridDataTable.Columns)
             {
@@ -57,6 +74,7 @@ namespace ValvoTix
         public DelRecordDetailForm(CL_DataGrid grid) : base("Удалить запись?", "")
         {
             int rowHandle = grid.GV.FocusedRowHandle;
+            RecordLayout.Columns(this, grid.GridDataTable.Columns.Count);
             int row = 0;
             foreach (DataColumn column in grid.GridDataTable.Columns)
             {

@@ -1,0 +1,180 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ValvoTix;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>The catalog form on the Clients table, with its main data grid and its record tabs.</summary>
+    public class CatalogTests
+    {
+        static SysFormBase OpenClients(bool search = false)
+        {
+            Db.Use();
+            var main = new Form { IsMdiContainer = true, Width = 1000, Height = 800 };
+            main.Show();
+            var form = new SysFormBase("Clients", 0, "Clients", "", "", false, search, true, false, false)
+            {
+                FormName = "Clients", BaseMainFormName = "Clients", BaseMainSQLTable = "Clients", BaseMainKeyFieldName = "ClientsID",
+                HasCommentsList = true, HasImagesList = true, HasFilesList = true, HasHistoryList = true, MdiParent = main,
+            };
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Navigator(CL_DataGrid grid, NavigatorButtonType type)
+        {
+            grid.GC.EmbeddedNavigator.DoClick(grid.GC.EmbeddedNavigator.Buttons.First(b => b.ButtonType == type));
+        }
+
+        static int Focus(CL_DataGrid grid, string name)
+        {
+            grid.FindAndFocusGridRow("Name", name);
+            return grid.GV.FocusedRowHandle;
+        }
+
+        [Fact]
+        public void DataGridAddsEditsAndDeletesRows()
+        {
+            Db.Scalar("DELETE FROM Clients WHERE Name LIKE 'grid-test%'");
+            Ui.Run(() =>
+            {
+                var grid = OpenClients().MainDataGrid;
+                Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Clients")), grid.GV.RowCount);
+
+                Navigator(grid, NavigatorButtonType.Append);
+                int row = grid.GV.FocusedRowHandle;
+                Assert.True(grid.GV.IsNewItemRow(row));
+                Assert.StartsWith(DateTime.Now.ToString("yyyyMMdd"), grid.GV.GetRowCellValue(row, "ClientsCode").ToString());
+                Assert.Equal(false, grid.GV.GetRowCellValue(row, "IsSys"));
+                grid.GV.SetRowCellValue(row, grid.GV.Columns["Name"], "grid-test");
+                Assert.Contains("저장되었습니다.", Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit)));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test' AND IsSys = 0"));
+
+                grid.GV.SetRowCellValue(Focus(grid, "grid-test"), grid.GV.Columns["Name"], "grid-test-edited");
+                Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-edited'"));
+
+                Focus(grid, "grid-test-edited");
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name LIKE 'grid-test%'"));
+            });
+        }
+
+        [Fact]
+        public void DataGridKeepsARowWithoutItsRequiredColumnAndCancelsIt()
+        {
+            Ui.Run(() =>
+            {
+                var grid = OpenClients().MainDataGrid;
+                int rows = grid.GV.RowCount;
+                Navigator(grid, NavigatorButtonType.Append);
+                Assert.Contains("필수 입력 항목이 비어 있습니다.", Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit)));
+                Assert.True(grid.GV.IsNewItemRow(grid.GV.FocusedRowHandle));
+                Navigator(grid, NavigatorButtonType.CancelEdit);
+                Assert.Equal(rows, grid.GV.RowCount);
+                Assert.Equal(Convert.ToInt64(rows), Db.Scalar("SELECT COUNT(*) FROM Clients"));
+
+                // refresh shows what others saved; select all selects every row
+                Db.Scalar("INSERT INTO Clients (Name) VALUES ('grid-test-other')");
+                Navigator(grid, NavigatorButtonType.Refresh);
+                Assert.Equal(rows + 1, grid.GV.RowCount);
+                grid.SelectAllRows();
+                Assert.Equal(rows + 1, grid.SelectedDataRowsCount);
+                Db.Scalar("DELETE FROM Clients WHERE Name = 'grid-test-other'");
+            });
+        }
+
+        [Fact]
+        public void DataGridLayoutIsSavedOnCloseAndRestoredOnOpen()
+        {
+            FormMain.LayoutPath = Path.Combine(Path.GetTempPath(), "layout-test-" + Guid.NewGuid()) + Path.DirectorySeparatorChar;
+            FormMain.Grant = new Grant { PK = "7" };
+            FormMain.Grant.UserGrant["Clients"].Rows[0]["IsCanEdit"] = "1";
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var form = OpenClients();
+                    form.MainDataGrid.GV.Columns["Name"].Width = 222;
+                    form.Close();
+                    Assert.NotEmpty(Directory.GetFiles(FormMain.LayoutPath));
+                    Assert.Equal(222, OpenClients().MainDataGrid.GV.Columns["Name"].Width);
+                });
+            }
+            finally
+            {
+                FormMain.Grant = null;
+                Directory.Delete(FormMain.LayoutPath, true);
+            }
+        }
+
+        [Fact]
+        public void CatalogShowsTheFocusedRecordsCommentsAndOpensItsSearchCard()
+        {
+            Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
+            Db.Scalar("INSERT INTO Clients (Name) VALUES ('catalog-test')");
+            string id = Db.Scalar("SELECT MAX(ClientsID) FROM Clients").ToString();
+            Db.Scalar("INSERT INTO Comments (TableName, ItemID, LocalizationString) VALUES ('Clients', '" + id + "', 'catalog-test comment')");
+            Ui.Run(() =>
+            {
+                var form = OpenClients();
+                Assert.True(form.IsMdiChild);
+                Focus(form.MainDataGrid, "catalog-test");
+                Assert.Equal("catalog-test comment", form.CommentsList.CL_CommentsGC.GV.GetRowCellValue(0, "LocalizationString"));
+
+                var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(SysFormBase).GetField("tabControlCard", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "tabPageImages");
+                Assert.Equal(id, form.ImagesList.ItemID);
+
+                new SysFormBase("Clients", 0, "Clients", "", "", false, true, true, false, false);
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "Clients - Полнотекстовый поиск");
+            });
+            Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
+            Db.Scalar("DELETE FROM Clients WHERE Name = 'catalog-test'");
+        }
+
+        [Fact]
+        public void CommentsAreAddedAndDeletedThroughTheirDialogs()
+        {
+            Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
+            Db.Scalar("INSERT INTO Clients (Name) VALUES ('comments-test')");
+            string id = Db.Scalar("SELECT MAX(ClientsID) FROM Clients").ToString();
+            Ui.Run(() =>
+            {
+                var form = OpenClients();
+                Focus(form.MainDataGrid, "comments-test");
+                var comments = form.CommentsList;
+
+                Assert.True(Ui.WhenShown<NewRecordDetailForm>(d => d.CancelBtn.PerformClick(), () => Assert.False(comments.AddNewComment())));
+                Assert.True(Ui.WhenShown<NewRecordDetailForm>(d => { d.GetTextEdit(0, 1).Text = "a comment"; d.OKBtn.PerformClick(); }, () => Assert.True(comments.AddNewComment())));
+                Assert.Equal("a comment", comments.CL_CommentsGC.GV.GetRowCellValue(0, "LocalizationString"));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Comments WHERE TableName = 'Clients' AND ItemID = '" + id + "' AND LocalizationString = 'a comment'"));
+
+                Assert.True(Ui.WhenShown<DelRecordDetailForm>(d => d.OKBtn.PerformClick(), () => Assert.True(comments.DeleteComment())));
+                Assert.Equal(0, comments.CL_CommentsGC.GV.RowCount);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Comments WHERE TableName = 'Clients'"));
+            });
+            Db.Scalar("DELETE FROM Clients WHERE Name = 'comments-test'");
+        }
+
+        [Fact]
+        public void FilesAddOpensTheFileManagerAndClearFilterEmptiesTheGrid()
+        {
+            Ui.Run(() =>
+            {
+                var files = new CL_FilesList("Clients");
+                files.CL_FilesGC.GC.DataSource = new DataTable();
+                Assert.True(Ui.WhenShown<clFileSystem_FSManager>(d => d.CloseBtn.PerformClick(), () => files.AddBtn.PerformClick()));
+                ((SimpleButton)typeof(CL_FilesList).GetField("ClearFilterBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).PerformClick();
+                Assert.Null(files.CL_FilesGC.GC.DataSource);
+            });
+        }
+    }
+}
