@@ -470,6 +470,11 @@ namespace ValvoTix
             this.viewBtn.Size = new System.Drawing.Size(35, 35);
             this.viewBtn.Click += new System.EventHandler(OnViewClick);
             this.explorerPanel.Controls.Add(this.imagesFlowPanel);
+            this.explorerPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            this.explorerPanel.Bounds = new System.Drawing.Rectangle(0, 37, 945, 198);
+            this.viewerPanel.Anchor = this.explorerPanel.Anchor;
+            this.viewerPanel.Bounds = this.explorerPanel.Bounds;
+            this.viewerPanel.Visible = false;
             this.imagesFlowPanel.Location = new System.Drawing.Point(11, 7);
             this.imagesFlowPanel.Name = "imagesFlowPanel";
             this.imagesFlowPanel.Size = new System.Drawing.Size(926, 215);
