@@ -38,5 +38,23 @@ namespace DevExpress.XtraTab
             get { return SelectedTab as XtraTabPage; }
             set { SelectedTab = value; }
         }
+
+        protected override Control.ControlCollection CreateControlsInstance()
+        {
+            return new PageCollection(this);
+        }
+
+        /// <summary>The pages: after a removal the selected page is the one shown (Mono leaves hidden the page that takes a removed selected page's place).</summary>
+        private class PageCollection : TabControl.ControlCollection
+        {
+            public PageCollection(TabControl owner) : base(owner) { }
+
+            public override void Remove(Control value)
+            {
+                base.Remove(value);
+                var tabs = (TabControl)Owner;
+                foreach (TabPage page in tabs.TabPages) ((Control)page).Visible = page == tabs.SelectedTab;
+            }
+        }
     }
 }
