@@ -655,7 +655,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void ApplyRowStyle(int rowHandle)
         {
             if (RowStyle == null || rowHandle < 0 || rowHandle >= Grid.Rows.Count || Grid.Rows[rowHandle].IsNewRow) return;
-            var appearance = new AppearanceObject { Font = Grid.Font };
+            var appearance = new AppearanceObject { Font = Grid.DefaultCellStyle.Font ?? Grid.Font }; // the font the rows are drawn in
             appearance.Options.UseFont = false;
             RowStyle(this, new RowStyleEventArgs(rowHandle, appearance));
             var style = Grid.Rows[rowHandle].DefaultCellStyle;
