@@ -150,7 +150,7 @@ namespace ValvoTix
         }
 
         /// <summary>
-        /// Reloads the orders of the current order's client into the history grid, keeps the focused order and shows its tooth states
+        /// Reloads the orders of the current order's client into the history grid, keeps the focused order and shows the card's tooth states
         /// </summary>
         public void LoadToothCardHistory()
         {
@@ -163,7 +163,7 @@ namespace ValvoTix
             ToothStateDT = Data.DBRequest("SELECT Code, Name, Color FROM ToothStates", false);
             ToothStateLUE.Properties.View.DataSource = ToothStateDT;
             IsLoading = false;
-            ShowToothStates(focusedOrderID);
+            ShowToothStates(CardOrderID);
         }
 
         /// <summary>
@@ -185,6 +185,7 @@ namespace ValvoTix
         /// </summary>
         private void SaveTCState(string fromOrderID, string toOrderID)
         {
+            if (fromOrderID == toOrderID) return;
             string from = MySql.Data.MySqlClient.MySqlHelper.EscapeString(fromOrderID);
             string to = MySql.Data.MySqlClient.MySqlHelper.EscapeString(toOrderID);
             Data.DBRequestWithParam("DELETE FROM ToothCard WHERE CardOrderID = '" + to + "'", "CL_ToothCard", "DELETE FROM", true);

@@ -912,6 +912,7 @@ namespace ValvoTix {
         {
             if (ToothCard == null) return;
             ToothCard.CardOrderID = recordId;
+            ToothCard.BaseCardOrderID = "";
             ToothCard.LoadToothCardHistory();
         }
 
