@@ -56,9 +56,12 @@ namespace ValvoTix
                 this.Teeth[i].Name = "cL_Tooth" + numbers[i];
                 this.Teeth[i].Location = new System.Drawing.Point(4 + (i % 16) * 64, 4);
                 (i < 16 ? this.panel1 : this.panel2).Controls.Add(this.Teeth[i]);
+                this.Teeth[i].BringToFront(); // a tooth its font makes wider than its place goes under its right neighbour
             }
+            this.panel1.AutoSize = true; // the teeth grow with the font
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(1032, 120);
+            this.panel2.AutoSize = true;
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(1032, 120);
             // 
@@ -115,18 +118,18 @@ namespace ValvoTix
             // 
             this.SelectCurrentOrderBtn.Location = new System.Drawing.Point(0, 0);
             this.SelectCurrentOrderBtn.Name = "SelectCurrentOrderBtn";
-            this.SelectCurrentOrderBtn.Size = new System.Drawing.Size(120, 20);
+            this.SelectCurrentOrderBtn.Size = new System.Drawing.Size(120, 22);
             this.SelectCurrentOrderBtn.Text = "Выбрать";
             this.SelectCurrentOrderBtn.Click += new System.EventHandler(this.SelectCurrentOrderBtn_Click);
             this.CopyToCurrentOrderBtn.Location = new System.Drawing.Point(126, 0);
             this.CopyToCurrentOrderBtn.Name = "CopyToCurrentOrderBtn";
-            this.CopyToCurrentOrderBtn.Size = new System.Drawing.Size(220, 20);
+            this.CopyToCurrentOrderBtn.Size = new System.Drawing.Size(220, 22);
             this.CopyToCurrentOrderBtn.Text = "Копировать в текущий заказ";
             this.CopyToCurrentOrderBtn.Click += new System.EventHandler(this.CopyToCurrentOrderBtn_Click);
             this.panel6.Controls.Add(this.SelectCurrentOrderBtn);
             this.panel6.Controls.Add(this.CopyToCurrentOrderBtn);
             this.panel6.Location = new System.Drawing.Point(5, 465);
-            this.panel6.Size = new System.Drawing.Size(600, 20);
+            this.panel6.Size = new System.Drawing.Size(600, 22); // Mono leaves out the caption of a button under 22 pixels
             // 
             // CL_HistoryGC: the orders of the client
             // 
@@ -139,6 +142,7 @@ namespace ValvoTix
             // CL_ToothCard
             // 
             this.AutoScroll = true;
+            this.Layout += new System.Windows.Forms.LayoutEventHandler(this.flowLayoutPanel1_Resize); // the teeth follow the font size
             this.Controls.Add(this.CL_HistoryGC);
             this.Controls.Add(this.panel6);
             this.Controls.Add(this.flowLayoutPanel1);
