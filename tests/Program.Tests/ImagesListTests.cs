@@ -22,6 +22,8 @@ namespace Program.Tests
         {
             Db.Use();
             Directory.CreateDirectory(dir);
+            // Mono's file dialog falls back to the desktop folder when the last one is gone, and fails when that is missing too
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             CL_Files_Utils.FilesPath = Path.Combine(dir, "store");
             FormMain.Grant = new Grant { ActionRights = { CL_Rights_Utils.ActionRight_Right_AddImageAllowed, CL_Rights_Utils.ActionRight_Right_DelImageAllowed } };
         }
