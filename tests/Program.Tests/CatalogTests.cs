@@ -87,6 +87,14 @@ namespace Program.Tests
                 Assert.Equal(rows + 1, grid.GV.RowCount);
                 grid.SelectAllRows();
                 Assert.Equal(rows + 1, grid.SelectedDataRowsCount);
+
+                // copy column puts the focused column's values on the clipboard; the indicator fits the row count
+                grid.GC.Grid.CurrentCell = grid.GC.Grid.Rows[Focus(grid, "grid-test-other")].Cells["Name"];
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 60, 30, 0) });
+                grid.contextMenuStrip1.Items[0].PerformClick();
+                grid.contextMenuStrip1.Close();
+                Assert.Contains("grid-test-other", Clipboard.GetText());
+                Assert.Equal(50, grid.GV.IndicatorWidth);
                 Db.Scalar("DELETE FROM Clients WHERE Name = 'grid-test-other'");
             });
         }

@@ -26,6 +26,7 @@ namespace ValvoTix
             // 
             // GC
             // 
+            this.GC.ContextMenuStrip = this.contextMenuStrip1;
             this.GC.Dock = System.Windows.Forms.DockStyle.Fill;
             this.GC.MainView = this.GV;
             this.GC.Name = "GC";

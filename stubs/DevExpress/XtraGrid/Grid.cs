@@ -40,10 +40,19 @@ namespace DevExpress.XtraGrid
             Grid.MouseClick += (s, e) => OnMouseClick(e);
             Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
             Grid.KeyUp += (s, e) => OnKeyUp(e);
-            ContextMenuStripChanged += (s, e) => Grid.ContextMenuStrip = ContextMenuStrip;
+            Grid.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && ContextMenuStrip != null) ShowContextMenu(e.Location); };
             EmbeddedNavigator = new ControlNavigator(this) { Dock = DockStyle.Bottom, Visible = false };
             Controls.Add(Grid);
             Controls.Add(EmbeddedNavigator);
+        }
+
+        /// <summary>The grid control's menu opens on a right click anywhere on the grid, with the grid control as its source
+        /// (Mono's Show does not set the source, so it is set the way Mono does for a control's own menu).</summary>
+        private void ShowContextMenu(Point location)
+        {
+            var setSource = typeof(ContextMenuStrip).GetMethod("SetSourceControl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (setSource != null) setSource.Invoke(ContextMenuStrip, new object[] { this });
+            ContextMenuStrip.Show(this, location);
         }
 
         /// <summary>The Windows Forms grid that shows the main view.</summary>

@@ -34,7 +34,6 @@ namespace ValvoTix
                 if (new DelRecordDetailForm(grid).ShowDialog() == DialogResult.OK) grid.RefreshData();
             };
             grid.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator(), addItem, deleteItem });
-            grid.GC.ContextMenuStrip = grid.contextMenuStrip1;
         }
     }
 
