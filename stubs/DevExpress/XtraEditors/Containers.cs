@@ -24,13 +24,10 @@ namespace DevExpress.XtraLayout
 {
     public class BaseLayoutItem
     {
-        public string Name { get; set; } = "";
-        public string Text { get; set; } = "";
     }
 
     public class LayoutControlItem : BaseLayoutItem
     {
-        public Control Control { get; set; }
     }
 
     public class LayoutControlGroup : BaseLayoutItem

@@ -178,7 +178,7 @@ namespace DevExpress.XtraEditors
             foreach (EditorButton button in Properties.Buttons)
             {
                 var pressed = button;
-                var control = new Button { Text = button.Kind == ButtonPredefines.Combo ? "▾" : button.Kind == ButtonPredefines.Ellipsis ? "…" : button.Caption, Width = 20, Dock = DockStyle.Right, Margin = Padding.Empty, Visible = button.Visible };
+                var control = new Button { Text = button.Kind == ButtonPredefines.Combo ? "▾" : "…", Width = 20, Dock = DockStyle.Right, Margin = Padding.Empty };
                 control.Click += (s, e) => ButtonClick?.Invoke(this, new ButtonPressedEventArgs(pressed));
                 buttonsPanel.Controls.Add(control);
             }
