@@ -25,6 +25,8 @@ namespace Program.Tests
                 AutoService.Program.f2.Show();
                 var brands = new brands();
                 brands.Show();
+                // every brand button shows its logo
+                Assert.Equal(57, brands.Controls[0].Controls.OfType<Button>().Count(b => b.Image != null));
                 Click(brands, "audi");
                 Assert.Equal("Audi", AutoService.Program.f2.marka.Text);
                 var models = AutoService.Program.f2.model.Items.Cast<string>().ToList();

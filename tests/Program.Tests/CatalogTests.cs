@@ -39,6 +39,14 @@ namespace Program.Tests
             return grid.GV.FocusedRowHandle;
         }
 
+        /// <summary>Presses and releases Delete on the grid's row of that name.</summary>
+        static void PressDelete(CL_DataGrid grid, string name)
+        {
+            Focus(grid, name);
+            foreach (var method in new[] { "OnKeyDown", "OnKeyUp" })
+                typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { new KeyEventArgs(Keys.Delete) });
+        }
+
         [Fact]
         public void DataGridAddsEditsAndDeletesRows()
         {
@@ -61,9 +69,17 @@ namespace Program.Tests
                 Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit));
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-edited'"));
 
-                Focus(grid, "grid-test-edited");
-                typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { new KeyEventArgs(Keys.Delete) });
-                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name LIKE 'grid-test%'"));
+                // one Delete key press removes the focused row only; without the right to delete it removes nothing
+                Db.Scalar("INSERT INTO Clients (Name) VALUES ('grid-test-next')");
+                Navigator(grid, NavigatorButtonType.Refresh);
+                PressDelete(grid, "grid-test-edited");
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-edited'"));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-next'"));
+                grid.DataCanDelete = false;
+                PressDelete(grid, "grid-test-next");
+                Assert.Equal("grid-test-next", grid.GV.GetFocusedRowCellValue("Name"));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-next'"));
+                Db.Scalar("DELETE FROM Clients WHERE Name LIKE 'grid-test%'");
             });
         }
 
@@ -89,8 +105,13 @@ namespace Program.Tests
                 Assert.Equal(rows + 1, grid.SelectedDataRowsCount);
 
                 // copy column puts the focused column's values on the clipboard; the indicator fits the row count
+                // (a click on the Name cell, then a right click on the first row's cell)
                 grid.GC.Grid.CurrentCell = grid.GC.Grid.Rows[Focus(grid, "grid-test-other")].Cells["Name"];
-                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 60, 30, 0) });
+                var cell = grid.GC.Grid.GetCellDisplayRectangle(grid.GC.Grid.Columns["ClientsCode"].Index, 0, false);
+                var rightClick = new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0);
+                foreach (var method in new[] { "OnMouseClick", "OnMouseUp" })
+                    typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid.GC.Grid, new object[] { rightClick });
+                Assert.Equal(0, grid.GV.FocusedRowHandle);
                 grid.contextMenuStrip1.Items[0].PerformClick();
                 grid.contextMenuStrip1.Close();
                 Assert.Contains("grid-test-other", Clipboard.GetText());
@@ -141,8 +162,12 @@ namespace Program.Tests
                 tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "tabPageImages");
                 Assert.Equal(id, form.ImagesList.ItemID);
 
-                new SysFormBase("Clients", 0, "Clients", "", "", false, true, true, false, false);
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "Clients - Полнотекстовый поиск");
+                // the search card opens on the catalog's table with its rows; closing closes it
+                var card = new SysFormBase("Clients", 0, "Clients", "", "", false, true, true, false, false).sc_card;
+                Assert.Equal("Clients - Полнотекстовый поиск", card.Text);
+                Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Clients")), card.MainDataGrid.GV.RowCount);
+                card.Close();
+                Assert.False(card.Visible);
             });
             Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
             Db.Scalar("DELETE FROM Clients WHERE Name = 'catalog-test'");
@@ -177,11 +202,19 @@ namespace Program.Tests
         {
             Ui.Run(() =>
             {
-                var files = new CL_FilesList("Clients");
-                files.CL_FilesGC.GC.DataSource = new DataTable();
+                var files = new CL_FilesList("Clients") { Dock = DockStyle.Fill };
+                var form = new Form();
+                form.Controls.Add(files);
+                form.Show();
+                var shown = new DataTable();
+                shown.Columns.Add("FileName");
+                shown.Rows.Add("a.txt");
+                files.CL_FilesGC.GC.DataSource = shown;
+                Assert.Equal(1, files.CL_FilesGC.GV.RowCount);
                 Assert.True(Ui.WhenShown<clFileSystem_FSManager>(d => d.CloseBtn.PerformClick(), () => files.AddBtn.PerformClick()));
                 ((SimpleButton)typeof(CL_FilesList).GetField("ClearFilterBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).PerformClick();
                 Assert.Null(files.CL_FilesGC.GC.DataSource);
+                Assert.Equal(0, files.CL_FilesGC.GV.RowCount);
             });
         }
     }

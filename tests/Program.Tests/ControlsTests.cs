@@ -55,6 +55,7 @@ namespace Program.Tests
                 dialog.GetGridLookUpEdit(6, 1).EditValue = 2;
 
                 Assert.Equal("Имя", dialog.GetLabel(0, 0).Text);
+                Assert.True(dialog.GetLabel(0, 0).Width >= dialog.GetLabel(0, 0).PreferredWidth, "the caption shows at its text's width");
                 Assert.Equal("Іванов", dialog.GetTextEdit(0, 1).EditValue);
                 Assert.Equal(42m, dialog.GetNumericEdit(1, 1).EditValue);
                 Assert.Equal("notes", dialog.GetMemoEdit(2, 1).Text);
@@ -176,9 +177,14 @@ namespace Program.Tests
                 Assert.True(a.Expanded && a1.Expanded);
                 Assert.False(b.Expanded);
 
-                control.TreeList.FocusedNode = b;
-                Raise(control.TreeList, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                // a click on a collapsed node expands that node, not the one focused before
+                Field<ToolStripMenuItem>(control, "CollapseAllToolStripMenuItem").PerformClick();
+                control.TreeList.FocusedNode = a;
+                var click = new MouseEventArgs(MouseButtons.Left, 1, b.Bounds.X + 2, b.Bounds.Y + 2, 0);
+                Raise(control.TreeList, "OnMouseDown", click);
+                Raise(control.TreeList, "OnMouseClick", click);
                 Assert.True(b.Expanded);
+                Assert.False(a.Expanded);
             });
         }
     }

@@ -88,11 +88,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool LineVisible { get; set; }
 
-        /// <summary>None: fixed size; Vertical: fixed width, the height follows the wrapped text; otherwise the size follows the text.</summary>
+        /// <summary>None: fixed size; otherwise the size follows the text (a label in a layout's auto-size column keeps its text's width).</summary>
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return autoSizeMode; }
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
         }
 
         public string ToolTip

@@ -32,6 +32,7 @@ namespace DevExpress.XtraGrid
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
                 AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false, // rows leave only through the view's own DeleteRow
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing,
                 BackgroundColor = SystemColors.Window,
@@ -475,7 +476,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             set
             {
                 if (gridControl == null) return;
-                var column = Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+                // the focused column stays; the first visible one when none is focused
+                var column = Grid.CurrentCell != null && Grid.Columns[Grid.CurrentCell.ColumnIndex].Visible ? Grid.Columns[Grid.CurrentCell.ColumnIndex] : Grid.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
                 if (value < 0 || value >= Grid.Rows.Count || column == null) Grid.CurrentCell = null;
                 else Grid.CurrentCell = Grid.Rows[value].Cells[column.Index];
                 OnFocusedRowChanged();

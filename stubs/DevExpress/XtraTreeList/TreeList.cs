@@ -57,6 +57,14 @@ namespace DevExpress.XtraTreeList
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
 
+        /// <summary>A press on a node focuses it before the click is raised (Mono's TreeView moves the selection only after the click).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var node = GetNodeAt(e.Location);
+            if (node != null) SelectedNode = node;
+            base.OnMouseDown(e);
+        }
+
         private NodeEventHandler afterExpand;
 
         public new event NodeEventHandler AfterExpand { add { afterExpand += value; } remove { afterExpand -= value; } }

@@ -28,7 +28,7 @@ namespace ValvoTix
 
 
         protected override void Dispose(bool disposing)
-        {}
+        { base.Dispose(disposing); }
 
         /// <summary>
         /// Номер окна в цепочке: 0 - каталог, 1 - открытая из него карточка поиска

@@ -345,6 +345,7 @@ namespace ValvoTix {
         {
             InitializeComponent();
             InitFormDefaults();
+            BaseMainFormName = BaseMainSQLTable = BaseMainFormName_;
             OpenFromMenu = OpenFromMenu_;
             IsOpenFromReport = IsOpenFromReport_;
             IsSearchModeMultiSelect = IsSearchModeMultiSelect_;
