@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows.Forms;
 
 namespace AutoService
@@ -13,8 +14,7 @@ namespace AutoService
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            serv = new server();
-            Application.Run(serv);
+            ValvoTix.Sys_Methods.Launch_App(ConfigurationManager.ConnectionStrings["ValvoTix"].ConnectionString, ConfigurationManager.AppSettings["UserCode"]);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace AutoService
         {
             InitializeComponent();
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            Program.serv = this;
         }
 
         private void connect_Click(object sender, EventArgs e)

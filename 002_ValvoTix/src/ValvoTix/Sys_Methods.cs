@@ -1,16 +1,14 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 
 using MySql.Data;
@@ -50,6 +48,42 @@ namespace ValvoTix
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Launch_App(string connection_string, string user_current_email_code)
         {
+            MySqlConnectionStringBuilder connection = new MySqlConnectionStringBuilder(connection_string);
+            Data.SetDBConnectionStr(1, "", "", "", false, "", "", connection.Server, connection.Database, connection.UserID, connection.Password);
+
+            // текущий пользователь по его коду
+            DataRow user = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_User WHERE UserCode = @code",
+                                           new[] { new MySqlParameter("@code", user_current_email_code) }).Rows[0];
+            AppGlobals.CurrentUser = new AppGlobals.UserInfo { UserName = user["UserName"].ToString(), Mac = GetMacAddress() };
+            AppGlobals._CompanyGroupID = Convert.ToInt32(user["CompanyGroupID"]);
+            AppGlobals.FactoryGroupID = Convert.ToInt32(user["FactoryGroupID"]);
+
+            // права: ключи пользователя, его строки Sys_UserItems - действия и формы с правом правки
+            FormMain.Grant = new Grant { PK = user["UserID"].ToString(), DaPK = user["DepartmentID"].ToString(), CoPK = user["CompanyGroupID"].ToString() };
+            DataTable items = DataTableEx.WQA(Data.GetDBConnectionStr(),
+                "SELECT Sys_UserItems.BaseID, Sys_UserItems.IsCanEdit, COALESCE(Sys_CLForm.FormName, Sys_Form.FormName) AS FormName FROM Sys_UserItems " +
+                "LEFT JOIN Sys_CLForm ON Sys_CLForm.FormID = Sys_UserItems.BaseID LEFT JOIN Sys_Form ON Sys_Form.FormID = Sys_UserItems.BaseID WHERE Sys_UserItems.UserID = @id",
+                new[] { new MySqlParameter("@id", user["UserID"]) });
+            foreach (DataRow item in items.Rows)
+            {
+                FormMain.Grant.ActionRights.Add(item["BaseID"].ToString());
+                if (item["FormName"] != DBNull.Value) FormMain.Grant.UserGrant[item["FormName"].ToString()].Rows[0]["IsCanEdit"] = item["IsCanEdit"].ToString();
+            }
+
+            MainFormRef = new Sys_MainForm();
+            AppGlobals.MainForm = MainFormRef;
+            Application.Run(MainFormRef);
+        }
+
+        // MAC-адрес первого сетевого интерфейса этой машины
+        private static string GetMacAddress()
+        {
+            foreach (System.Net.NetworkInformation.NetworkInterface adapter in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                string mac = adapter.GetPhysicalAddress().ToString();
+                if (mac.Trim('0') != "") return mac;
+            }
+            return "";
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -173,7 +207,33 @@ namespace ValvoTix
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SysFormBase Open_Form(string key_words, int form_sett_id, string researcher_form_id, string a3_value, string a3_tag, bool show_all_records)
         {
-            return null;
+            SysFormBase form;
+            if (Cache_SysBaseForms.TryGetValue(key_words, out form) && !form.IsDisposed)
+            {
+                form.Activate();
+                return form;
+            }
+            // каталог: таблица, ключ и вкладки записи из его строки Sys_CLForm
+            DataTable settings = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_CLForm WHERE FormName = @name AND TableName IS NOT NULL",
+                                                 new[] { new MySqlParameter("@name", key_words) });
+            if (settings.Rows.Count == 0)
+            {
+                return null;
+            }
+            DataRow row = settings.Rows[0];
+            form = new SysFormBase(key_words, 0, row["TableName"].ToString(), "", "", false, false, true, false, false)
+            {
+                FormName = key_words,
+                BaseMainKeyFieldName = row["KeyFieldName"].ToString(),
+                HasCommentsList = Convert.ToBoolean(row["HasCommentsList"]),
+                HasImagesList = Convert.ToBoolean(row["HasImagesList"]),
+                HasFilesList = Convert.ToBoolean(row["HasFilesList"]),
+                HasHistoryList = Convert.ToBoolean(row["HasHistoryList"]),
+                MdiParent = MainFormRef,
+            };
+            Cache_SysBaseForms[key_words] = form;
+            form.Show();
+            return form;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

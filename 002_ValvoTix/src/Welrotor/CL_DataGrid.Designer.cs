@@ -103,8 +103,8 @@ namespace ValvoTix
             bool layoutRestored = false;
             this.VisibleChanged += (sender, e) =>
             {
-                // 폼이 처음 보이면 데이터를 불러온 뒤에 레이아웃을 복원하고, 닫힐 때 저장한다
-                if (layoutRestored || !this.Visible || this.ParentForm == null) return;
+                // 카탈로그 폼이 처음 보이면 데이터를 불러온 뒤에 레이아웃을 복원하고, 닫힐 때 저장한다
+                if (layoutRestored || !this.Visible || !(this.ParentForm is SysFormBase)) return;
                 layoutRestored = true;
                 // 한 폼의 그리드마다 레이아웃 파일이 따로 있도록 뷰 이름은 그리드 이름
                 this.GV.Name = this.Name;

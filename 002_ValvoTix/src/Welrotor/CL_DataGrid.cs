@@ -391,6 +391,24 @@ namespace ValvoTix
         {
         }
 
+        /// <summary>
+        /// 그리드에 표시할 데이터 테이블
+        /// </summary>
+        public DataTable UseDataTable
+        {
+            get { return GridDataTable; }
+            set
+            {
+                GridDataTable = value;
+                GC.DataSource = value;
+            }
+        }
+
+        public DevExpress.XtraGrid.Views.Grid.GridView MainView
+        {
+            get { return GV; }
+        }
+
         public void EndEditData()
         {
             GV.CloseEditor();

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Utils (DevExpress WinForms is not served here): appearance settings and the drawing helpers the project calls.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Utils.Drawing;
 
@@ -21,6 +22,13 @@ namespace DevExpress.Utils
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
+    }
+
+    /// <summary>Shows the tool tips of the controls it is given.</summary>
+    public class ToolTipController : Component
+    {
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container.Add(this); }
     }
 
     /// <summary>Colours and font of a control part; a control that owns it applies it on Changed.</summary>

@@ -111,6 +111,10 @@ namespace DevExpress.XtraEditors.Repository
         public PictureSizeMode SizeMode { get { return sizeMode; } set { sizeMode = value; OnPropertiesChanged(); } }
     }
 
+    public class RepositoryItemProgressBar : RepositoryItem
+    {
+    }
+
     public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
     {
     }

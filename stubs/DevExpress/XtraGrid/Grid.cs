@@ -43,8 +43,22 @@ namespace DevExpress.XtraGrid
             Grid.KeyUp += (s, e) => OnKeyUp(e);
             Grid.MouseUp += (s, e) => { if (e.Button == MouseButtons.Right && ContextMenuStrip != null) ShowContextMenu(e.Location); };
             EmbeddedNavigator = new ControlNavigator(this) { Dock = DockStyle.Bottom, Visible = false };
+            FindPanel = new TextBox { Dock = DockStyle.Top, Visible = false };
+            FindPanel.TextChanged += (s, e) => ApplyFindFilter();
             Controls.Add(Grid);
             Controls.Add(EmbeddedNavigator);
+            Controls.Add(FindPanel);
+        }
+
+        /// <summary>The find panel above the rows: the rows shown are those with the text in any column.</summary>
+        public TextBox FindPanel { get; }
+
+        private void ApplyFindFilter()
+        {
+            var table = DataSource as DataTable;
+            if (table == null) return;
+            string text = FindPanel.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+            table.DefaultView.RowFilter = text == "" ? "" : string.Join(" OR ", table.Columns.Cast<DataColumn>().Select(c => "Convert([" + c.ColumnName + "], 'System.String') LIKE '%" + text + "%'"));
         }
 
         /// <summary>The grid control's menu opens on a right click anywhere on the grid, with the grid control as its source
@@ -627,6 +641,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 info.RowHandle = hit.RowIndex;
             }
             return info;
+        }
+
+        public void ShowFindPanel()
+        {
+            if (gridControl == null) return;
+            gridControl.FindPanel.Visible = true;
+            gridControl.FindPanel.Focus();
         }
 
         public void LayoutChanged()

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraTreeList (DevExpress WinForms is not served here): a TreeList over a Windows Forms TreeView.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 
@@ -11,13 +12,35 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode() { }
         public TreeListNode(string text) : base(text) { }
 
+        private bool expanded;
+
         public TreeListNode ParentNode { get { return Parent as TreeListNode; } }
 
+        /// <summary>The data source row the node shows.</summary>
+        public System.Data.DataRow Row { get; internal set; }
+
+        /// <summary>A node without children keeps the state it is given (a tree view reports it as collapsed).</summary>
         public bool Expanded
         {
-            get { return IsExpanded; }
-            set { if (value) Expand(); else Collapse(); }
+            get { return Nodes.Count == 0 ? expanded : IsExpanded; }
+            set { expanded = value; if (value) Expand(); else Collapse(); }
         }
+
+        /// <summary>The value of a field of its row.</summary>
+        public object GetValue(object column)
+        {
+            return Row == null ? null : Row[column.ToString()];
+        }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public class TreeListColumn
+    {
+        public string FieldName { get; set; } = "";
+        public string Caption { get; set; } = "";
+        public bool Visible { get; set; }
     }
 }
 
@@ -55,7 +78,44 @@ namespace DevExpress.XtraTreeList
             base.AfterExpand += (s, e) => afterExpand?.Invoke(this, new NodeEventArgs(e.Node as TreeListNode));
         }
 
+        private object dataSource;
+
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+        public List<DevExpress.XtraTreeList.Columns.TreeListColumn> Columns { get; } = new List<DevExpress.XtraTreeList.Columns.TreeListColumn>();
+
+        /// <summary>The rows shown: a node for each row of the table (the callers set no key and parent fields, so the nodes stand side by side),
+        /// showing its first visible column, or its first field when no column is visible.</summary>
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                Nodes.Clear();
+                var table = value as System.Data.DataTable;
+                if (table == null) return;
+                var column = Columns.Find(c => c.Visible);
+                string shown = column != null ? column.FieldName : table.Columns.Count > 0 ? table.Columns[0].ColumnName : "";
+                foreach (System.Data.DataRow row in table.Rows)
+                {
+                    Nodes.Add(new TreeListNode(Convert.ToString(row[shown])) { Row = row });
+                }
+            }
+        }
+
+        /// <summary>The first node, at any depth, that matches; null when none does.</summary>
+        public TreeListNode FindNode(Predicate<TreeListNode> match)
+        {
+            var pending = new Stack<TreeNode>(Nodes.Cast<TreeNode>().Reverse());
+            while (pending.Count > 0)
+            {
+                var node = (TreeListNode)pending.Pop();
+                if (match(node)) return node;
+                foreach (TreeNode child in node.Nodes.Cast<TreeNode>().Reverse()) pending.Push(child);
+            }
+            return null;
+        }
 
         /// <summary>A press on a node focuses it before the click is raised (Mono's TreeView moves the selection only after the click).</summary>
         protected override void OnMouseDown(MouseEventArgs e)

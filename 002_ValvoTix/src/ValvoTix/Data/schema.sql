@@ -75,3 +75,89 @@ CREATE TABLE IF NOT EXISTS ToothCard (
     StateCode VARCHAR(16) NOT NULL,
     PRIMARY KEY (CardOrderID, ToothNo)
 ) DEFAULT CHARSET=utf8mb4;
+
+-- the main window (Sys_MainForm): companies and factories, users, navigation, open work orders
+CREATE TABLE IF NOT EXISTS Com_CoInfo (
+    CompanyGroupID INT NOT NULL PRIMARY KEY,
+    RL_QiYemingcheng VARCHAR(100) NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO Com_CoInfo (CompanyGroupID, RL_QiYemingcheng) VALUES (1, '示例厂');
+
+-- users: Launch_App finds the current one by UserCode (App.config)
+CREATE TABLE IF NOT EXISTS Sys_User (
+    UserID INT NOT NULL PRIMARY KEY,
+    UserCode VARCHAR(100) NOT NULL UNIQUE,
+    UserName VARCHAR(100) NOT NULL,
+    DepartmentID INT NOT NULL DEFAULT 0,
+    CompanyGroupID INT NOT NULL,
+    FactoryGroupID INT NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO Sys_User (UserID, UserCode, UserName, DepartmentID, CompanyGroupID, FactoryGroupID) VALUES (1, 'admin@valvotix.local', '管理员', 1, 1, 1);
+
+-- navigation: each item type's levels (Connect) over form groups, forms and the CL forms (screens and catalogs) a user has
+CREATE TABLE IF NOT EXISTS Sys_FormGroup (
+    GroupID INT NOT NULL PRIMARY KEY,
+    GroupName VARCHAR(100) NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Sys_Form (
+    FormID VARCHAR(32) NOT NULL PRIMARY KEY,
+    FormName VARCHAR(100) NOT NULL,
+    GroupID INT NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+-- a catalog row names its table, key field and record tabs (Sys_Methods.Open_Form); a screen's row only its class name
+CREATE TABLE IF NOT EXISTS Sys_CLForm (
+    FormID VARCHAR(32) NOT NULL PRIMARY KEY,
+    ItemClassThirId INT NOT NULL,
+    Name VARCHAR(100) NOT NULL,
+    FormName VARCHAR(100) NOT NULL,
+    TableName VARCHAR(64) NULL,
+    KeyFieldName VARCHAR(64) NULL,
+    HasCommentsList TINYINT(1) NOT NULL DEFAULT 0,
+    HasImagesList TINYINT(1) NOT NULL DEFAULT 0,
+    HasFilesList TINYINT(1) NOT NULL DEFAULT 0,
+    HasHistoryList TINYINT(1) NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Connect (
+    ConnectID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    DisItemClassType VARCHAR(32) NOT NULL,
+    NowItemFromType VARCHAR(64) NOT NULL,
+    ItemClassFirId INT NULL,
+    ItemClassSecId INT NULL,
+    ItemClassThirId INT NULL,
+    ItemClassFourId INT NULL,
+    ItemClassFourName VARCHAR(100) NULL,
+    PassDays INT NOT NULL DEFAULT 0
+) DEFAULT CHARSET=utf8mb4;
+
+-- the forms and rights of a user: a form's FormID (with IsCanEdit for its grids' layouts) or an action right's name
+CREATE TABLE IF NOT EXISTS Sys_UserItems (
+    UserID INT NOT NULL,
+    BaseID VARCHAR(64) NOT NULL,
+    IsCanEdit TINYINT(1) NOT NULL DEFAULT 0,
+    PRIMARY KEY (UserID, BaseID)
+) DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS Inv_WorkOrderDetails (
+    ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    ProduceKey VARCHAR(32) NOT NULL,
+    Closed VARCHAR(5) NOT NULL DEFAULT 'False',
+    OtherSend VARCHAR(5) NOT NULL DEFAULT 'False',
+    YaoQiuWanGongRiQi DATETIME NOT NULL
+) DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO Sys_FormGroup (GroupID, GroupName) VALUES (1, '系统'), (2, '目录'), (3, '窗体');
+INSERT IGNORE INTO Sys_Form (FormID, FormName, GroupID) VALUES ('f12001', '系统-控制面板', 1), ('f12002', '目录', 2);
+INSERT IGNORE INTO Connect (ConnectID, DisItemClassType, NowItemFromType, ItemClassFirId, ItemClassSecId, ItemClassThirId) VALUES (1, 'Material', 'BuyerMaterial', 1, 2, 3);
+INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName, TableName, KeyFieldName, HasCommentsList, HasImagesList, HasFilesList, HasHistoryList) VALUES
+    ('c001', 3, '目录', 'Clients', 'Clients', 'ClientsID', 1, 1, 1, 1),
+    ('c002', 3, '目录', 'CardOrders', 'CardOrders', 'CardOrderID', 0, 0, 0, 0),
+    ('c003', 3, '窗体', 'CheckForUpdateForm', NULL, NULL, 0, 0, 0, 0),
+    ('c004', 3, '窗体', 'server', NULL, NULL, 0, 0, 0, 0);
+INSERT IGNORE INTO Sys_UserItems (UserID, BaseID, IsCanEdit) VALUES
+    (1, 'f12001', 0), (1, 'f12002', 0), (1, 'c001', 1), (1, 'c002', 1), (1, 'c003', 0), (1, 'c004', 0),
+    (1, 'Right_AddImageAllowed', 0), (1, 'Right_DelImageAllowed', 0);

@@ -56,6 +56,61 @@ namespace ValvoTix
             }
             TreeList.FocusedNode.Expanded = true;
         }
+        /// <summary>
+        /// Строки дерева
+        /// </summary>
+        public object DataSource
+        {
+            get { return TreeList.DataSource; }
+            set { TreeList.DataSource = value; }
+        }
+
+        public TreeNodeCollection Nodes
+        {
+            get { return TreeList.Nodes; }
+        }
+
+        /// <summary>
+        /// Узлы по тексту: nodes["Клиенты"], null если такого узла нет
+        /// </summary>
+        public NodesByText nodes
+        {
+            get { return new NodesByText(TreeList); }
+        }
+
+        public class NodesByText
+        {
+            private readonly TreeList tree;
+            public NodesByText(TreeList tree) { this.tree = tree; }
+            public TreeListNode this[string text] { get { return tree.FindNode(n => n.Text == text); } }
+        }
+
+        public void SetFocusedNode(TreeListNode node)
+        {
+            TreeList.FocusedNode = node;
+        }
+
+        // текст узла в фокусе, "" если фокуса нет
+        public string GetSelectNodeValue()
+        {
+            return TreeList.FocusedNode == null ? "" : TreeList.FocusedNode.Text;
+        }
+
+        public void BeginUpdate()
+        {
+            TreeList.BeginUpdate();
+        }
+
+        public void EndUpdate()
+        {
+            TreeList.EndUpdate();
+        }
+
+        public void ExpandAll()
+        {
+            TreeList.ExpandAll();
+        }
+
         public  void LoadTree(string NodePath)
         {            
         }

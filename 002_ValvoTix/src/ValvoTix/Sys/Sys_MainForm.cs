@@ -8,25 +8,18 @@ namespace ValvoTix
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Views.Base;
-    using DevExpress.XtraGrid.Views.Card;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
-    using DevExpress.XtraPrinting;
-    using DevExpress.XtraScheduler;
-    using DevExpress.XtraScheduler.Drawing;
     using DevExpress.XtraTab;
     using DevExpress.XtraTabbedMdi;
-    using DevExpress.XtraTabbedMdi.ViewInfo;
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList.ViewInfo;
-    using DirectShowLib;
     using MySql.Data.MySqlClient;
 
     using System;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Linq;
     using System.Media;
     using System.Runtime.CompilerServices;
     using System.Security;
@@ -104,6 +97,15 @@ namespace ValvoTix
         private BarDockControl barDockControl7;
         private BarDockControl barDockControl8;
         private BarManager notesBarManager;
+        private MySqlConnectionEx MySQLConnection = new MySqlConnectionEx(Data.GetDBConnectionStr());
+        private string connectionString = Data.GetDBConnectionStr();
+        private string lastFormName = "";
+
+        // страницы вкладок MDI
+        private XtraTabbedMdiManager tabControl
+        {
+            get { return this.TabbedMdiManager; }
+        }
 
         public Sys_MainForm()
         {
@@ -114,6 +116,7 @@ namespace ValvoTix
             base.ShowInTaskbar = true;
             this.refreshTimer = new Timer();
             this.refreshTimer.Interval = 0x1388;
+            this.refreshTimer.Tick += new EventHandler(this.RefreshBarItems);
             this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Width;
 
             this.MainNavigationDockPanel.Width = AppGlobals._BaoCunSet.MainNaiYueBiao_Width;
@@ -590,6 +593,104 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
                 dataTable = LoadDataView.CurrentKeysLog(this.TabbedMdiManager.SelectedPage.MdiChild, strArray[1]);
             }
             this.keysLogGrid.UseDataTable = dataTable;
+        }
+
+        private void Sys_MainForm_Load(object sender, EventArgs e)
+        {
+            this.workDate = DateTime.Today;
+            this.companyInfoTable = DataTableEx.WQA(this.connectionString, "SELECT * FROM Com_CoInfo WHERE CompanyGroupID = " + AppGlobals.FactoryGroupID, null);
+            this.InitializeTabbedMdi();
+            this.RefreshNavigationTree(sender, e);
+        }
+
+        // выбор узла навигации открывает его окно
+        private void NavigationTreeList_MouseClick(object sender, MouseEventArgs e)
+        {
+            TreeListNode node = this.navigationTreeList.TreeList.FocusedNode;
+            if (node == null)
+            {
+                return;
+            }
+            this.OpenFormByName(node.Text);
+            this.FocusNavigationNode(node.Text);
+        }
+
+        // окно по имени: форма программы с этим именем (вкладкой, простая форма - диалогом), иначе каталог
+        private void OpenFormByName(string name)
+        {
+            this.lastFormName = name;
+            Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
+            if (type == null)
+            {
+                Sys_Methods.Open_Form(name, 0, "", "", "", true);
+                return;
+            }
+            Form form = this.MdiChildren.FirstOrDefault(f => f.GetType() == type);
+            if (form != null)
+            {
+                form.Activate();
+                return;
+            }
+            form = (Form)Activator.CreateInstance(type);
+            if (!(form is XtraForm))
+            {
+                form.ShowDialog(this);
+                return;
+            }
+            form.MdiParent = this;
+            form.Show();
+        }
+
+        private string GetUserFilter()
+        {
+            return " AND Sys_UserItems.UserID = '" + FormMain.Grant.PK + "'";
+        }
+
+        private string GetSecondLevelFilter()
+        {
+            return "AND Connect.ItemClassSecId IS NOT NULL";
+        }
+
+        private string GetThirdLevelFilter()
+        {
+            return "AND Connect.ItemClassThirId IS NOT NULL";
+        }
+
+        private string GetFourthLevelFilter()
+        {
+            return "AND Connect.ItemClassFourId IS NOT NULL";
+        }
+
+        // рабочая дата в каждой строке навигации
+        private void ApplyDateToTable(DataTable table, DateTime date)
+        {
+            if (!table.Columns.Contains("WorkDate"))
+            {
+                table.Columns.Add("WorkDate", typeof(DateTime));
+            }
+            foreach (DataRow row in table.Rows)
+            {
+                row["WorkDate"] = date;
+            }
+        }
+
+        private void UpdateBarItem(BarItem item)
+        {
+            item.Refresh();
+        }
+
+        private void UpdateNavigationState()
+        {
+            this.UpdateControlPanelCaption();
+        }
+
+        // показанная страница: журнал ключей для неё, когда она станет активной
+        private void TabbedMdiManager_PageVisibilityChanging(object sender, TabFormVisibilityChangingEventArgs e)
+        {
+            if (e.Visible)
+            {
+                this.BeginInvoke(new Action(this.UpdateKeysLog));
+            }
         }
 
         private void ShowKeysLogFindPanel()
