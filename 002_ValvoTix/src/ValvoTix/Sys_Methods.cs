@@ -67,7 +67,7 @@ namespace ValvoTix
             foreach (DataRow item in items.Rows)
             {
                 FormMain.Grant.ActionRights.Add(item["BaseID"].ToString());
-                if (item["FormName"] != DBNull.Value) FormMain.Grant.UserGrant[item["FormName"].ToString()].Rows[0]["IsCanEdit"] = item["IsCanEdit"].ToString();
+                if (item["FormName"] != DBNull.Value) FormMain.Grant.UserGrant[item["FormName"].ToString()].Rows[0]["IsCanEdit"] = Convert.ToInt32(item["IsCanEdit"]).ToString();
             }
 
             MainFormRef = new Sys_MainForm();

@@ -1,0 +1,199 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraTreeList;
+using ValvoTix;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>The program's start: Launch_App with App.config's connection runs the main window for a user of the schema.</summary>
+    public class MainWindowTests
+    {
+        const string Admin = "admin@valvotix.local";
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Starts the program for the user and runs the step on its main window once shown, then closes it
+        /// (on the loop's idle: Mono ticks no timer made before Application.Run on a second thread).</summary>
+        static void Launch(string userCode, Action<Sys_MainForm> step)
+        {
+            Exception error = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    EventHandler idle = null;
+                    idle = (sender, e) =>
+                    {
+                        var main = Sys_Methods.MainFormRef;
+                        if (main == null || !main.Visible) return;
+                        Application.Idle -= idle;
+                        try { step(main); }
+                        catch (Exception ex) { error = ex; }
+                        finally { main.Close(); }
+                    };
+                    Sys_Methods.MainFormRef = null;
+                    Application.Idle += idle;
+                    Sys_Methods.Launch_App(Db.Settings.ConnectionString, userCode);
+                    Application.Idle -= idle;
+                });
+            }
+            finally
+            {
+                FormMain.Grant = null;
+            }
+            if (error != null) throw new Exception(error.Message, error);
+        }
+
+        static TreeList Tree(Sys_MainForm main)
+        {
+            return Field<CL_TreeListControl>(main, "navigationTreeList").TreeList;
+        }
+
+        /// <summary>Clicks the navigation node with that text, as the user does.</summary>
+        static void ClickNode(Sys_MainForm main, string text)
+        {
+            var node = Tree(main).FindNode(n => n.Text == text);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+            Raise(Tree(main), "OnMouseDown", click);
+            Raise(Tree(main), "OnMouseClick", click);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void StartOpensTheMainWindowForTheUserWithItsRights()
+        {
+            Launch(Admin, main =>
+            {
+                Assert.Equal("CL示例厂", main.Text);
+                Assert.Same(main, Sys_Methods.MainFormRef);
+                Assert.Equal("管理员", AppGlobals.CurrentUser.UserName);
+                Assert.Equal("1", FormMain.Grant.UserGrant["Clients"].Rows[0]["IsCanEdit"]);
+                Assert.Equal("0", FormMain.Grant.UserGrant["server"].Rows[0]["IsCanEdit"]);
+                Assert.True(CL_Rights_Utils.Do_UserHasActionRight(CL_Rights_Utils.ActionRight_Right_AddImageAllowed));
+            });
+        }
+
+        [Fact]
+        public void NavigationTreeShowsTheUsersScreensAndTodaysOpenWorkOrders()
+        {
+            Db.Scalar("DELETE FROM Inv_WorkOrderDetails WHERE ProduceKey LIKE 'WO-test%'");
+            Db.Scalar("INSERT INTO Inv_WorkOrderDetails (ProduceKey, Closed, YaoQiuWanGongRiQi) VALUES ('WO-test-open', 'False', NOW()), ('WO-test-closed', 'True', NOW()), ('WO-test-later', 'False', NOW() + INTERVAL 2 DAY)");
+            try
+            {
+                Launch(Admin, main =>
+                {
+                    var texts = Tree(main).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
+                    Assert.Subset(texts.ToHashSet(), new[] { "系统-控制面板", "目录", "Clients", "CardOrders", "CheckForUpdateForm", "server", "WO-test-open" }.ToHashSet());
+                    Assert.DoesNotContain("WO-test-closed", texts);
+                    Assert.DoesNotContain("WO-test-later", texts);
+                    Assert.Equal("系统-控制面板", Field<BarButtonItem>(main, "controlPanelButtonItem").Caption);
+
+                    // refreshing closes a leftover temporary page
+                    var temporary = new Form { Text = "临时窗体", MdiParent = main };
+                    temporary.Show();
+                    Field<BarButtonItem>(main, "barButtonItem1").PerformClick();
+                    Assert.False(temporary.Visible);
+                    Assert.Equal(texts.Count, Tree(main).Nodes.Count);
+                });
+            }
+            finally
+            {
+                Db.Scalar("DELETE FROM Inv_WorkOrderDetails WHERE ProduceKey LIKE 'WO-test%'");
+            }
+        }
+
+        [Fact]
+        public void StatusBarShowsTheCompanyTheUserAndTheFactory()
+        {
+            Launch(Admin, main =>
+            {
+                var account = Field<BarStaticItem>(main, "accountStaticItem");
+                for (int i = 0; i < 30 && string.IsNullOrEmpty(account.Caption); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+                Assert.StartsWith("账套:示例厂/管理员 /" + DateTime.Now.ToString("yyyy/MM/dd"), account.Caption);
+                Assert.Equal("工厂:示例厂", Field<BarStaticItem>(main, "factoryStaticItem").Caption);
+                Assert.Equal(AppGlobals.CurrentUser.Mac, Field<BarStaticItem>(main, "macStaticItem").Caption);
+            });
+        }
+
+        [Fact]
+        public void ChosenScreensOpenAsTabsAndTheKeysLogFollowsThem()
+        {
+            Launch(Admin, main =>
+            {
+                ClickNode(main, "Clients");
+                var clients = main.MdiChildren.OfType<SysFormBase>().Single();
+                Assert.Equal("Clients", clients.Text);
+                Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Clients")), clients.MainDataGrid.GV.RowCount);
+                Assert.NotNull(clients.CommentsList);
+                Assert.Equal("Clients", main.TabbedMdiManager.SelectedPage.Text);
+
+                // the keys log shows the page's keys; its find panel filters them
+                var keysLog = Field<CL_DataGrid>(main, "keysLogGrid");
+                Assert.Equal("Clients", keysLog.GV.GetRowCellValue(0, "Key"));
+                Field<BarButtonItem>(main, "barButtonItem2").PerformClick();
+                Assert.True(keysLog.GC.FindPanel.Visible);
+                keysLog.GC.FindPanel.Text = "no such key";
+                Assert.Equal(0, keysLog.GV.RowCount);
+
+                // again: the same tab; the tooth card's catalog; the update notice as a dialog
+                ClickNode(main, "Clients");
+                Assert.Same(clients, main.MdiChildren.OfType<SysFormBase>().Single());
+                ClickNode(main, "CardOrders");
+                Assert.NotNull(main.MdiChildren.OfType<SysFormBase>().Single(f => f.Text == "CardOrders").ToothCard);
+                Assert.True(Ui.WhenShown<CheckForUpdateForm>(notice => notice.Close(), () => ClickNode(main, "CheckForUpdateForm")));
+                Assert.Equal(2, main.TabbedMdiManager.Pages.Count);
+            });
+        }
+
+        [Fact]
+        public void ServerFormFromTheTreeLeadsToTheCarForm()
+        {
+            Launch(Admin, main =>
+            {
+                ClickNode(main, "server");
+                var serv = main.MdiChildren.OfType<AutoService.server>().Single();
+                Assert.Same(serv, AutoService.Program.serv);
+                serv.txtServer.Text = "127.0.0.1,14330";
+                serv.txtBase.Text = "AutoService";
+                serv.txtLogin.Text = "sa";
+                serv.txtPassword.Text = "Autoservice_1";
+                Assert.Equal("", Ui.Messages(() => Field<Button>(serv, "connect").PerformClick()));
+                Assert.True(AutoService.Program.f2.Visible);
+            });
+        }
+
+        [Fact]
+        public void UserWithoutNavigationRowsGetsAnEmptyTree()
+        {
+            Db.Scalar("INSERT IGNORE INTO Sys_User (UserID, UserCode, UserName, CompanyGroupID, FactoryGroupID) VALUES (99, 'nobody@test', 'nobody', 1, 1)");
+            try
+            {
+                Launch("nobody@test", main =>
+                {
+                    Assert.Equal(0, Tree(main).Nodes.Count);
+                    Assert.Equal("", Field<BarButtonItem>(main, "controlPanelButtonItem").Caption);
+                });
+            }
+            finally
+            {
+                Db.Scalar("DELETE FROM Sys_User WHERE UserID = 99");
+            }
+        }
+    }
+}
