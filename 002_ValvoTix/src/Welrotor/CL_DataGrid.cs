@@ -21,7 +21,7 @@ using System.Collections.Generic;
 
 namespace ValvoTix
 {
-    public partial class CL_DataGrid : UserControl
+    public partial class CL_DataGrid : UserControl, ISupportInitialize
     {
         #region 폼 시스템 관련
 
@@ -784,5 +784,28 @@ namespace ValvoTix
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// 부모와 연결하는 조건식 (1..3) 과 부모 ID
+        /// </summary>
+        public string LinkParentWhereField1 = "", LinkParentWhereField2 = "", LinkParentWhereField3 = "";
+        public uint LinkParentWhereID1, LinkParentWhereID2, LinkParentWhereID3;
+
+        /// <summary>
+        /// 열 이름, 값 쌍으로 데이터 원본에 새 행을 추가
+        /// </summary>
+        public void AddDataRow(object[] fieldValues)
+        {
+            DataRow row = GridDataTable.NewRow();
+            for (int i = 0; i + 1 < fieldValues.Length; i += 2) row[fieldValues[i].ToString()] = fieldValues[i + 1];
+            GridDataTable.Rows.Add(row);
+        }
+
+        /// <summary>
+        /// 디자이너의 초기화 묶음 (그리드는 따로 할 일이 없다)
+        /// </summary>
+        public void BeginInit() { }
+
+        public void EndInit() { }
     }
 }

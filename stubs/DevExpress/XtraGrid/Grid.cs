@@ -742,5 +742,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 Grid.Columns.Add(column.GridViewColumn);
             }
         }
+
+        /// <summary>The data source's row (the DataTable's row) the row handle shows.</summary>
+        public DataRow GetDataRow(int rowHandle)
+        {
+            var rowView = gridControl != null && rowHandle >= 0 && rowHandle < Grid.Rows.Count ? Grid.Rows[rowHandle].DataBoundItem as DataRowView : null;
+            return rowView == null ? null : rowView.Row;
+        }
     }
 }

@@ -161,3 +161,5 @@ INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName, TableNam
 INSERT IGNORE INTO Sys_UserItems (UserID, BaseID, IsCanEdit) VALUES
     (1, 'f12001', 0), (1, 'f12002', 0), (1, 'c001', 1), (1, 'c002', 1), (1, 'c003', 0), (1, 'c004', 0),
     (1, 'Right_AddImageAllowed', 0), (1, 'Right_DelImageAllowed', 0);
+INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName) VALUES ('c030', 3, '窗体', 'CL_DBTableEdit');
+INSERT IGNORE INTO Sys_UserItems (UserID, BaseID) VALUES (1, 'c030');

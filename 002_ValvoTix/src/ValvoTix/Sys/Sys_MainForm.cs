@@ -622,6 +622,15 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
             if (type == null)
             {
+                // редактор структуры таблицы без имени таблицы: «Применить» создаёт новую таблицу
+                if (name == typeof(CL_DBTableEdit).Name)
+                {
+                    CL_DBTableEdit tableEdit = new CL_DBTableEdit { DBTableName = null };
+                    tableEdit.LoadDBTableFields(tableEdit.DBTableName);
+                    CL_Script.Helpers.CL_Script.ShowDialogControl(tableEdit, name);
+                    CL_Script.Helpers.CL_Script.CloseDialogControl(tableEdit);
+                    return;
+                }
                 Sys_Methods.Open_Form(name, 0, "", "", "", true);
                 return;
             }

@@ -48,6 +48,9 @@ namespace ValvoTix
         private DevExpress.XtraBars.BarDockControl barDockControlLeft;
         private DevExpress.XtraBars.BarDockControl barDockControlRight;
         public CL_DataGrid DBTableFieldsDataGrid;
+        public DevExpress.XtraBars.BarButtonItem btAdd;
+        public DevExpress.XtraBars.BarButtonItem btDelete;
+        public DevExpress.XtraBars.BarButtonItem btApply;
 
         private void InitializeComponent()
         {
@@ -59,6 +62,9 @@ namespace ValvoTix
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.DBTableFieldsDataGrid = new ValvoTix.CL_DataGrid();
+            this.btAdd = new DevExpress.XtraBars.BarButtonItem();
+            this.btDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.btApply = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DBTableFieldsDataGrid)).BeginInit();
             this.SuspendLayout();
@@ -74,6 +80,10 @@ namespace ValvoTix
             this.barManager1.DockControls.Add(this.barDockControlLeft);
             this.barManager1.DockControls.Add(this.barDockControlRight);
             this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.btAdd,
+            this.btDelete,
+            this.btApply});
             this.barManager1.MaxItemId = 2;
             this.barManager1.StatusBar = this.bar2;
             // 
@@ -84,11 +94,33 @@ namespace ValvoTix
             this.bar2.DockCol = 0;
             this.bar2.DockRow = 0;
             this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.bar2.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.btAdd),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.btApply, true)});
             this.bar2.OptionsBar.AllowQuickCustomization = false;
             this.bar2.OptionsBar.DrawDragBorder = false;
             this.bar2.OptionsBar.UseWholeRow = true;
             this.bar2.StandaloneBarDockControl = this.barDockControlBottom;
             this.bar2.Text = "Status bar";
+            // 
+            // btAdd
+            // 
+            this.btAdd.Caption = "Добавить поле";
+            this.btAdd.Name = "btAdd";
+            this.btAdd.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btAdd_ItemClick);
+            // 
+            // btDelete
+            // 
+            this.btDelete.Caption = "Удалить поле";
+            this.btDelete.Name = "btDelete";
+            this.btDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btDelete_ItemClick);
+            // 
+            // btApply
+            // 
+            this.btApply.Caption = "Применить";
+            this.btApply.Name = "btApply";
+            this.btApply.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.BtApply_ItemClick);
             // 
             // barDockControlTop
             // 
@@ -124,7 +156,7 @@ namespace ValvoTix
             // 
             // DBTableFieldsDataGrid
             // 
-            this.DBTableFieldsDataGrid.DataSourceName = null;
+            this.DBTableFieldsDataGrid.BaseSQLTable = null;
             this.DBTableFieldsDataGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DBTableFieldsDataGrid.LinkParentWhereID1 = ((uint)(0u));
             this.DBTableFieldsDataGrid.LinkParentWhereID2 = ((uint)(0u));
@@ -155,17 +187,17 @@ namespace ValvoTix
 
         void btDelete_ItemClick(object sender, System.EventArgs e)
         {
-            if (DBTableFieldsDataGrid.GetSelectedRows().Count==0)
+            if (DBTableFieldsDataGrid.SelectedDataRowsCount==0)
             {
                 CL_Script.Helpers.CL_Script.MBox("Select row for begin operation");
                 return;
             }
-            DataRow r = DBTableFieldsDataGrid.GetSelectedRows()[0];
+            DataRow r = DBTableFieldsDataGrid.MainView.GetDataRow(DBTableFieldsDataGrid.MainView.GetSelectedRows()[0]);
 
             if (r["Insert"] != DBNull.Value && (bool)r["Insert"]==true)
             {
                 r.Delete();
-                DBTableFieldsDataGrid.RefreshDataSource();
+                DBTableFieldsDataGrid.MainView.LayoutChanged();
                 return;
             }
 
@@ -178,8 +210,15 @@ namespace ValvoTix
             if ((DialogResult)CL_Script.Helpers.CL_Script.DefaultCollection("DialogYesNo") == DialogResult.Yes)
             {
                 r["Delete"] = true;
-                DBTableFieldsDataGrid.RefreshDataSource();
+                DBTableFieldsDataGrid.MainView.LayoutChanged();
             }
+        }
+
+        void DBTableFieldsDT_ColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (e.Row.RowState == DataRowState.Detached) { return; }
+            if (e.Column.ColumnName == "Field") { e.Row["Rename"] = true; }
+            if (e.Column.ColumnName == "Type" || e.Column.ColumnName == "Null") { e.Row["Change"] = true; }
         }
 
         void btAdd_ItemClick(object sender, System.EventArgs e)
@@ -194,19 +233,19 @@ namespace ValvoTix
             (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"] = DialogResult.Yes;
             (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] = DBTableFieldKeep;
             while ((DialogResult)(CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"] != DialogResult.Cancel && (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>) != null && !(
-               ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"].ToString() == DBTableFieldKeep.FieldName.ToString() &&
-                (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"].ToString() == DBTableFieldKeep.TextType.ToString() &&
-                (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"].ToString() == DBTableFieldKeep.TextComment.ToString())))
+               ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"].ToString() == DialogResult.OK.ToString() &&
+                ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as CL_DBTableField).TextType.ToString() == DBTableFieldKeep.TextType.ToString() &&
+                ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as CL_DBTableField).TextComment.ToString() == DBTableFieldKeep.TextComment.ToString())))
             {
                 (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"] = DialogResult.Yes;
                 (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] = DBTableFieldTemp;
 
-                ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"] as Control).KeepTextProperties();
-                CL_Script.Helpers.CL_Script.ShowDialogControl((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"] as Control, "Добавление поля");
-                DBTableFieldTemp = ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"] as Control).GetControlProperties() as CL_DBTableField;
-                CL_Script.Helpers.CL_Script.CloseDialogControl((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"] as Control);
+                ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as Control).KeepTextProperties();
+                CL_Script.Helpers.CL_Script.ShowDialogControl((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as Control, "Добавление поля");
+                DBTableFieldTemp = ((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as Control).GetControlProperties() as CL_DBTableField;
+                CL_Script.Helpers.CL_Script.CloseDialogControl((CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as Control);
             }
-            DBTableFieldTemp = (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue2"] as CL_DBTableField;
+            DBTableFieldTemp = (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogValue"] as CL_DBTableField;
 
             if ((DialogResult)(CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>)["DialogResult"] != DialogResult.Cancel && (CL_Script.Helpers.CL_Script.DefaultCollection("Dialog") as Dictionary<string, object>) != null)
             {
@@ -227,16 +266,16 @@ namespace ValvoTix
 
             DT.Columns.Add("Field");
             DT.Columns.Add("Type");
-            DT.Columns.Add("Null");
+            DT.Columns.Add("Null", typeof(bool));
             DT.Columns.Add("Default");
             DT.Columns.Add("Extra");
             DT.Columns.Add("Comment");
             DT.Columns.Add("SrcField");
-            DT.Columns.Add("New");
-            DT.Columns.Add("Change");
-            DT.Columns.Add("Rename");
-            DT.Columns.Add("Delete");
-            DT.Columns.Add("Insert");
+            DT.Columns.Add("New", typeof(bool));
+            DT.Columns.Add("Change", typeof(bool));
+            DT.Columns.Add("Rename", typeof(bool));
+            DT.Columns.Add("Delete", typeof(bool));
+            DT.Columns.Add("Insert", typeof(bool));
 
             String SQLFilter = "";
             for (UInt32 I = 1; I <= 3; I++)
@@ -355,6 +394,8 @@ namespace ValvoTix
 
                 DBTableFieldsDT = DT;
             }
+            DBTableFieldsDT.ColumnChanged += DBTableFieldsDT_ColumnChanged;
+            DBTableFieldsDataGrid.UseDataTable = DBTableFieldsDT;
         }
 
         public static String GetSQLDataTypeByTextType(String s)
@@ -362,7 +403,7 @@ namespace ValvoTix
             return "String";
         }
 
-        public static void DBCreateTable(String T)
+        public static String DBCreateTable(String T)
         {
             UInt32 J = 0;
             String DBTableNameCheck = T;
@@ -388,6 +429,7 @@ namespace ValvoTix
             {
                 CL_Script.Helpers.CL_Script.DBCommandException = null;
             }
+            return T;
         }
 
         public static void DBTableAddField(String T, String NewFieldName, String Fields = null, bool Extra = false, bool Change = false)
@@ -432,10 +474,10 @@ namespace ValvoTix
             if (DBTableName == null)
             {
                 DBTableName = "NoName";
-                DBCreateTable(DBTableName);
+                DBTableName = DBCreateTable(DBTableName);
             }
 
-            foreach (DataRow r in DBTableFieldsDataGrid.GetDataTable().Rows)
+            foreach (DataRow r in DBTableFieldsDataGrid.UseDataTable.Rows)
             {
                 if ((r["Insert"] != DBNull.Value && (bool)r["Insert"]==true))
                 {
