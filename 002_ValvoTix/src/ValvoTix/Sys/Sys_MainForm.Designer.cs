@@ -204,6 +204,7 @@ namespace ValvoTix
             // keysLogGrid
             // 
             this.keysLogGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.keysLogGrid.GC.UseEmbeddedNavigator = false;
             this.keysLogGrid.Name = "keysLogGrid";
             // 
             // TabbedMdiManager

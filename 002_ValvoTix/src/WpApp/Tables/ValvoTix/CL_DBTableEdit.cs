@@ -158,6 +158,7 @@ namespace ValvoTix
             // 
             this.DBTableFieldsDataGrid.BaseSQLTable = null;
             this.DBTableFieldsDataGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DBTableFieldsDataGrid.GC.UseEmbeddedNavigator = false;
             this.DBTableFieldsDataGrid.LinkParentWhereID1 = ((uint)(0u));
             this.DBTableFieldsDataGrid.LinkParentWhereID2 = ((uint)(0u));
             this.DBTableFieldsDataGrid.LinkParentWhereID3 = ((uint)(0u));
