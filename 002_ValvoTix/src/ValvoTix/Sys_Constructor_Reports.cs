@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System.Data.OleDb;
-using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
@@ -48,9 +46,9 @@ namespace ValvoTix
             InitializeComponent();
 
             //按钮
-            this.u7XNOF0dpF.Text = "复制";
-            this.LKqNHrFTnA.Text = "删除";
-            this.EeHNmCXOqZ.Text = "报表结构";
+            this.u7XNOF0dpF.Caption = "复制";
+            this.LKqNHrFTnA.Caption = "删除";
+            this.EeHNmCXOqZ.Caption = "报表结构";
 
             this.splitContainerMain.Dock = DockStyle.Fill;
             this.splitContainerMain.SplitterPosition = (int)(80 * Temp.Dpi / 96);
@@ -62,13 +60,13 @@ namespace ValvoTix
             this.tabControl.TabPages.Clear();
             this.tabControl.TabPages.Add(this.tabPageReport);
 
-            this.gridDatabases.Columns.Clear();
+            this.gridDatabases.GV.Columns.Clear();
             this.gridDatabases.DataGrid_Style1(Temp._0kZntT9brC, DockStyle.Fill, false, false);
 
             this.splitContainerDetail.SplitterPosition = (int)(80 * Temp.Dpi / 96);
             this.splitContainerDetail.Dock = DockStyle.Fill;
             this.splitContainerDetail.PanelVisibility = SplitPanelVisibility.Panel1;
-            this.gridDetail.Columns.Clear();
+            this.gridDetail.GV.Columns.Clear();
             this.gridDetail.DataGrid_Style1(Temp._0kZntT9brC, DockStyle.Fill, false, false);
 
             this.gridColumns.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, false, false);

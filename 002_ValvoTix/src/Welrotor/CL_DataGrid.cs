@@ -784,5 +784,34 @@ namespace ValvoTix
             }
             base.Dispose(disposing);
         }
+
+        #region 그리드 스타일 - 보기 모드
+
+        /// <summary>
+        /// 그리드 스타일 1: 행 모양, 도킹, 내장 탐색기 표시, 편집 가능 여부
+        /// </summary>
+        public void DataGrid_Style1(AppearanceObject rowStyle, DockStyle dock, bool showNavigator, bool editable)
+        {
+            GV.Appearance.Row.Font = rowStyle.Font;
+            Dock = dock;
+            GC.UseEmbeddedNavigator = showNavigator;
+            GV.OptionsBehavior.Editable = editable;
+        }
+
+        /// <summary>
+        /// 그리드 보기 모드 변경
+        /// </summary>
+        public void ChangeViewMode(DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 그리드 갱신 (보기 설정 다시 계산 후 저장)
+        /// </summary>
+        public void RefreshGrid(int layoutLevel)
+        {
+        }
+
+        #endregion
     }
 }

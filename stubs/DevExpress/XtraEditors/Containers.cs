@@ -17,6 +17,13 @@ namespace DevExpress.XtraEditors
             get { return SplitterDistance; }
             set { SplitterDistance = value; }
         }
+
+        /// <summary>The panels shown: both, or one of them filling the control.</summary>
+        public SplitPanelVisibility PanelVisibility
+        {
+            get { return Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both; }
+            set { Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
+        }
     }
 }
 

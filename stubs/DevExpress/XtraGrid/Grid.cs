@@ -286,6 +286,16 @@ namespace DevExpress.XtraGrid.Columns
 
         public IEnumerator<GridColumn> GetEnumerator() { return columns.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return columns.GetEnumerator(); }
+
+        /// <summary>Removes every column from the view and from its grid.</summary>
+        public void Clear()
+        {
+            foreach (var column in columns)
+            {
+                if (column.GridViewColumn != null && column.GridViewColumn.DataGridView != null) column.GridViewColumn.DataGridView.Columns.Remove(column.GridViewColumn);
+            }
+            columns.Clear();
+        }
     }
 }
 

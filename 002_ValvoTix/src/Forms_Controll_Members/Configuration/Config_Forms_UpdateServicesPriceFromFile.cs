@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using ValvoTix.Other_Classes;
 using ValvoTix.Utils;
-using ValvoTix.Help_Classes;
 
 namespace ValvoTix
 {
@@ -28,7 +26,7 @@ namespace ValvoTix
         {
             InitializeComponent();
 
-            dataGrid.yMHic1t742();
+            dataGrid.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, false, false);
 
             this.Shown += new EventHandler(OnFormShown);
         }

@@ -161,3 +161,11 @@ INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName, TableNam
 INSERT IGNORE INTO Sys_UserItems (UserID, BaseID, IsCanEdit) VALUES
     (1, 'f12001', 0), (1, 'f12002', 0), (1, 'c001', 1), (1, 'c002', 1), (1, 'c003', 0), (1, 'c004', 0),
     (1, 'Right_AddImageAllowed', 0), (1, 'Right_DelImageAllowed', 0);
+INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName) VALUES
+    ('c020', 3, '窗体', 'PictureViewer'),
+    ('c021', 3, '窗体', 'Config_Forms_UpdatePriceFromFile'),
+    ('c022', 3, '窗体', 'Config_Forms_UpdateServicesPriceFromFile'),
+    ('c023', 3, '窗体', 'CameraImageForm'),
+    ('c024', 3, '窗体', 'Sys_Constructor_Trees'),
+    ('c025', 3, '窗体', 'Sys_Constructor_Reports');
+INSERT IGNORE INTO Sys_UserItems (UserID, BaseID) VALUES (1, 'c020'), (1, 'c021'), (1, 'c022'), (1, 'c023'), (1, 'c024'), (1, 'c025');

@@ -1,4 +1,3 @@
-using CL_Nomenclature;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using System;
@@ -90,6 +89,54 @@ namespace ValvoTix
             // обновление дерева
             RefreshTree();
             return;
+        }
+
+        // обновление кнопок рибона
+        private void UpdateRibbonButtons()
+        {
+        }
+
+        // активное дочернее окно редактирования
+        private dynamic ActiveChildForm()
+        {
+            return null;
+        }
+
+        // обновление кеша БД
+        private void UpdateCache()
+        {
+        }
+
+        // текущая строка таблицы
+        private int GetFocusedRowHandle()
+        {
+            return -1;
+        }
+
+        // показ выделенного элемента
+        private void ShowSelectedItem()
+        {
+        }
+
+        // обновление промежуточного представления
+        private void RefreshIntermediateView()
+        {
+        }
+
+        // родительское окно с рибоном
+        private dynamic ParentRibbonForm()
+        {
+            return null;
+        }
+
+        // перевыбор дерева на верхней панели
+        private void ChangeShafListNodeItems()
+        {
+        }
+
+        // обновление дерева
+        private void RefreshTree()
+        {
         }
 
         protected override void Dispose(bool disposing)

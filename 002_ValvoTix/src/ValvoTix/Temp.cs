@@ -1,0 +1,27 @@
+using System;
+using System.Drawing;
+using DevExpress.Utils;
+
+namespace ValvoTix
+{
+    /// <summary>
+    /// Общие настройки экрана: DPI и стили гридов
+    /// </summary>
+    public static class Temp
+    {
+        /// <summary>
+        /// DPI экрана (96 - масштаб 100%)
+        /// </summary>
+        public static readonly float Dpi = Graphics.FromHwnd(IntPtr.Zero).DpiX;
+
+        /// <summary>
+        /// Стиль гридов-списков
+        /// </summary>
+        public static readonly AppearanceObject _3dUiuZbw1g = new AppearanceObject { Font = new Font("Tahoma", 9F) };
+
+        /// <summary>
+        /// Стиль гридов-деталей
+        /// </summary>
+        public static readonly AppearanceObject _0kZntT9brC = new AppearanceObject { Font = new Font("Tahoma", 8.25F) };
+    }
+}
