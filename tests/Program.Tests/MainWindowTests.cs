@@ -6,75 +6,22 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTreeList;
 using ValvoTix;
 using Xunit;
+using static Program.Tests.MainWindow;
 
 namespace Program.Tests
 {
     /// <summary>The program's start: Launch_App with App.config's connection runs the main window for a user of the schema.</summary>
     public class MainWindowTests
     {
-        const string Admin = "admin@valvotix.local";
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
-        /// <summary>Starts the program for the user and runs the step on its main window once shown, then closes it
-        /// (on the loop's idle: Mono ticks no timer made before Application.Run on a second thread).</summary>
-        static void Launch(string userCode, Action<Sys_MainForm> step)
-        {
-            Exception error = null;
-            try
-            {
-                Ui.Run(() =>
-                {
-                    EventHandler idle = null;
-                    idle = (sender, e) =>
-                    {
-                        var main = Sys_Methods.MainFormRef;
-                        if (main == null || !main.Visible) return;
-                        Application.Idle -= idle;
-                        try { step(main); }
-                        catch (Exception ex) { error = ex; }
-                        finally { main.Close(); }
-                    };
-                    Sys_Methods.MainFormRef = null;
-                    Application.Idle += idle;
-                    Sys_Methods.Launch_App(Db.Settings.ConnectionString, userCode);
-                    Application.Idle -= idle;
-                });
-            }
-            finally
-            {
-                FormMain.Grant = null;
-            }
-            if (error != null) throw new Exception(error.Message, error);
-        }
-
         static TreeList Tree(Sys_MainForm main)
         {
             return Field<CL_TreeListControl>(main, "navigationTreeList").TreeList;
         }
 
-        /// <summary>Clicks the navigation node with that text, as the user does.</summary>
-        static void ClickNode(Sys_MainForm main, string text)
-        {
-            var node = Tree(main).FindNode(n => n.Text == text);
-            var click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
-            Raise(Tree(main), "OnMouseDown", click);
-            Raise(Tree(main), "OnMouseClick", click);
-            Application.DoEvents();
-        }
-
         [Fact]
         public void StartOpensTheMainWindowForTheUserWithItsRights()
         {
-            Launch(Admin, main =>
+            Launch(main =>
             {
                 Assert.Equal("CL示例厂", main.Text);
                 Assert.Same(main, Sys_Methods.MainFormRef);
@@ -92,7 +39,7 @@ namespace Program.Tests
             Db.Scalar("INSERT INTO Inv_WorkOrderDetails (ProduceKey, Closed, YaoQiuWanGongRiQi) VALUES ('WO-test-open', 'False', NOW()), ('WO-test-closed', 'True', NOW()), ('WO-test-later', 'False', NOW() + INTERVAL 2 DAY)");
             try
             {
-                Launch(Admin, main =>
+                Launch(main =>
                 {
                     var texts = Tree(main).Nodes.Cast<TreeNode>().Select(n => n.Text).ToList();
                     Assert.Subset(texts.ToHashSet(), new[] { "系统-控制面板", "目录", "Clients", "CardOrders", "CheckForUpdateForm", "server", "WO-test-open" }.ToHashSet());
@@ -117,7 +64,7 @@ namespace Program.Tests
         [Fact]
         public void StatusBarShowsTheCompanyTheUserAndTheFactory()
         {
-            Launch(Admin, main =>
+            Launch(main =>
             {
                 var account = Field<BarStaticItem>(main, "accountStaticItem");
                 for (int i = 0; i < 30 && string.IsNullOrEmpty(account.Caption); i++)
@@ -134,7 +81,7 @@ namespace Program.Tests
         [Fact]
         public void ChosenScreensOpenAsTabsAndTheKeysLogFollowsThem()
         {
-            Launch(Admin, main =>
+            Launch(main =>
             {
                 ClickNode(main, "Clients");
                 var clients = main.MdiChildren.OfType<SysFormBase>().Single();
@@ -164,7 +111,7 @@ namespace Program.Tests
         [Fact]
         public void ServerFormFromTheTreeLeadsToTheCarForm()
         {
-            Launch(Admin, main =>
+            Launch(main =>
             {
                 ClickNode(main, "server");
                 var serv = main.MdiChildren.OfType<AutoService.server>().Single();
@@ -184,11 +131,11 @@ namespace Program.Tests
             Db.Scalar("INSERT IGNORE INTO Sys_User (UserID, UserCode, UserName, CompanyGroupID, FactoryGroupID) VALUES (99, 'nobody@test', 'nobody', 1, 1)");
             try
             {
-                Launch("nobody@test", main =>
+                Launch(main =>
                 {
                     Assert.Equal(0, Tree(main).Nodes.Count);
                     Assert.Equal("", Field<BarButtonItem>(main, "controlPanelButtonItem").Caption);
-                });
+                }, "nobody@test");
             }
             finally
             {

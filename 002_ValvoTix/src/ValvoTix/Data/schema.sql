@@ -163,3 +163,11 @@ INSERT IGNORE INTO Sys_UserItems (UserID, BaseID, IsCanEdit) VALUES
     (1, 'Right_AddImageAllowed', 0), (1, 'Right_DelImageAllowed', 0);
 INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName) VALUES ('c030', 3, '窗体', 'CL_DBTableEdit');
 INSERT IGNORE INTO Sys_UserItems (UserID, BaseID) VALUES (1, 'c030');
+INSERT IGNORE INTO Sys_CLForm (FormID, ItemClassThirId, Name, FormName) VALUES
+    ('c020', 3, '窗体', 'PictureViewer'),
+    ('c021', 3, '窗体', 'Config_Forms_UpdatePriceFromFile'),
+    ('c022', 3, '窗体', 'Config_Forms_UpdateServicesPriceFromFile'),
+    ('c023', 3, '窗体', 'CameraImageForm'),
+    ('c024', 3, '窗体', 'Sys_Constructor_Trees'),
+    ('c025', 3, '窗体', 'Sys_Constructor_Reports');
+INSERT IGNORE INTO Sys_UserItems (UserID, BaseID) VALUES (1, 'c020'), (1, 'c021'), (1, 'c022'), (1, 'c023'), (1, 'c024'), (1, 'c025');
