@@ -54,7 +54,7 @@ namespace Program.Tests
                     Assert.False(grid.GV.OptionsBehavior.Editable);
                 }
                 var reports = Field<CL_DataGrid>(form, "gridReports");
-                Assert.True(reports.Visible && reports.GC.UseEmbeddedNavigator);
+                Assert.True(reports.Visible && reports.GV.OptionsView.ColumnAutoWidth && !reports.GC.UseEmbeddedNavigator);
                 Assert.Equal(Field<SplitContainerControl>(form, "splitContainerMain").ClientSize, reports.Size);
                 Assert.Equal(new[] { "报表" }, Field<XtraTabControl>(form, "tabControl").TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.Equal(SplitPanelVisibility.Panel1, Field<SplitContainerControl>(form, "splitContainerDetail").PanelVisibility);

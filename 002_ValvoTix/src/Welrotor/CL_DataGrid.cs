@@ -811,13 +811,14 @@ namespace ValvoTix
         #region 그리드 스타일 - 보기 모드
 
         /// <summary>
-        /// 그리드 스타일 1: 행 모양, 도킹, 내장 탐색기 표시, 편집 가능 여부
+        /// 그리드 스타일 1: 행 모양, 도킹, 열 너비 맞춤, 편집 가능 여부. 내장 탐색기는 카탈로그 폼의 것이라 숨긴다
         /// </summary>
-        public void DataGrid_Style1(AppearanceObject rowStyle, DockStyle dock, bool showNavigator, bool editable)
+        public void DataGrid_Style1(AppearanceObject rowStyle, DockStyle dock, bool columnAutoWidth, bool editable)
         {
             GV.Appearance.Row.Font = rowStyle.Font;
             Dock = dock;
-            GC.UseEmbeddedNavigator = showNavigator;
+            GC.UseEmbeddedNavigator = false;
+            GV.OptionsView.ColumnAutoWidth = columnAutoWidth;
             GV.OptionsBehavior.Editable = editable;
         }
 

@@ -362,6 +362,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
     }
 
+    public class GridOptionsView
+    {
+        private readonly GridView view;
+        private bool columnAutoWidth;
+        internal GridOptionsView(GridView view) { this.view = view; }
+
+        /// <summary>The columns share the grid's width.</summary>
+        public bool ColumnAutoWidth
+        {
+            get { return columnAutoWidth; }
+            set { columnAutoWidth = value; if (view.GridControl != null) view.GridControl.Grid.AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; }
+        }
+    }
+
     public class GridViewAppearances
     {
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
@@ -407,12 +421,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             Columns = new GridColumnCollection(this);
             OptionsBehavior = new GridOptionsBehavior(this);
+            OptionsView = new GridOptionsView(this);
         }
 
         public string Name { get; set; } = "";
         public GridColumnCollection Columns { get; }
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsBehavior OptionsBehavior { get; }
+        public GridOptionsView OptionsView { get; }
 
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler EndSorting;
