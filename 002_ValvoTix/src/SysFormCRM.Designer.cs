@@ -184,6 +184,12 @@ namespace ValvoTix
             // 
             // schedulerStorage1
             // 
+            this.schedulerStorage1.Appointments.Mappings.Start = "START_DATE";
+            this.schedulerStorage1.Appointments.Mappings.End = "END_DATE";
+            this.schedulerStorage1.Appointments.Mappings.Subject = "SUBJECT";
+            this.schedulerStorage1.Appointments.Mappings.Status = "ID_STATUS";
+            this.schedulerStorage1.Appointments.Mappings.ResourceId = "POINT_NAME";
+            this.schedulerStorage1.Appointments.CustomFieldMappings.Add(new DevExpress.XtraScheduler.AppointmentCustomFieldMapping("ROW_ID", "row_id"));
             this.schedulerStorage1.Resources.Mappings.Caption = "display_name";
             this.schedulerStorage1.Resources.Mappings.Id = "RESIDENCE_ID";
             this.schedulerStorage1.Resources.Mappings.Image = "POINT_LOGO";

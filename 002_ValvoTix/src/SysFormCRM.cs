@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;
@@ -14,14 +13,11 @@ using DevExpress.XtraScheduler;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using DevExpress.XtraExport;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils.Design;
 using MySql.Data.MySqlClient;
 
 
@@ -129,9 +125,13 @@ namespace ValvoTix
         public SysFormCRM(string _FormName)
         {
             this.FormName = _FormName;
+            this.MDI_FormBaseTitle = this.FormCaption = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT NAME FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", this.FormName);
             this.InitializeComponent();
+            // события хранилища - события CRM
+            this.schedulerStorage1.SetAppointmentFactory(new CustomAppointmentFactory());
 
-            this.Sys_Base_Form = new SysFormBase(this.FormCaption, this.FormName, ProgramVars.BaseForm, this.ShowFindMenu);
+            this.Sys_Base_Form = new SysFormBase(this.FormCaption, 0, this.FormName, "", "", false, false, this.ShowFindMenu, false, false);
             this.barManager1.SetPopupContextMenu(this.dockPanel_Viewer, this.Sys_Base_Form.dropDownMenu);
 
             this.Sys_FormType = 100;
@@ -167,6 +167,29 @@ namespace ValvoTix
                                                                                        " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0"));
             this.AutoRefreshPeriod = IntParse(ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT AUTO_REFRESH_TIME FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
                                                                                             " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0"));
+            // период автообновления в секундах (0 - без автообновления)
+            this.AutoRefreshTimer.Interval = Math.Max(this.AutoRefreshPeriod, 1) * 1000;
+            this.AutoRefreshTimer.Enabled = this.AutoRefreshPeriod > 0;
+            // запросы событий и выгрузки расписания, вид и поля событий
+            this.MainCRMQuery = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT MAIN_CRM_QUERY FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "");
+            this.strQuery = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT STR_QUERY FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "");
+            this.CRMViewType = IntParse(ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CRMViewType FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0"));
+            this.CRMGroupType = IntParse(ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CRMGroupType FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0"));
+            this.CRMTimelineScales = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CRMTimelineScales FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0");
+            this.CRMDayFormatNo = IntParse(ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CRMDayFormatNo FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0"));
+            this.ShowClientIcon_Setting = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT ShowClientIcon FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0");
+            this.OneRowSelect = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT OneRowSelect FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0");
+            this.OneRowSelect_Setting = "'" + AddSlashes(this.OneRowSelect.Replace("'", "''")) + "'";
+            this.CRMFieldsList = new List<string>(ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CRM_FIELDS FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
+                                                                              " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
             this.MDISheet.OpenRule.OpenMethod = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT CALL_REFRESH_ON_OPEN FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
                                                                                                               " AND database_name='" + ProgramVars.CurrentDBAlias + "'", "0") == "1";
             this.BarFindCombo.Visibility = ProgramVars.sys_Settings.DefaultValueSQLQuery("SELECT SHOW_FIND_POINT FROM " + ProgramVars.SchemaPrefix + ".form_list where  CODE = '" + this.FormName + "'" +
@@ -213,6 +236,10 @@ namespace ValvoTix
                     Sys_DataSet.Tables["DATE_DATA"].Dispose();
                     Sys_DataSet.Tables.Remove("DATE_DATA");
                 }
+                // строки данных дат показа формы, по ROW_ID
+                System.Data.Common.DbDataAdapter dateDataAdapter = new MySqlDataAdapter();
+                this.RefreshData(ref dateDataAdapter, "SELECT ROW_ID, ROW_CAPTION FROM " + ProgramVars.SchemaPrefix + ".form_date_setting_date_data WHERE FORM_NAME = '" + this.FormName + "'",
+                                 "DATE_DATA", ref this.Sys_DataSet, true);
                 if (this.OneRowSelect != "0" && this.OneRowSelect != "1")
                     this.schedulerStorage1.Appointments.DataSource = this.RefreshData(ref this.mainDataAdapter,
                     this.MainCRMQuery + " AND database_name='" + ProgramVars.CurrentDBAlias + "'", ProgramVars.SchemaPrefix + "." + this.FormName + "", ref this.Sys_DataSet, false);
@@ -576,7 +603,7 @@ namespace ValvoTix
                             break;
                         case SchedulerMenuItemId.NewAppointment:
                             tempItem.Caption = "Добавить";
-                            tempItem.Image = Image.FromFile(ProgramVars.InstallPath + "\\iMagEs\\1.ico");
+                            tempItem.Image = Image.FromFile(Path.Combine(ProgramVars.InstallPath, "iMagEs", "1.ico"));
                             break;
                         case SchedulerMenuItemId.RestoreOccurrence:
                             tempItem.Enabled = false;

@@ -59,6 +59,7 @@ namespace Program.Tests
         {
             Exception error = null;
             bool shown = false;
+            using (var window = new Form()) { var handle = window.Handle; } // Mono may drop a timer started on a thread that has no window yet
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += delegate
             {

@@ -245,7 +245,17 @@ namespace ValvoTix
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SysFormCRM Open_CRM(string key_words, string sys_forms_kwors, string researcher_form_id, string value_object)
         {
-            return null;
+            SysFormCRM form;
+            if (Cache_SysCRMForms.TryGetValue(key_words, out form) && !form.IsDisposed)
+            {
+                form.Activate();
+                return form;
+            }
+            // форма CRM по коду её строки form_list - вкладкой главного окна
+            form = new SysFormCRM(key_words) { MdiParent = MainFormRef };
+            Cache_SysCRMForms[key_words] = form;
+            form.Show();
+            return form;
         }
         #endregion
 

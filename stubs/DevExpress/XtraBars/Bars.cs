@@ -65,6 +65,9 @@ namespace DevExpress.XtraBars
         public void Refresh() { Item.Invalidate(); }
 
         protected virtual void OnClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
+
+        public System.Drawing.Image Image { get { return Item.Image; } set { Item.Image = value; } }
+        public bool VisibleInCustomizing { get; set; }
     }
 
     public class BarButtonItem : BarItem
@@ -239,6 +242,12 @@ namespace DevExpress.XtraBars
 
         public void BeginInit() { }
         public void EndInit() { Arrange(); }
+
+        /// <summary>The popup menu the control shows on a right click.</summary>
+        public void SetPopupContextMenu(Control control, PopupMenu menu)
+        {
+            if (control != null) control.ContextMenuStrip = menu;
+        }
     }
 
     /// <summary>The strip along a side of the form that holds the bars docked there; it takes the height (or width) of its bars.</summary>

@@ -74,6 +74,14 @@ namespace DevExpress.XtraBars.Docking
             base.OnControlAdded(e);
             if (e.Control is ControlContainer) e.Control.BringToFront(); // the content fills what the caption leaves
         }
+
+        public DockPanelOptions Options { get; } = new DockPanelOptions();
+    }
+
+    /// <summary>A dock panel's options (the stand-in's panels have no buttons of their own).</summary>
+    public class DockPanelOptions
+    {
+        public bool ShowCloseButton { get; set; } = true;
     }
 
     /// <summary>The content of a dock panel.</summary>

@@ -83,6 +83,8 @@ namespace DevExpress.XtraEditors.Repository
 
         public void BeginInit() { }
         public void EndInit() { }
+
+        public bool AutoHeight { get; set; } = true;
     }
 
     public class RepositoryItemTextEdit : RepositoryItem

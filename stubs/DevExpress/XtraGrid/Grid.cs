@@ -104,6 +104,13 @@ namespace DevExpress.XtraGrid
                 MainView.OnDataSourceChanged();
             }
         }
+
+        // what the CRM form's schedule export calls: the views (the main view) and update brackets that only paint
+        public List<GridView> ViewCollection { get { return new List<GridView> { MainView }; } }
+        public GridView DefaultView { get { return MainView; } }
+        public void ForceInitialize() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
     }
 
     /// <summary>The navigator under the grid: a bar of buttons that move through the rows and append, remove, save or cancel them.</summary>
@@ -741,6 +748,27 @@ namespace DevExpress.XtraGrid.Views.Grid
                 column.GridViewColumn.Width = width;
                 Grid.Columns.Add(column.GridViewColumn);
             }
+        }
+
+        /// <summary>Writes an .xls file (NPOI): the visible columns in their order, with their captions and widths, then the data source's rows.</summary>
+        public void ExportToXls(string path)
+        {
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            var sheet = book.CreateSheet("Sheet1");
+            var columns = VisibleColumns;
+            var header = sheet.CreateRow(0);
+            for (int c = 0; c < columns.Count; c++)
+            {
+                header.CreateCell(c).SetCellValue(columns[c].GetCaption());
+                sheet.SetColumnWidth(c, Math.Min(255, columns[c].Width / 7 + 1) * 256);
+            }
+            var table = DataSource as DataTable;
+            for (int r = 0; table != null && r < table.DefaultView.Count; r++)
+            {
+                var row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < columns.Count; c++) row.CreateCell(c).SetCellValue(Convert.ToString(table.DefaultView[r][columns[c].FieldName]));
+            }
+            using (var stream = System.IO.File.Create(path)) book.Write(stream);
         }
     }
 }

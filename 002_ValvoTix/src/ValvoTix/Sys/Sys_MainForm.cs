@@ -620,6 +620,11 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         {
             this.lastFormName = name;
             Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
+            if (type == null && UseValue.GetRow("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
+            {
+                Sys_Methods.Open_CRM(name, "", "", ""); // код формы CRM
+                return;
+            }
             if (type == null)
             {
                 Sys_Methods.Open_Form(name, 0, "", "", "", true);

@@ -55,5 +55,10 @@ namespace ValvoTix
             FormFirstLoad = true;
             hider = splitContainerMain;
         }
+
+        /// <summary>
+        /// Выпадающее меню формы
+        /// </summary>
+        public DevExpress.XtraBars.PopupMenu dropDownMenu = new DevExpress.XtraBars.PopupMenu();
     }
 }

@@ -1,7 +1,0 @@
-namespace ValvoTix
-{
-    // Форма CRM (SysFormCRM.cs) входит в сборку своей задачей; до того Sys_Methods ссылается на этот тип
-    public partial class SysFormCRM : BaseMDIChild
-    {
-    }
-}
