@@ -622,6 +622,11 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
             if (type == null)
             {
+                if (UseValue.GetRow("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
+                {
+                    Sys_Methods.Open_CRM(name, "", "", ""); // код формы CRM
+                    return;
+                }
                 // редактор структуры таблицы без имени таблицы: «Применить» создаёт новую таблицу
                 if (name == typeof(CL_DBTableEdit).Name)
                 {
