@@ -17,7 +17,6 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs() { }
         public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
     }
@@ -88,11 +87,9 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; }
     }
 
-    /// <summary>An editor on a bar: a progress bar for a progress bar item, else a text box; EditValue is its value.</summary>
+    /// <summary>An editor on a bar: a progress bar for a progress bar item, else a text box.</summary>
     public class BarEditItem : BarItem
     {
-        private object editValue;
-
         /// <summary>The editor's settings; set before the item is shown.</summary>
         public RepositoryItem Edit { get; set; }
 
@@ -102,18 +99,6 @@ namespace DevExpress.XtraBars
         }
 
         public int Width { get { return Item.Width; } set { Item.AutoSize = false; Item.Width = value; } }
-
-        public object EditValue
-        {
-            get { return editValue; }
-            set
-            {
-                editValue = value;
-                var progress = Item as ToolStripProgressBar;
-                if (progress != null) progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, Convert.ToInt32(value ?? 0)));
-                else Item.Text = Convert.ToString(value);
-            }
-        }
     }
 
     public class LinkPersistInfo
@@ -145,7 +130,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; } = true;
         public bool DrawDragBorder { get; set; } = true;
         public bool UseWholeRow { get; set; }
-        public bool MultiLine { get; set; }
     }
 
     /// <summary>A tool bar, main menu or status bar: a ToolStrip in the bar dock control of its side.</summary>

@@ -36,8 +36,7 @@ namespace DevExpress.XtraTabbedMdi
 
     public class CustomHeaderButton
     {
-        public CustomHeaderButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public CustomHeaderButton(ButtonPredefines kind) { }
         public bool Visible { get; set; } = true;
     }
 

@@ -143,19 +143,12 @@ namespace ValvoTix
     }
 
     /// <summary>
-    /// Открытая форма ввода
+    /// Форма ввода: в этой программе её ничто не открывает, закрывать нечего
     /// </summary>
     public static class CL_InputForm
     {
-        internal static Form OpenForm;
-
-        /// <summary>
-        /// Закрывает открытую форму ввода
-        /// </summary>
         public static void Dispose()
         {
-            if (OpenForm != null) OpenForm.Dispose();
-            OpenForm = null;
         }
     }
 
