@@ -36,6 +36,7 @@ namespace ValvoTix
 
 		protected override void Dispose(bool disposing)
 		{
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()

@@ -12,6 +12,7 @@ namespace ValvoTix
             {
                 components.Dispose();
             }
+            if (disposing) Sys_Base_Form?.Dispose(); // форма каталога из конструктора не показывается
             base.Dispose(disposing);
         }
 

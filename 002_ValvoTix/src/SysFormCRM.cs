@@ -416,7 +416,7 @@ namespace ValvoTix
         {
             ProgramVars.sys_Settings.ExecQuery("update " + ProgramVars.SchemaPrefix + ".form_list set CRMViewType = " + this.CRMViewType.ToString() +
                                                ", CRMGroupType = " + this.CRMGroupType.ToString() + ", CRMTimelineScales = " + this.CRMTimelineScales +
-                                               ", CRMDayFormatNo = " + this.CRMDayFormatNo.ToString() + ", ShowClientIcon = " + this.ShowClientIcon_Setting + ", UseSemicolonSeparator = " + this.UseSemicolonSeparator +
+                                               ", CRMDayFormatNo = " + this.CRMDayFormatNo.ToString() + ", ShowClientIcon = " + this.ShowClientIcon_Setting + ", USE_SEMICOLON_SEPARATOR = " + this.UseSemicolonSeparator +
                                                "," +
                                                " OneRowSelect = " + this.OneRowSelect_Setting +
                                                " WHERE CODE = '" + this.FormName + "'" +

@@ -147,15 +147,22 @@ namespace Program.Tests
         [Fact]
         public void CatalogShowsTheFocusedRecordsCommentsAndOpensItsSearchCard()
         {
-            Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
-            Db.Scalar("INSERT INTO Clients (Name) VALUES ('catalog-test')");
+            Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'; DELETE FROM Clients WHERE Name LIKE 'catalog-test%'");
+            Db.Scalar("INSERT INTO Clients (Name) VALUES ('catalog-test first'), ('catalog-test')");
             string id = Db.Scalar("SELECT MAX(ClientsID) FROM Clients").ToString();
             Db.Scalar("INSERT INTO Comments (TableName, ItemID, LocalizationString) VALUES ('Clients', '" + id + "', 'catalog-test comment')");
             Ui.Run(() =>
             {
                 var form = OpenClients();
                 Assert.True(form.IsMdiChild);
-                Focus(form.MainDataGrid, "catalog-test");
+                // a press on the row's indicator focuses the row: its comments show
+                var view = form.MainDataGrid.GV;
+                int row = Enumerable.Range(0, view.RowCount).Single(i => "catalog-test".Equals(view.GetRowCellValue(i, "Name")));
+                Assert.NotEqual(row, view.FocusedRowHandle);
+                var bounds = form.MainDataGrid.GC.Grid.GetRowDisplayRectangle(row, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                               .Invoke(form.MainDataGrid.GC.Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0) });
+                Assert.Equal(row, view.FocusedRowHandle);
                 Assert.Equal("catalog-test comment", form.CommentsList.CL_CommentsGC.GV.GetRowCellValue(0, "LocalizationString"));
 
                 var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(SysFormBase).GetField("tabControlCard", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -170,7 +177,7 @@ namespace Program.Tests
                 Assert.False(card.Visible);
             });
             Db.Scalar("DELETE FROM Comments WHERE TableName = 'Clients'");
-            Db.Scalar("DELETE FROM Clients WHERE Name = 'catalog-test'");
+            Db.Scalar("DELETE FROM Clients WHERE Name LIKE 'catalog-test%'");
         }
 
         [Fact]

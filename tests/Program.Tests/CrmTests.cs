@@ -163,17 +163,18 @@ namespace Program.Tests
         [Fact]
         public void ClosingSavesTheViewSettingsToFormList()
         {
-            Prepare(", CRMViewType = 3, CRMGroupType = 1, CRMTimelineScales = 2, CRMDayFormatNo = 1, ShowClientIcon = 1, UseSemicolonSeparator = 0", Row("Alpha", "04-29 10:00", "04-29 11:00"));
+            Prepare(", CRMViewType = 3, CRMGroupType = 1, CRMTimelineScales = 2, CRMDayFormatNo = 1, ShowClientIcon = 1, USE_SEMICOLON_SEPARATOR = 0", Row("Alpha", "04-29 10:00", "04-29 11:00"));
             Ui.Run(() =>
             {
                 var form = Open();
                 Assert.Equal(SchedulerViewType.Timeline, form.schedulerControl1.ActiveViewType);
                 form.CRMGroupType = 2;
                 form.CRMDayFormatNo = 3;
+                form.UseSemicolonSeparator = true;
                 form.Close();
             });
             Assert.Equal("3 2 2 3 1 1 CONCAT('Смена ', fd.ROW_ID)", Db.Scalar("SELECT CONCAT_WS(' ', CRMViewType, CRMGroupType, CRMTimelineScales, CRMDayFormatNo," +
-                                                                             " ShowClientIcon, UseSemicolonSeparator, OneRowSelect) FROM form_list WHERE CODE = 'crm_test'"));
+                                                                             " ShowClientIcon, USE_SEMICOLON_SEPARATOR, OneRowSelect) FROM form_list WHERE CODE = 'crm_test'"));
         }
 
         [Fact]

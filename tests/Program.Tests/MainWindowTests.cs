@@ -75,16 +75,19 @@ namespace Program.Tests
                 Assert.StartsWith("账套:示例厂/管理员 /" + DateTime.Now.ToString("yyyy/MM/dd"), account.Caption);
                 Assert.Equal("工厂:示例厂", Field<BarStaticItem>(main, "factoryStaticItem").Caption);
                 Assert.Equal(AppGlobals.CurrentUser.Mac, Field<BarStaticItem>(main, "macStaticItem").Caption);
+                Assert.IsType<ToolStripProgressBar>(Field<BarEditItem>(main, "progressEditItem").Item);
             });
         }
 
         [Fact]
         public void ChosenScreensOpenAsTabsAndTheKeysLogFollowsThem()
         {
+            SysFormBase clients = null;
+            SysFormCRM crm = null;
             Launch(main =>
             {
                 ClickNode(main, "Clients");
-                var clients = main.MdiChildren.OfType<SysFormBase>().Single();
+                clients = main.MdiChildren.OfType<SysFormBase>().Single();
                 Assert.Equal("Clients", clients.Text);
                 Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Clients")), clients.MainDataGrid.GV.RowCount);
                 Assert.NotNull(clients.CommentsList);
@@ -105,7 +108,21 @@ namespace Program.Tests
                 Assert.NotNull(main.MdiChildren.OfType<SysFormBase>().Single(f => f.Text == "CardOrders").ToothCard);
                 Assert.True(Ui.WhenShown<CheckForUpdateForm>(notice => notice.Close(), () => ClickNode(main, "CheckForUpdateForm")));
                 Assert.Equal(2, main.TabbedMdiManager.Pages.Count);
+
+                // activating an open page, from the tree or its tab, shows that page's keys
+                keysLog.GC.FindPanel.Text = "";
+                Func<string> pages = () => string.Join(",", Enumerable.Range(0, keysLog.GV.RowCount).Select(i => keysLog.GV.GetRowCellValue(i, "Page")).Distinct());
+                Assert.Equal("CardOrders", pages());
+                ClickNode(main, "Clients");
+                Assert.Equal("Clients", pages());
+                var strip = main.Controls.OfType<TabControl>().Single();
+                strip.SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.Equal("CardOrders", pages());
+                crm = (SysFormCRM)ClickNode(main, "crm_schedule");
             });
+            // closing the main window disposes the find bars the screens built, the CRM form's catalog form's too
+            Assert.True(clients.barDockControlTop.IsDisposed && crm.barDockControlTop.IsDisposed && crm.Sys_Base_Form.barDockControlTop.IsDisposed);
         }
 
         [Fact]

@@ -34,6 +34,9 @@ namespace Program.Tests
                     viewer.Close();
                 }, () => ClickNode(main, "PictureViewer")));
                 Assert.Equal(5, main.TabbedMdiManager.Pages.Count);
+                // behind the untitled first tab the headers keep a line of text's height
+                var strip = main.Controls.OfType<TabControl>().Single();
+                Assert.All(Enumerable.Range(0, strip.TabCount), i => Assert.True(strip.GetTabRect(i).Height > strip.Font.Height));
             });
         }
 

@@ -135,6 +135,7 @@ namespace ValvoTix
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
         }
 
         private void ReleaseReport()

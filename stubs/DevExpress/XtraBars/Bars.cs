@@ -47,6 +47,16 @@ namespace DevExpress.XtraBars
 
         protected abstract ToolStripItem CreateItem();
 
+        /// <summary>Shows the item by a new tool strip item, in the place of the one made before.</summary>
+        protected void RecreateItem()
+        {
+            var old = item;
+            if (old == null) return;
+            item = null;
+            if (old.Owner != null) old.Owner.Items.Insert(old.Owner.Items.IndexOf(old), Item);
+            old.Dispose();
+        }
+
         public int Id { get; set; }
         public string Name { get { return Item.Name; } set { Item.Name = value; } }
         public string Caption { get { return Item.Text; } set { Item.Text = value; } }
@@ -90,8 +100,14 @@ namespace DevExpress.XtraBars
     /// <summary>An editor on a bar: a progress bar for a progress bar item, else a text box.</summary>
     public class BarEditItem : BarItem
     {
-        /// <summary>The editor's settings; set before the item is shown.</summary>
-        public RepositoryItem Edit { get; set; }
+        private RepositoryItem edit;
+
+        /// <summary>The editor's settings; the item shown follows them.</summary>
+        public RepositoryItem Edit
+        {
+            get { return edit; }
+            set { edit = value; RecreateItem(); }
+        }
 
         protected override ToolStripItem CreateItem()
         {
@@ -207,7 +223,15 @@ namespace DevExpress.XtraBars
         public List<BarItem> Items { get; } = new List<BarItem>();
         public List<BarManagerCategory> Categories { get; } = new List<BarManagerCategory>();
         public BarDockControlCollection DockControls { get; }
-        public Control Form { get; set; }
+        private Control form;
+
+        /// <summary>The form whose bars these are; what the manager builds is disposed with it.</summary>
+        public Control Form
+        {
+            get { return form; }
+            set { form = value; value.Disposed += (s, e) => Dispose(); }
+        }
+
         public int MaxItemId { get; set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
@@ -226,6 +250,16 @@ namespace DevExpress.XtraBars
 
         public void BeginInit() { }
         public void EndInit() { Arrange(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (var control in DockControls) control.Dispose();
+                foreach (var bar in Bars) bar.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>The popup menu the control shows on a right click.</summary>
         public void SetPopupContextMenu(Control control, PopupMenu menu)

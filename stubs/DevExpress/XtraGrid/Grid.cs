@@ -460,6 +460,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.ColumnWidthChanged += (s, e) => ColumnWidthChanged?.Invoke(this, new ColumnEventArgs(Columns.FirstOrDefault(c => c.GridViewColumn == e.Column)));
                 grid.Sorted += (s, e) => EndSorting?.Invoke(this, EventArgs.Empty);
                 grid.CurrentCellChanged += (s, e) => OnFocusedRowChanged();
+                grid.MouseDown += (s, e) =>
+                {
+                    var hit = grid.HitTest(e.X, e.Y); // a press on the row indicator focuses its row (Mono moves no current cell there)
+                    if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0) FocusedRowHandle = hit.RowIndex;
+                };
                 grid.SelectionChanged += (s, e) => SelectionChanged?.Invoke(this, new DevExpress.Data.SelectionChangedEventArgs());
                 grid.RowsAdded += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);
                 grid.RowsRemoved += (s, e) => RowCountChanged?.Invoke(this, EventArgs.Empty);

@@ -45,11 +45,12 @@ namespace DevExpress.XtraTabbedMdi
         public string Text { get; set; } = "";
     }
 
-    /// <summary>Shows each MDI child of its parent form maximized, with a tab above the MDI client; choosing a tab activates its child.</summary>
+    /// <summary>Shows each MDI child of its parent form maximized, with a tab above the MDI client; choosing a tab activates its child, and the activated child's page is shown.</summary>
     public class XtraTabbedMdiManager : Component
     {
-        private readonly TabControl strip = new TabControl { Dock = DockStyle.Top, Height = 24 };
+        private readonly TabControl strip = new TabControl { Dock = DockStyle.Top, Height = 24, ItemSize = new System.Drawing.Size(0, 20) }; // headers a line of text high, whatever the first title
         private Form mdiParent;
+        private XtraMdiTabPage shownPage;
 
         public XtraTabbedMdiManager() { strip.SelectedIndexChanged += (s, e) => { var page = Pages.FirstOrDefault(p => p.Tab == strip.SelectedTab); if (page != null) page.MdiChild.Activate(); }; }
         public XtraTabbedMdiManager(IContainer container) : this() { container.Add(this); }
@@ -83,7 +84,11 @@ namespace DevExpress.XtraTabbedMdi
                 value.MdiChildActivate += (s, e) =>
                 {
                     var page = SelectedPage;
-                    if (page != null && strip.SelectedTab != page.Tab) strip.SelectedTab = page.Tab;
+                    if (page == null) return;
+                    if (strip.SelectedTab != page.Tab) strip.SelectedTab = page.Tab;
+                    if (page == shownPage) return;
+                    shownPage = page; // the activated page is the one shown
+                    PageVisibilityChanging?.Invoke(this, new TabFormVisibilityChangingEventArgs(page, true));
                 };
             }
         }
@@ -100,7 +105,7 @@ namespace DevExpress.XtraTabbedMdi
             {
                 if (child.Visible == visible) return; // Mono raises it again when the child is maximized
                 visible = child.Visible;
-                PageVisibilityChanging?.Invoke(this, new TabFormVisibilityChangingEventArgs(page, visible));
+                if (!visible) PageVisibilityChanging?.Invoke(this, new TabFormVisibilityChangingEventArgs(page, false)); // shown: when activated
             };
         }
 
