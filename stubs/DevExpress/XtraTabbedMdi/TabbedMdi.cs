@@ -100,13 +100,6 @@ namespace DevExpress.XtraTabbedMdi
             strip.TabPages.Add(page.Tab);
             child.WindowState = FormWindowState.Maximized;
             child.TextChanged += (s, e) => page.Tab.Text = child.Text;
-            bool visible = false;
-            child.VisibleChanged += (s, e) =>
-            {
-                if (child.Visible == visible) return; // Mono raises it again when the child is maximized
-                visible = child.Visible;
-                if (!visible) PageVisibilityChanging?.Invoke(this, new TabFormVisibilityChangingEventArgs(page, false)); // shown: when activated
-            };
         }
 
         private void RemovePage(Form child)
