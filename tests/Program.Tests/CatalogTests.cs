@@ -205,7 +205,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void FilesAddOpensTheFileManagerAndClearFilterEmptiesTheGrid()
+        public void FilesAddOpensTheFileManagerAndClearFilterShowsAllTheRows()
         {
             Ui.Run(() =>
             {
@@ -216,12 +216,14 @@ namespace Program.Tests
                 var shown = new DataTable();
                 shown.Columns.Add("FileName");
                 shown.Rows.Add("a.txt");
+                shown.Rows.Add("b.txt");
                 files.CL_FilesGC.GC.DataSource = shown;
+                files.CL_FilesGC.GC.FindPanel.Text = "b.";
                 Assert.Equal(1, files.CL_FilesGC.GV.RowCount);
                 Assert.True(Ui.WhenShown<clFileSystem_FSManager>(d => d.CloseBtn.PerformClick(), () => files.AddBtn.PerformClick()));
                 ((SimpleButton)typeof(CL_FilesList).GetField("ClearFilterBtn", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files)).PerformClick();
-                Assert.Null(files.CL_FilesGC.GC.DataSource);
-                Assert.Equal(0, files.CL_FilesGC.GV.RowCount);
+                Assert.Same(shown, files.CL_FilesGC.GC.DataSource);
+                Assert.Equal(2, files.CL_FilesGC.GV.RowCount);
             });
         }
     }

@@ -42,7 +42,7 @@ namespace Program.Tests
             {
                 var dialog = new InputDialog("Клиент", "");
                 dialog.AddLabel("Имя", 0, 0);
-                dialog.AddTextEdit("Name", "", 0, 1).Text = "Іванов";
+                dialog.AddTextEdit("Name", "Іванов", 0, 1);
                 dialog.AddNumericEdit("Age", 1, 1).Text = "42";
                 dialog.AddMemoEdit("Notes", 2, 1, 3).Text = "notes";
                 dialog.AddDateEdit(new DateTime(2026, 12, 1), "Date", 3, 1);
@@ -65,6 +65,12 @@ namespace Program.Tests
                 Assert.Equal("Петров", dialog.GetGridLookUpEdit(6, 1).Text);
                 Assert.Equal(2, ((DataTable)dialog.GetGrid(7, 1).DataSource).Rows.Count);
                 Assert.Equal("site", dialog.GetHyperLink(8, 1).EditValue);
+
+                // a memo and a grid span the rows asked for
+                dialog = new InputDialog("Клиент", "");
+                var memo = dialog.AddMemoEdit("Notes", 0, 1, 2);
+                var grid = dialog.AddGrid(Clients(), 2, 1, 3);
+                Assert.Equal(new[] { 2, 3 }, new Control[] { memo, grid }.Select(dialog.LayoutPanel1.GetRowSpan));
             });
         }
 
@@ -82,6 +88,17 @@ namespace Program.Tests
 
                 dialog = new InputDialog("Клиент", "");
                 Assert.Equal(DialogResult.Cancel, Ui.Modal(dialog, () => dialog.CancelBtn.PerformClick()));
+
+                // the dialog of a given size checks its required field too; a field no longer required lets OK close
+                dialog = new InputDialog("Клиент", 300, 200);
+                dialog.AddTextEdit("Name", "", 0, 1);
+                dialog.AddValidation(0, 1);
+                bool removed = false;
+                Assert.Equal(DialogResult.OK, Ui.Modal(dialog,
+                    () => dialog.OKBtn.PerformClick(),
+                    () => { removed = dialog.Visible; dialog.RemoveValidation(0, 1); dialog.OKBtn.PerformClick(); },
+                    () => dialog.DialogResult = DialogResult.Cancel));
+                Assert.True(removed);
             });
         }
 
@@ -96,9 +113,10 @@ namespace Program.Tests
                 form.Show();
                 list.MemoCheckListEdit.Text = "wash ";
                 Raise(list.MemoCheckListEdit.Controls[0], "OnKeyUp", new KeyEventArgs(Keys.Enter));
-                Assert.Equal("wash ▫ wash", list.MemoCheckListEdit.Text);
+                Assert.Equal("wash ▫ ", list.MemoCheckListEdit.Text);
+                list.MemoCheckListEdit.Text += "dry";
                 Raise(list.MemoCheckListEdit.Controls[0], "OnKeyUp", new KeyEventArgs(Keys.Enter));
-                Assert.Equal("wash ▫ wash" + StringHelper.NewLine + " ▫ wash ▫ wash", list.MemoCheckListEdit.Text);
+                Assert.Equal("wash ▫ dry" + StringHelper.NewLine + " ▫ ", list.MemoCheckListEdit.Text);
             });
         }
 
@@ -159,6 +177,9 @@ namespace Program.Tests
                 var a1 = new TreeListNode("A1");
                 a1.Nodes.Add(new TreeListNode("A11"));
                 a.Nodes.Add(a1);
+                var a2 = new TreeListNode("A2");
+                a2.Nodes.Add(new TreeListNode("A21"));
+                a.Nodes.Add(a2);
                 var b = new TreeListNode("B");
                 b.Nodes.Add(new TreeListNode("B1"));
                 control.TreeList.Nodes.AddRange(new TreeNode[] { a, b });
@@ -175,7 +196,7 @@ namespace Program.Tests
                 control.TreeList.FocusedNode = a1;
                 Field<ToolStripMenuItem>(control, "CollapseOtherNodesToolStripMenuItem").PerformClick();
                 Assert.True(a.Expanded && a1.Expanded);
-                Assert.False(b.Expanded);
+                Assert.False(b.Expanded || a2.Expanded);
 
                 // a click on a collapsed node expands that node, not the one focused before
                 Field<ToolStripMenuItem>(control, "CollapseAllToolStripMenuItem").PerformClick();

@@ -122,12 +122,16 @@ namespace Program.Tests
                 Delete(edit, "Qty");
                 var gv = edit.DBTableFieldsDataGrid.GV;
                 gv.SetRowCellValue(1, gv.Columns["Field"], "Title");
+                gv.SetRowCellValue(0, gv.Columns["Type"], "bigint(20)");
                 edit.btApply.PerformClick();
                 Assert.False(edit.Visible);
             });
             string fields = Fields("dbtableedit_apply");
+            // a renamed or changed field keeps its default, auto_increment and comment
+            string kept = (string)Db.Scalar("SELECT GROUP_CONCAT(CONCAT(COLUMN_NAME, ' ', IFNULL(COLUMN_DEFAULT, ''), ' ', EXTRA) ORDER BY ORDINAL_POSITION) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME = 'dbtableedit_apply'");
             Db.Scalar("DROP TABLE dbtableedit_apply");
-            Assert.Equal("ID int(11) NO ,Title varchar(20) YES ,Note varchar(30) NO ", fields);
+            Assert.Equal("ID bigint(20) NO ,Title varchar(20) YES имя,Note varchar(30) NO ", fields);
+            Assert.StartsWith("ID  auto_increment,Title 'x' ,", kept);
         }
 
         [Fact]
@@ -138,7 +142,7 @@ namespace Program.Tests
             {
                 Db.Use();
                 Script.DefaultCollection("DialogYesNo", null);
-                var edit = new CL_DBTableEdit { DBTableName = null };
+                var edit = new CL_DBTableEdit();
                 edit.LoadDBTableFields(edit.DBTableName);
                 Assert.True(Ui.WhenShown<XtraForm>(dialog =>
                 {

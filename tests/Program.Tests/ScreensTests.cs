@@ -27,12 +27,15 @@ namespace Program.Tests
                     // the price update and camera forms build nothing: they open empty
                     if (name == "Config_Forms_UpdatePriceFromFile" || name == "CameraImageForm") Assert.Empty(form.Controls);
                 }
+                PictureViewer shown = null;
                 Assert.True(Ui.WhenShown<PictureViewer>(viewer =>
                 {
+                    shown = viewer;
                     Assert.True(viewer.Modal);
                     Assert.Empty(viewer.Controls);
                     viewer.Close();
                 }, () => ClickNode(main, "PictureViewer")));
+                Assert.True(shown.IsDisposed, "the closed viewer is released");
                 Assert.Equal(5, main.TabbedMdiManager.Pages.Count);
                 // behind the untitled first tab the headers keep a line of text's height
                 var strip = main.Controls.OfType<TabControl>().Single();

@@ -63,6 +63,7 @@ namespace ValvoTix
         {
            clFileSystem_FSManager FSManager1 = new clFileSystem_FSManager();
            FSManager1.ShowDialog();
+           FSManager1.Dispose();
 
            return true;
         }
@@ -107,7 +108,7 @@ namespace ValvoTix
 
         private void ClearFilterBtn_Click(object sender, EventArgs e)
         {
-           this.CL_FilesGC.GC.DataSource = null;
+           this.CL_FilesGC.GV.ActiveFilterString = "";
         }
 
         private void ReplaceBtn_Click(object sender, EventArgs e)

@@ -106,6 +106,8 @@ namespace ValvoTix
 
 		protected override void Dispose(bool e)
 		{
+			if (e && components != null) components.Dispose();
+			base.Dispose(e);
 		}
 
 		private void InitializeComponent()

@@ -52,8 +52,14 @@ namespace ValvoTix
             Data.SetDBConnectionStr(1, "", "", "", false, "", "", connection.Server, connection.Database, connection.UserID, connection.Password);
 
             // текущий пользователь по его коду
-            DataRow user = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_User WHERE UserCode = @code",
-                                           new[] { new MySqlParameter("@code", user_current_email_code) }).Rows[0];
+            DataTable users = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_User WHERE UserCode = @code",
+                                           new[] { new MySqlParameter("@code", user_current_email_code) });
+            if (users.Rows.Count == 0)
+            {
+                XtraMessageBox.Show("Пользователь с кодом \"" + user_current_email_code + "\" не найден.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            DataRow user = users.Rows[0];
             AppGlobals.CurrentUser = new AppGlobals.UserInfo { UserName = user["UserName"].ToString(), Mac = GetMacAddress() };
             AppGlobals._CompanyGroupID = Convert.ToInt32(user["CompanyGroupID"]);
             AppGlobals.FactoryGroupID = Convert.ToInt32(user["FactoryGroupID"]);

@@ -12,7 +12,12 @@ namespace ValvoTix
         /// <summary>
         /// DPI экрана (96 - масштаб 100%)
         /// </summary>
-        public static readonly float Dpi = Graphics.FromHwnd(IntPtr.Zero).DpiX;
+        public static readonly float Dpi = ScreenDpiX();
+
+        private static float ScreenDpiX()
+        {
+            using (Graphics graphics = Graphics.FromHwnd(IntPtr.Zero)) return graphics.DpiX;
+        }
 
         /// <summary>
         /// Стиль гридов-списков

@@ -27,16 +27,19 @@ namespace ValvoTix
         /// </summary>
         public void ShowFolder(string path)
         {
+            string[] folders, files;
+            try { folders = Directory.GetDirectories(path); files = Directory.GetFiles(path); }
+            catch (UnauthorizedAccessException ex) { XtraMessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand); return; } // папка без доступа: остаётся прежняя
             PathEdit.Text = path;
             FilesListBox.Items.Clear();
-            foreach (string folder in Directory.GetDirectories(path)) FilesListBox.Items.Add("[" + Path.GetFileName(folder) + "]");
-            foreach (string file in Directory.GetFiles(path)) FilesListBox.Items.Add(Path.GetFileName(file));
+            foreach (string folder in folders) FilesListBox.Items.Add("[" + Path.GetFileName(folder) + "]");
+            foreach (string file in files) FilesListBox.Items.Add(Path.GetFileName(file));
         }
 
         private void FilesListBox_DoubleClick(object sender, EventArgs e)
         {
             string item = Convert.ToString(FilesListBox.SelectedItem);
-            if (item.StartsWith("[")) ShowFolder(Path.Combine(PathEdit.Text, item.Trim('[', ']')));
+            if (item.StartsWith("[") && item.EndsWith("]") && Directory.Exists(Path.Combine(PathEdit.Text, item.Substring(1, item.Length - 2)))) ShowFolder(Path.Combine(PathEdit.Text, item.Substring(1, item.Length - 2)));
         }
 
         private void UpBtn_Click(object sender, EventArgs e)

@@ -491,6 +491,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             set { if (gridControl != null) gridControl.DataSource = value; else { dataSource = value; OnDataSourceChanged(); } }
         }
 
+        /// <summary>The filter of the rows shown (the data table's row filter); "" shows them all.</summary>
+        public string ActiveFilterString
+        {
+            set { var table = DataSource as DataTable; if (table != null) table.DefaultView.RowFilter = value; }
+        }
+
         public List<GridColumn> VisibleColumns
         {
             get { return Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList(); }

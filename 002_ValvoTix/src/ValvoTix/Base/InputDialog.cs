@@ -57,6 +57,7 @@ namespace ValvoTix
             MinimizeBox = false;
             DialogResult = DialogResult.Cancel;
             InitValidation();
+            FormClosing += new FormClosingEventHandler(InputDialog_FormClosing);
         }
         #endregion
         #region Event
@@ -72,6 +73,7 @@ namespace ValvoTix
         }
         public void RemoveValidation(int RowIndex, int ColumnIndex)
         {
+            Base_DxValidation.SetValidationRule(LayoutPanel1.GetControlFromPosition(ColumnIndex, RowIndex), null);
             Base_DxValidation.RemoveControlError(LayoutPanel1.GetControlFromPosition(ColumnIndex, RowIndex));
         }
         public Control AddControl(Control control, int RowIndex, int ColumnIndex)
@@ -128,7 +130,7 @@ namespace ValvoTix
             hyperlink.EditValue = text;            
             hyperlink.BorderStyle = BorderStyles.NoBorder;            
             hyperlink.ToolTip = text;
-            hyperlink.Properties.Appearance.FontStyleDelta = FontStyle.Underline;
+            hyperlink.Properties.Appearance.FontStyleDelta = style;
             hyperlink.Properties.Appearance.ForeColor = Color.LightBlue;
             AddControl(hyperlink, RowIndex, ColumnIndex);
             return hyperlink;
@@ -141,6 +143,7 @@ namespace ValvoTix
         {
             var te = new TextEdit();
             te.Name = caption;
+            te.Text = Text;
             AddControl(te, RowIndex, ColumnIndex);
             return te;
         }
@@ -167,12 +170,12 @@ namespace ValvoTix
             te.Name = caption;
             te.Properties.WordWrap = true;
 
+            AddControl(te, RowIndex, ColumnIndex);
             var control = LayoutPanel1.GetControlFromPosition(ColumnIndex, RowIndex);
             if (control != null)
             {
-                LayoutPanel1.SetRowSpan(control, LayoutPanel1.RowCount);                
+                LayoutPanel1.SetRowSpan(control, RowNumber);                
             }
-            AddControl(te, RowIndex, ColumnIndex);
             return te;
         }
         public MemoEdit GetMemoEdit(int RowIndex, int ColumnIndex)
@@ -262,13 +265,13 @@ namespace ValvoTix
         public GridControl AddGrid(DataTable dt, int RowIndex, int ColumnIndex,int RowNumber)
         {
             DevGrid DG = new DevGrid();
+            GridControl grid = DG.MakeGrid(dt);
+            AddControl(grid, RowIndex, ColumnIndex);            
             var control = LayoutPanel1.GetControlFromPosition(ColumnIndex, RowIndex);
             if (control != null)
             {
-                LayoutPanel1.SetRowSpan(control, LayoutPanel1.RowCount);                
+                LayoutPanel1.SetRowSpan(control, RowNumber);                
             }
-            GridControl grid = DG.MakeGrid(dt);
-            AddControl(grid, RowIndex, ColumnIndex);            
             return grid;
         }        
         public GridControl GetGrid(int RowIndex, int ColumnIndex)

@@ -26,12 +26,12 @@ namespace ValvoTix
             var addItem = new ToolStripMenuItem("Добавить запись");
             addItem.Click += (sender, e) =>
             {
-                if (new NewRecordDetailForm(grid).ShowDialog() == DialogResult.OK) grid.RefreshData();
+                using (var form = new NewRecordDetailForm(grid)) if (form.ShowDialog() == DialogResult.OK) grid.RefreshData();
             };
             var deleteItem = new ToolStripMenuItem("Удалить запись");
             deleteItem.Click += (sender, e) =>
             {
-                if (new DelRecordDetailForm(grid).ShowDialog() == DialogResult.OK) grid.RefreshData();
+                using (var form = new DelRecordDetailForm(grid)) if (form.ShowDialog() == DialogResult.OK) grid.RefreshData();
             };
             grid.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator(), addItem, deleteItem });
         }

@@ -122,7 +122,7 @@ namespace ValvoTix {
             string returned_value = "";
             e = e.Replace("{$}", Environment.NewLine);
             e = e.Replace("{mojo}", "'");
-            if (e.Substring(0, 1) == "/") {
+            if (e.StartsWith("/")) {
                 e = e.Remove(0, 1);
             }
 
@@ -130,7 +130,7 @@ namespace ValvoTix {
             try {
                 try {
                     if (s.Length > 30) {
-                        if (s.Substring(0, 30) == "SELECT ISNULL(MAX(`ID`), 0) + 1") {
+                        if (s.Substring(0, 31) == "SELECT ISNULL(MAX(`ID`), 0) + 1") {
                             int id =0;
                             dt = DBRequest(e, true);
                             if (dt.Rows.Count == 0) {
@@ -151,7 +151,7 @@ namespace ValvoTix {
                         }
                         OleDbCommand insertQuerry = new OleDbCommand(e, OleConnection);
                         OleAdapter = new OleDbDataAdapter(insertQuerry);
-                        if (s == "INSERT INTO " || s == "UPDATE `" || s == "UPDATE `" || s == "DELETE FROM" || s == "") {
+                        if (s.TrimEnd() == "INSERT INTO" || s == "UPDATE `" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") {
                             returned_value = insertQuerry.ExecuteNonQuery().ToString();
                         } else {
                             object scalar = insertQuerry.ExecuteScalar();
@@ -164,7 +164,7 @@ namespace ValvoTix {
 
                         MySqlCommand insertQuerry = new MySqlCommand(e, MySqlConnect);
                         MySqlAdapter = new MySqlDataAdapter(insertQuerry);
-                        if (s == "INSERT INTO" || s == "UPDATE `" || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
+                        if (s == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
                             try {
                                 returned_value = insertQuerry.ExecuteNonQuery().ToString();
                             } catch (Exception exception1) {

@@ -69,7 +69,7 @@ namespace ValvoTix
                     {
 
                         if (this.AddFromNewLine) MemoCheckListEdit.Text = MemoCheckListEdit.Text + StringHelper.NewLine;
-                        MemoCheckListEdit.Text += " ▫ " + MemoCheckListEdit.Text.Trim();
+                        MemoCheckListEdit.Text += " ▫ ";
 
                         this.AddFromNewLine = true;
                         MemoCheckListEdit.SelectionStart = MemoCheckListEdit.Text.Length;

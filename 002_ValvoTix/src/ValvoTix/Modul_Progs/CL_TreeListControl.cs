@@ -138,14 +138,16 @@ namespace ValvoTix
             {
                 return;
             }
+            TreeListNode focusedNode = TreeList.FocusedNode; // свёрнутый родитель забирает фокус
+            TreeList.CollapseAll();
+            TreeList.FocusedNode = focusedNode;
             TreeList.FocusedNode.ExpandAll();
             foreach (TreeListNode tr in TreeList.Selection)
             {
                 TreeListNode ptr = tr.ParentNode;
                 while (ptr != null)
                 {
-                    TreeList.CollapseAll();
-                    ptr.ExpandAll();
+                    ptr.Expanded = true;
                     ptr = ptr.ParentNode;
                 }
             }

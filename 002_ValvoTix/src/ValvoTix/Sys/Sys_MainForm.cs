@@ -150,10 +150,7 @@ namespace ValvoTix
             while (focusedNode != null)
             {
                 focusedNode.Expanded = true;
-                if (focusedNode.Expanded)
-                {
-                    focusedNode = focusedNode.ParentNode;
-                }
+                focusedNode = focusedNode.ParentNode;
             }
             this.navigationTreeList.SetFocusedNode(this.navigationTreeList.nodes[formName]);
         }
@@ -563,7 +560,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void StatusTimer_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow(string.Concat(new object[] { "SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = ", AppGlobals._CompanyGroupID })) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd hh:mm:ss ");
+            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow(string.Concat(new object[] { "SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = ", AppGlobals._CompanyGroupID })) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
             this.factoryStaticItem.Caption = "工厂:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
             this.macStaticItem.Caption = AppGlobals.CurrentUser.Mac;
         }
@@ -575,7 +572,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             {
                 strArray[0] = AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text;
                 int startIndex = (AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.IndexOf("->") + "->".Length) + 1;
-                strArray[1] = AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.Substring(startIndex, (AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.Length - "（示例厂）进销存->".Length) - 1);
+                strArray[1] = AppGlobals.MainForm.TabbedMdiManager.PageHeader.Text.Substring(startIndex);
             }
             else
             {
@@ -649,6 +646,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             if (!(form is XtraForm))
             {
                 form.ShowDialog(this);
+                form.Dispose();
                 return;
             }
             form.MdiParent = this;
@@ -714,6 +712,11 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.refreshTimer.Dispose();
+                if (this.components != null) this.components.Dispose();
+            }
             base.Dispose(disposing);
         }
 

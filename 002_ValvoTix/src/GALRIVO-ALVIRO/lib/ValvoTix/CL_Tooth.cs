@@ -55,6 +55,7 @@ namespace ValvoTix
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null) components.Dispose();
             base.Dispose( disposing );
         }
 

@@ -463,6 +463,14 @@ namespace ValvoTix
             CL_Script.Helpers.CL_Script.DBExecuteNonQuery(SQLecho);
         }
 
+        // CHANGE задаёт поле заново: значение по умолчанию, auto_increment и комментарий поля из строки грида
+        static String FieldAttributes(DataRow r)
+        {
+            return (r["Default"] != DBNull.Value ? " DEFAULT " + (r["Default"].ToString().EndsWith(")") ? r["Default"].ToString() : "'" + r["Default"].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'") : "")
+                + (r["Extra"] != DBNull.Value && r["Extra"].ToString().Contains("auto_increment") ? " auto_increment" : "")
+                + (r["Comment"] != DBNull.Value && r["Comment"].ToString().Length > 0 ? " COMMENT '" + r["Comment"].ToString().Replace("\\", "\\\\").Replace("'", "''") + "'" : "");
+        }
+
         public static void DBDelField(String T, String FieldName)
         {
             String SQLecho = "ALTER TABLE `" + ("" + T).Replace("`", "``") + "` DROP `" + ("" + FieldName).Replace("`", "``") + "`";
@@ -472,7 +480,7 @@ namespace ValvoTix
 
         void BtApply_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (DBTableName == null)
+            if (String.IsNullOrEmpty(DBTableName))
             {
                 DBTableName = "NoName";
                 DBTableName = DBCreateTable(DBTableName);
@@ -498,7 +506,7 @@ namespace ValvoTix
                     {
                         DBTableRenameField(DBTableName, r["SrcField"].ToString(),
                         r["Field"].ToString(),
-                        r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : ""));
+                        r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : "") + FieldAttributes(r));
                     }
                     else
                     {
@@ -506,13 +514,13 @@ namespace ValvoTix
                         {
                             DBTableChangeField(DBTableName,
                             r["Field"].ToString(),
-                            r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : ""));
+                            r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : "") + FieldAttributes(r));
                         }
                         else if ((r["Rename"] != DBNull.Value && (bool)r["Rename"]==true))
                         {
                             DBTableRenameField(DBTableName, r["SrcField"].ToString(),
                             r["Field"].ToString(),
-                            r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : ""));
+                            r["Type"] + (r["Null"] != DBNull.Value && (bool)r["Null"] == false ? " NOT NULL" : "") + FieldAttributes(r));
                         }
                     }
                 }

@@ -24,6 +24,7 @@ namespace ValvoTix
 
         bool IsLoading = false;
         bool IsDisposing = false;
+        Font CheckOutFont; // жирный шрифт строк выданных заказов, один на все строки
 
         IContainer components = null;
 
@@ -226,7 +227,7 @@ namespace ValvoTix
             {
                 if (CL_HistoryGCV.GetRowCellValue(e.RowHandle, "IsCheckOutStatus").ToString() == "1")
                 {
-                    e.Appearance.Font = new Font(e.Appearance.Font, FontStyle.Bold);
+                    e.Appearance.Font = CheckOutFont ?? (CheckOutFont = new Font(e.Appearance.Font, FontStyle.Bold));
                     e.Appearance.ForeColor = Color.FromArgb(0, 192, 0);
                 }
             }

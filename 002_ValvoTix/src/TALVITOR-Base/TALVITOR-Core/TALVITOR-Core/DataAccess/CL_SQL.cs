@@ -22,7 +22,7 @@ namespace ValvoTix.CL_DataAccess
     public static class CL_SQL
     {
         private static MySqlConnection conexion;
-        private static MySqlCommand comando;
+        private static MySqlCommand comando = new MySqlCommand(); // sus parámetros esperan a la próxima consulta
         public static DbReaderDataAccess dbReaderDataAccess = new DbReaderDataAccess();
 
         /// <summary>
@@ -35,6 +35,7 @@ namespace ValvoTix.CL_DataAccess
             {
                 dbReaderDataAccess.dbDataReader = comando.ExecuteReader();
                 dbReaderDataAccess.dbDataReader.Read();
+                comando.Parameters.Clear();
             }
         }
 
@@ -49,6 +50,7 @@ namespace ValvoTix.CL_DataAccess
             {
                 dbReaderDataAccess.Datos.Load(lector);
             }
+            comando.Parameters.Clear();
             Close();
         }
 
@@ -72,6 +74,7 @@ namespace ValvoTix.CL_DataAccess
             }
             finally
             {
+                comando.Parameters.Clear();
                 Close();
             }
         }
@@ -139,7 +142,8 @@ namespace ValvoTix.CL_DataAccess
             Close();
             conexion = new MySqlConnection(Data.GetDBConnectionStr());
             conexion.Open();
-            comando = new MySqlCommand(consulta, conexion);
+            comando.Connection = conexion;
+            comando.CommandText = consulta;
         }
     }
 }
