@@ -15,12 +15,17 @@ namespace Program.Tests
     {
         static SysFormBase OpenClients(bool search = false)
         {
+            return OpenCatalog("Clients", search);
+        }
+
+        static SysFormBase OpenCatalog(string table, bool search = false)
+        {
             Db.Use();
             var main = new Form { IsMdiContainer = true, Width = 1000, Height = 800 };
             main.Show();
-            var form = new SysFormBase("Clients", 0, "Clients", "", "", false, search, true, false, false)
+            var form = new SysFormBase(table, 0, table, "", "", false, search, true, false, false)
             {
-                FormName = "Clients", BaseMainFormName = "Clients", BaseMainSQLTable = "Clients", BaseMainKeyFieldName = "ClientsID",
+                FormName = table, BaseMainFormName = table, BaseMainSQLTable = table, BaseMainKeyFieldName = table + "ID",
                 HasCommentsList = true, HasImagesList = true, HasFilesList = true, HasHistoryList = true, MdiParent = main,
             };
             form.Show();
@@ -79,8 +84,40 @@ namespace Program.Tests
                 PressDelete(grid, "grid-test-next");
                 Assert.Equal("grid-test-next", grid.GV.GetFocusedRowCellValue("Name"));
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-next'"));
+
+                // with the right to update but not to insert, an edit is still saved
+                grid.LoadGridEditData("Clients", "Clients", "Clients", false, true, false, "", "");
+                grid.GV.SetRowCellValue(Focus(grid, "grid-test-next"), grid.GV.Columns["Name"], "grid-test-updated");
+                Assert.Contains("저장되었습니다.", Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit)));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Clients WHERE Name = 'grid-test-updated'"));
                 Db.Scalar("DELETE FROM Clients WHERE Name LIKE 'grid-test%'");
             });
+        }
+
+        [Fact]
+        public void DataGridGivesNewRowsTheirPlaceInTheOrderColumn()
+        {
+            Db.Scalar("DROP TABLE IF EXISTS GridOrder; CREATE TABLE GridOrder (GridOrderID int NOT NULL AUTO_INCREMENT PRIMARY KEY, GridOrderCode varchar(20), Name varchar(20), GridOrderOrdered int)");
+            Db.Scalar("INSERT INTO GridOrder (Name, GridOrderOrdered) VALUES ('first', 0)");
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var grid = OpenCatalog("GridOrder").MainDataGrid;
+                    foreach (var name in new[] { "second", "third" })
+                    {
+                        Navigator(grid, NavigatorButtonType.Append);
+                        grid.GV.SetRowCellValue(grid.GV.FocusedRowHandle, grid.GV.Columns["Name"], name);
+                    }
+                    Assert.Contains("저장되었습니다.", Ui.Messages(() => Navigator(grid, NavigatorButtonType.EndEdit)));
+                    Assert.Equal(2, grid.GV.GetRowCellValue(2, "GridOrderOrdered"));
+                    Assert.Equal("first=0,second=1,third=2", Db.Scalar("SELECT GROUP_CONCAT(Name, '=', IFNULL(GridOrderOrdered, '-') ORDER BY GridOrderID) FROM GridOrder"));
+                });
+            }
+            finally
+            {
+                Db.Scalar("DROP TABLE GridOrder");
+            }
         }
 
         [Fact]
@@ -164,6 +201,16 @@ namespace Program.Tests
                                .Invoke(form.MainDataGrid.GC.Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0) });
                 Assert.Equal(row, view.FocusedRowHandle);
                 Assert.Equal("catalog-test comment", form.CommentsList.CL_CommentsGC.GV.GetRowCellValue(0, "LocalizationString"));
+
+                // a comment edited and saved in its tab is saved; the catalog's grid keeps its rows
+                var comments = form.CommentsList.CL_CommentsGC;
+                comments.ParentTabPage = form.CommentsList.ParentTabPage;
+                comments.GV.FocusedRowHandle = 0;
+                comments.GV.SetRowCellValue(0, comments.GV.Columns["LocalizationString"], "catalog-test edited");
+                Assert.Contains("저장되었습니다.", Ui.Messages(() => Navigator(comments, NavigatorButtonType.EndEdit)));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Comments WHERE LocalizationString = 'catalog-test edited'"));
+                Assert.Equal(Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM Clients")), view.RowCount);
+                Assert.Equal("catalog-test", view.GetFocusedRowCellValue("Name"));
 
                 var tabs = (DevExpress.XtraTab.XtraTabControl)typeof(SysFormBase).GetField("tabControlCard", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
                 tabs.SelectedTabPage = tabs.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().First(p => p.Name == "tabPageImages");

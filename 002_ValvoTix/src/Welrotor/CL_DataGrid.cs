@@ -483,19 +483,16 @@ namespace ValvoTix
 
             if (GridDataTable.GetChanges() != null)
             {
-                DataRow[] drArr = GridDataTable.GetChanges().Select(null, null, DataViewRowState.Added);
+                DataRow[] drArr = GridDataTable.Select(null, null, DataViewRowState.Added);
                 foreach (var dr in drArr)
                 {
-                    int i = 0;
-
                     foreach (DataColumn dc in dr.Table.Columns)
                     {
-                        if (dc.ColumnName == BaseFormName + "Ordered") dr[BaseFormName + "Ordered"] = GV.GetRowHandle(i);
-                        i++;
+                        if (dc.ColumnName == BaseFormName + "Ordered") dr[BaseFormName + "Ordered"] = GV.GetRowHandle(GridDataTable.Rows.IndexOf(dr));
                     }
                 }
 
-                if (this.GridBaseAdapter.InsertCommand != null)
+                if (this.GridBaseAdapter.InsertCommand != null || this.GridBaseAdapter.UpdateCommand != null)
                 {
                     this.GridBaseAdapter.Update(GridDataTable.GetChanges());
                     GridDataTable.AcceptChanges();
@@ -508,15 +505,15 @@ namespace ValvoTix
             {
                 if (GV.GetSelectedRows().Length > 0)
                 {
-                    ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = null;
-                    ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable.Clear();
-
                     DataTable DetailTable = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
 
                     string addWhere = "";
 
                     if (BaseFormName == ((SysFormBase)this.ParentForm).MainDataGrid.BaseFormName)
                     {
+                        ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = null;
+                        ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable.Clear();
+
                         try
                         {
                             string sqlQuery = MappingFields.FormMain.NewSelectQuery(((SysFormBase)this.ParentForm).MainDataGrid.BaseSQLTable, addWhere);
@@ -527,8 +524,9 @@ namespace ValvoTix
                             ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
                             ((CL_GridCommon)(((SysFormBase)this.ParentForm).MainDataGrid.GC)).GridRefreshFromRefreshData();
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "Welrotor", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -573,6 +571,7 @@ namespace ValvoTix
                 if (gridColumn.Visible == true)
                 {
                     gridColumn.OptionsColumn.FixedWidth = false;
+                    gridColumn.BestFit();
                     gridColumn.OptionsColumn.FixedWidth = true;
                 }
             }

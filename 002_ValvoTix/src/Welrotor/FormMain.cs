@@ -51,7 +51,7 @@ namespace ValvoTix
         /// </summary>
         public static void GridCopyColumn(GridControl grid)
         {
-            var view = grid.MainView;
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
             if (view.FocusedColumn == null || view.RowCount == 0) return;
             var values = Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, view.FocusedColumn)));
             Clipboard.SetText(string.Join(Environment.NewLine, values));

@@ -259,6 +259,12 @@ namespace DevExpress.XtraGrid.Columns
         {
             return string.IsNullOrEmpty(caption) ? FieldName : caption;
         }
+
+        /// <summary>Sets the width to fit the header and the cells' text.</summary>
+        public void BestFit()
+        {
+            if (GridViewColumn != null && GridViewColumn.DataGridView != null) GridViewColumn.DataGridView.AutoResizeColumn(GridViewColumn.Index);
+        }
     }
 
     public class GridColumnCollection : IEnumerable<GridColumn>
