@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -14,6 +15,12 @@ namespace Program.Tests
         static void Click(CL_ImageEdit edit, string button)
         {
             ((SimpleButton)typeof(CL_ImageEdit).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit)).PerformClick();
+        }
+
+        /// <summary>An editor whose host copies its picture to a file, as CopyImage is there for.</summary>
+        class CopyingImageEdit : CL_ImageEdit
+        {
+            public void Copy() { CopyImage(); }
         }
 
         /// <summary>A 2×1 picture in 24 bits: red on the left, blue on the right.</summary>
@@ -70,6 +77,35 @@ namespace Program.Tests
                 Assert.Equal(Color.Red.ToArgb(), ((Bitmap)edit.PictureEdit1.Image).GetPixel(0, 1).ToArgb());
             });
             Db.Scalar("DELETE FROM Img_Images WHERE ImgHostName = 'image-test'");
+        }
+
+        [Fact]
+        public void CopiedPictureIsWrittenInTheFormatItsNameAsksFor()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "image-edit-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    var edit = new CopyingImageEdit { EditValue = Picture() };
+                    foreach (var format in new[] { ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Png })
+                    {
+                        string file = Path.Combine(dir, "copy." + (format.Guid == ImageFormat.Jpeg.Guid ? "jpg" : format.ToString().ToLowerInvariant()));
+                        ImagesListTests.PickFile(file, edit.Copy);
+                        using (var copy = new Bitmap(new MemoryStream(File.ReadAllBytes(file))))
+                        {
+                            Assert.Equal(format.Guid, copy.RawFormat.Guid);
+                            Assert.Equal(new Size(2, 1), copy.Size);
+                        }
+                    }
+                    Assert.Equal(Color.Red.ToArgb(), ((Bitmap)edit.PictureEdit1.Image).GetPixel(0, 0).ToArgb());
+                });
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

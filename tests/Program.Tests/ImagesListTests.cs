@@ -22,8 +22,6 @@ namespace Program.Tests
         {
             Db.Use();
             Directory.CreateDirectory(dir);
-            // Mono's file dialog falls back to the desktop folder when the last one is gone, and fails when that is missing too
-            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             CL_Files_Utils.FilesPath = Path.Combine(dir, "store");
             FormMain.Grant = new Grant { ActionRights = { CL_Rights_Utils.ActionRight_Right_AddImageAllowed, CL_Rights_Utils.ActionRight_Right_DelImageAllowed } };
         }
@@ -66,9 +64,17 @@ namespace Program.Tests
             return Field<FlowLayoutPanel>(list, "imagesFlowPanel").Controls.OfType<CL_ImageFile>().ToList();
         }
 
-        /// <summary>Presses Add and, in Mono's open dialog, types the file's full name and presses Open, as the user does; cancels the dialog if it stays open.</summary>
+        /// <summary>Presses Add and picks the file in its dialog.</summary>
         static void Add(CL_ImagesList list, string file)
         {
+            PickFile(file, () => Click(list, "AddBtn"));
+        }
+
+        /// <summary>Runs the action and, in the Mono file dialog it shows, types the file's full name and presses Open, as the user does; cancels the dialog if it stays open.</summary>
+        internal static void PickFile(string file, Action action)
+        {
+            // Mono's file dialog falls back to the desktop folder when the last one is gone, and fails when that is missing too
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             bool typed = false;
             var timer = new Timer { Interval = 100 };
             timer.Tick += delegate
@@ -85,7 +91,7 @@ namespace Program.Tests
                 }
             };
             timer.Start();
-            try { Click(list, "AddBtn"); }
+            try { action(); }
             finally { timer.Dispose(); }
         }
 
@@ -166,6 +172,22 @@ namespace Program.Tests
                 Answer(DialogResult.Yes, () => Click(list, "DelBtn"));
                 Assert.Equal("Картинки (1)", list.ParentTabPage.Text);
                 Assert.Contains("first", Pictures(list).Single().FileName);
+            });
+        }
+
+        [Fact]
+        public void ViewerShowsThePictureItself()
+        {
+            Ui.Run(() =>
+            {
+                var list = Show();
+                Add(list, Picture("viewed.png"));
+                Click(list, "viewBtn");   // the only picture
+                var shown = (Bitmap)Field<PictureEdit>(list, "viewerPictureEdit").Image;
+                Assert.Equal(new Size(2, 1), shown.Size);
+                Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(0, 0).ToArgb());
+                Assert.Equal(Color.Blue.ToArgb(), shown.GetPixel(1, 0).ToArgb());
+                Assert.Equal(new Size(90, 90), Pictures(list).Single().Image.Size);
             });
         }
 

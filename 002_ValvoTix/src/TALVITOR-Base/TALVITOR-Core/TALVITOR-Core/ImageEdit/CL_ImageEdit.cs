@@ -53,8 +53,11 @@ namespace ValvoTix
                    
                     if (sFile != "")
                     {
-                        Image newImage = new Bitmap(PictureEdit1.Image);
-                        newImage.Save(sFile);
+                        string sExt = Path.GetExtension(sFile).ToLowerInvariant();
+                        using (Image newImage = new Bitmap(PictureEdit1.Image))
+                        {
+                            newImage.Save(sFile, sExt == ".jpg" || sExt == ".jpeg" ? System.Drawing.Imaging.ImageFormat.Jpeg : sExt == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
+                        }
                     }
                 }
             }
@@ -194,7 +197,9 @@ namespace ValvoTix
                     try
                     {
 
-                        this.PictureEdit1.Image = Image.FromFile(imageOpenFileDialog.FileName);
+                        Image oldImage = this.PictureEdit1.Image;
+                        this.PictureEdit1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(imageOpenFileDialog.FileName)));
+                        oldImage?.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -221,12 +226,14 @@ namespace ValvoTix
                 MemoryStream ms = new MemoryStream(buffer);
                 PictureEdit1.Image = Image.FromStream(ms);
 
-                CL_DataAccess.CL_SQL.Close();
-
             }
             catch (Exception ex)
             {
                 var result = UtilsSistem.ShowMessage(ex.Message, "Empresa Ejemplo, C.A.", Utils.MsgType.Warning, Utils.MsgButtons.Ok);
+            }
+            finally
+            {
+                CL_DataAccess.CL_SQL.Close();
             }
         }
         /// <summary>
@@ -284,6 +291,7 @@ namespace ValvoTix
                 {
                     bmp = (Image)PictureEdit1.Image.Clone();
                     bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
+                    bmp.Dispose();
                 }
 
                 return ms.ToArray();
