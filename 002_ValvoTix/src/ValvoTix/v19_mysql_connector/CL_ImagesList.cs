@@ -65,7 +65,17 @@ namespace ValvoTix
 
         public void ClearAllImages()
         {
+            List<CL_ImageFile> w2CL_ImageFile_List = new List<CL_ImageFile>();
+            foreach (CL_ImageFile w2ImageFile in imagesFlowPanel.Controls)
+            {
+                w2CL_ImageFile_List.Add(w2ImageFile);
+            }
             imagesFlowPanel.Controls.Clear();
+            foreach (CL_ImageFile w2ImageFile in w2CL_ImageFile_List)
+            {
+                w2ImageFile.Image.Dispose();
+                w2ImageFile.Dispose();
+            }
             RefreshParentTabCountText();
             imagesLoaded = false;
         }
@@ -85,12 +95,15 @@ namespace ValvoTix
             NewPicture.SQLTableName = this.FormSQLTableName;
             NewPicture.ItemID = this.ItemID;
 
-            NewPicture.Image = AnyFile.ReadImage().GetThumbnailImage(90, 90, null, IntPtr.Zero);
+            using (Image w2Image = AnyFile.ReadImage())
+            {
+                NewPicture.Image = w2Image.GetThumbnailImage(90, 90, null, IntPtr.Zero);
+            }
             NewPicture.FileName = AnyFile.ReadFullFileName();
             NewPicture.FileID = AnyFile.ReadSimpleFileName();
 
             FileInfo w2FileInfo = AnyFile.FileInfos();
-            NewPicture.FileID_DB = NewPicture.FileID + (int)(w2FileInfo.LastWriteTimeUtc - new DateTime(1970, 1, 1).ToUniversalTime()).TotalSeconds;
+            NewPicture.FileID_DB = NewPicture.FileID + (int)(w2FileInfo.LastWriteTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
             NewPicture.Remove += new EventHandler(OnDeleteClick);
             CL_ToolTip.CL_ToolTip_Utils.ActivateOnControl(NewPicture, CL_Localization_Utils.getString("ImageManip_Click") + " (" + System.IO.Path.GetFileName(NewPicture.FileName) + ")");
             return NewPicture;
@@ -198,6 +211,8 @@ namespace ValvoTix
                         continue;
                     }
                     imagesFlowPanel.Controls.Remove(NewPicture); // will be added by loadImagesList below
+                    NewPicture.Image.Dispose();
+                    NewPicture.Dispose();
                     this.LoadImagesList();
                 }
             }
@@ -228,7 +243,7 @@ namespace ValvoTix
             imagesFlowPanel.Width = GetImagesPerLine() * 145;
             viewerPanel.Visible = true;
             if (this.viewerPictureEdit.Image != null) this.viewerPictureEdit.Image.Dispose();
-            this.viewerPictureEdit.Image = new Bitmap(w2pictureEdit.Image);
+            this.viewerPictureEdit.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(w2pictureEdit.FileName)));
             this.viewerPictureEdit.Tag = w2pictureEdit;
             this.viewerPictureEdit.Parent = viewerPanel;
             this.viewerPictureEdit.Properties.ZoomPercent = -1;
