@@ -95,6 +95,7 @@ namespace ValvoTix
         string ShowClientIcon_Setting;
 
         float[] DashArray;
+        Image newAppointmentImage; // картинка пункта "Добавить" контекстного меню, загружается один раз
         System.Drawing.Pen custompen;
         private SysFormBase _Sys_Base_Form;
         private CL_DataGrid CRMDataGrid;
@@ -217,7 +218,7 @@ namespace ValvoTix
                        "'  AND database_name='" + ProgramVars.CurrentDBAlias + "'", "DATE_DATA");
                 else
                     dtSetting = ProgramVars.sys_Settings.GetTable(
-                        "SELECT DATE_SET, ROW_ID, NULL AS ADDITIONAL1 FROM " + ProgramVars.SchemaPrefix + ".form_date_setting fd WHERE FORM_NAME = '" + this.FormName +
+                        "SELECT DATE_SET, ROW_ID, ROW_ID AS ADDITIONAL1 FROM " + ProgramVars.SchemaPrefix + ".form_date_setting fd WHERE FORM_NAME = '" + this.FormName +
                         "'   AND database_name='" + ProgramVars.CurrentDBAlias + "'", "DATE_DATA");
                 //запоминаем настройки
                 if (dtSetting != null && dtSetting.Rows.Count > 0)
@@ -342,6 +343,7 @@ namespace ValvoTix
             }
             catch (Exception ex)
             {
+                this.AutoRefreshTimer.Enabled = false;
                 System.Windows.Forms.MessageBox.Show(ex.Message);
             }
             finally
@@ -500,6 +502,7 @@ namespace ValvoTix
                         tempWbookStr = dialog.FileName;
                     else
                     {
+                        dialog.Dispose();
                         return;
                     }
                     dialog.Dispose();
@@ -509,7 +512,7 @@ namespace ValvoTix
                     gridControl1.ForceInitialize();
                     for (int i_TT = 0; i_TT < gridControl1.ViewCollection.Count; i_TT++)
                     {
-                        DataTable dtGrid = ProgramVars.sys_Settings.GetTable("select grid_id, field_ID, caption_for_user, width, visible, colIndex from " + ProgramVars.SchemaPrefix + ".form_grid  ORDER BY grid_id, colIndex",
+                        DataTable dtGrid = ProgramVars.sys_Settings.GetTable("select grid_id, field_ID, caption_for_user, width, visible, colIndex from " + ProgramVars.SchemaPrefix + ".form_grid WHERE grid_id = " + (i_TT + 1) + " ORDER BY grid_id, colIndex",
                                                                             "GRID_PARAM_EL");
                         for (int i = 0; i < dtGrid.Rows.Count; i++)
                         {
@@ -559,17 +562,23 @@ namespace ValvoTix
                     {
                         DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem());
                         link.Component = this.schedulerControl1;
-                        link.CreateDocument();
-                        if (__saveFileDialog.FilterIndex == 1)
+                        try
                         {
-                            link.PrintingSystem.ExportToXlsx(__saveFileDialog.FileName);
+                            link.CreateDocument();
+                            if (__saveFileDialog.FilterIndex == 1)
+                            {
+                                link.PrintingSystem.ExportToXlsx(__saveFileDialog.FileName);
+                            }
+                            else
+                            {
+                                link.PrintingSystem.ExportToRtf(__saveFileDialog.FileName);
+                            }
                         }
-                        else
+                        finally
                         {
-                            link.PrintingSystem.ExportToRtf(__saveFileDialog.FileName);
+                            link.PrintingSystem.Dispose();
+                            link.Dispose();
                         }
-                        link.PrintingSystem.Dispose();
-                        link.Dispose();
                     }
                 }
                 catch (Exception ex)
@@ -579,6 +588,7 @@ namespace ValvoTix
                                         ex.Message + ".", "Экспорт файла", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 this.Cursor = currentCursor;
+                commandBarItem_FileExportToXLS.Enabled = true;
             }
         }
 
@@ -603,7 +613,7 @@ namespace ValvoTix
                             break;
                         case SchedulerMenuItemId.NewAppointment:
                             tempItem.Caption = "Добавить";
-                            tempItem.Image = Image.FromFile(Path.Combine(ProgramVars.InstallPath, "iMagEs", "1.ico"));
+                            tempItem.Image = this.newAppointmentImage ?? (this.newAppointmentImage = Image.FromFile(Path.Combine(ProgramVars.InstallPath, "iMagEs", "1.ico")));
                             break;
                         case SchedulerMenuItemId.RestoreOccurrence:
                             tempItem.Enabled = false;

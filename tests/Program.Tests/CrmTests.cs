@@ -41,7 +41,7 @@ namespace Program.Tests
         public void Dispose()
         {
             Db.Scalar("DROP TABLE IF EXISTS crm_test; DELETE FROM form_list WHERE CODE = 'crm_test'; DELETE FROM form_date_setting WHERE FORM_NAME = 'crm_test';" +
-                      " DELETE FROM form_date_setting_date_data WHERE FORM_NAME = 'crm_test'");
+                      " DELETE FROM form_date_setting_date_data WHERE FORM_NAME = 'crm_test'; DELETE FROM form_grid WHERE grid_id = 9101");
         }
 
         static SysFormCRM Open()
@@ -140,6 +140,30 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void FailedAutoRefreshShowsOneMessageAndStopsTheTimer()
+        {
+            Prepare(", AUTO_REFRESH_TIME = 1", Row("Alpha", "04-29 10:00", "04-29 11:00"));
+            Ui.Run(() =>
+            {
+                var form = Open();
+                Assert.Equal(new[] { "Alpha" }, Subjects(form));
+                Db.Scalar("DROP TABLE crm_test");
+                Assert.Equal(": Table '" + Alias + ".crm_test' doesn't exist\n", Ui.Messages(() => Wait(3500)));
+                Assert.False(Field<Timer>(form, "AutoRefreshTimer").Enabled);
+            });
+        }
+
+        [Fact]
+        public void DateSettingsWithoutOneRowSelectAreNamedByTheirRowId()
+        {
+            Prepare(", OneRowSelect = '0'", Row("Alpha", "04-29 10:00", "04-29 11:00"));
+            Db.Scalar("INSERT INTO form_date_setting (FORM_NAME, database_name, DATE_SET) VALUES ('crm_test', '" + Alias + "', '2008-04-29 08:00:00')");
+            string id = Db.Scalar("SELECT MAX(ROW_ID) FROM form_date_setting WHERE FORM_NAME = 'crm_test'").ToString();
+            Ui.Run(() => Assert.Equal(new[] { id, "Alpha" }, Subjects(Open())));
+            Assert.Equal(id + " " + id, Db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(' ', ROW_ID, ROW_CAPTION)) FROM form_date_setting_date_data WHERE FORM_NAME = 'crm_test'"));
+        }
+
+        [Fact]
         public void RefreshOneAppointmentUpdatesTheSelectedAppointmentFromItsRow()
         {
             Prepare("", Row("Alpha", "04-29 10:00", "04-29 11:00"), Row("Bravo", "04-29 12:00", "04-29 13:00"));
@@ -207,6 +231,25 @@ namespace Program.Tests
                 }
             }
             finally { Directory.Delete(dir, true); }
+        }
+
+        [Fact]
+        public void ScheduleExportTakesOnlyItsOwnGridSettings()
+        {
+            Prepare("", Row("Alpha", "04-29 10:00", "04-29 11:00"), Row("May-1", "05-06 10:00", "05-06 11:00"));
+            Db.Scalar("INSERT INTO form_grid (grid_id, field_ID, caption_for_user, width, visible, colIndex) VALUES (9101, 0, 'other', 10, 1, 0), (9101, 8, 'other', 10, 1, 8)");
+            string file = Path.Combine(Path.GetTempPath(), "crm-grid-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Ui.Run(() => Assert.Equal("", Ui.Messages(() => Save(Open(), "Import2Schedule", file))));
+                using (var stream = File.OpenRead(file))
+                {
+                    var cells = Cells(new NPOI.HSSF.UserModel.HSSFWorkbook(stream));
+                    Assert.Equal(new[] { "№", "Начало", "Окончание", "Тема", "Статус", "Точка", "Заказ" }, cells[0]);
+                    Assert.Equal(new[] { "May-1" }, cells.Skip(1).Select(r => r[3]));
+                }
+            }
+            finally { File.Delete(file); }
         }
 
         [Fact]
