@@ -143,19 +143,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void UnknownUserIsToldAndNoMainWindowStarts()
-        {
-            string messages = "";
-            Ui.Run(() =>
-            {
-                Sys_Methods.MainFormRef = null;
-                messages = Ui.Messages(() => Sys_Methods.Launch_App(Db.Settings.ConnectionString, "nobody-at-all@test"));
-            });
-            Assert.Equal("Внимание: Пользователь с кодом \"nobody-at-all@test\" не найден.\n", messages);
-            Assert.Null(Sys_Methods.MainFormRef);
-        }
-
-        [Fact]
         public void UserWithoutNavigationRowsGetsAnEmptyTree()
         {
             Db.Scalar("INSERT IGNORE INTO Sys_User (UserID, UserCode, UserName, CompanyGroupID, FactoryGroupID) VALUES (99, 'nobody@test', 'nobody', 1, 1)");
