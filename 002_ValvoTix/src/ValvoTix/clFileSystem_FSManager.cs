@@ -39,7 +39,8 @@ namespace ValvoTix
         private void FilesListBox_DoubleClick(object sender, EventArgs e)
         {
             string item = Convert.ToString(FilesListBox.SelectedItem);
-            if (item.StartsWith("[") && item.EndsWith("]") && Directory.Exists(Path.Combine(PathEdit.Text, item.Substring(1, item.Length - 2)))) ShowFolder(Path.Combine(PathEdit.Text, item.Substring(1, item.Length - 2)));
+            string folder = item.StartsWith("[") && item.EndsWith("]") ? Path.Combine(PathEdit.Text, item.Substring(1, item.Length - 2)) : null;
+            if (folder != null && Directory.Exists(folder)) ShowFolder(folder);
         }
 
         private void UpBtn_Click(object sender, EventArgs e)

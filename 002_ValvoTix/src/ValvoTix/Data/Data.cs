@@ -151,7 +151,7 @@ namespace ValvoTix {
                         }
                         OleDbCommand insertQuerry = new OleDbCommand(e, OleConnection);
                         OleAdapter = new OleDbDataAdapter(insertQuerry);
-                        if (s.TrimEnd() == "INSERT INTO" || s == "UPDATE `" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") {
+                        if (s.TrimEnd() == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") {
                             returned_value = insertQuerry.ExecuteNonQuery().ToString();
                         } else {
                             object scalar = insertQuerry.ExecuteScalar();

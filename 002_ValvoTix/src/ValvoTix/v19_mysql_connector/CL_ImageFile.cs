@@ -118,6 +118,15 @@ namespace ValvoTix
         }
 
         /// <summary>
+        /// The thumbnail is the picture's own: it goes with it.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Image != null) Image.Dispose();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// The file has a picture's extension and reads as a picture.
         /// </summary>
         public static bool IsImageFile(string fileName)

@@ -73,7 +73,6 @@ namespace ValvoTix
             imagesFlowPanel.Controls.Clear();
             foreach (CL_ImageFile w2ImageFile in w2CL_ImageFile_List)
             {
-                w2ImageFile.Image.Dispose();
                 w2ImageFile.Dispose();
             }
             RefreshParentTabCountText();
@@ -211,7 +210,6 @@ namespace ValvoTix
                         continue;
                     }
                     imagesFlowPanel.Controls.Remove(NewPicture); // will be added by loadImagesList below
-                    NewPicture.Image.Dispose();
                     NewPicture.Dispose();
                     this.LoadImagesList();
                 }
