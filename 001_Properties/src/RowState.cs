@@ -1,6 +1,6 @@
 namespace AutoService
 {
-    enum RoWState
+    enum RowState
     {
         Existed,
         New,
