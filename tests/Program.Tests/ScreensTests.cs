@@ -56,7 +56,7 @@ namespace Program.Tests
                 {
                     var grid = Field<CL_DataGrid>(form, name);
                     Assert.Equal(DockStyle.Fill, grid.Dock);
-                    Assert.Equal(Temp._3dUiuZbw1g.Font, grid.GV.Appearance.Row.Font);
+                    Assert.Equal(Temp.GridListStyle.Font, grid.GV.Appearance.Row.Font);
                     Assert.False(grid.GV.OptionsBehavior.Editable);
                 }
                 var reports = Field<CL_DataGrid>(form, "gridReports");
@@ -78,7 +78,7 @@ namespace Program.Tests
                 var status = Field<LabelControl>(form, "labelStatus");
                 var progress = Field<ProgressBarControl>(form, "progressBar");
                 Assert.True(grid.Visible && caption.Visible && status.Visible && progress.Visible);
-                Assert.Equal(Temp._3dUiuZbw1g.Font, grid.GV.Appearance.Row.Font);
+                Assert.Equal(Temp.GridListStyle.Font, grid.GV.Appearance.Row.Font);
                 Assert.Equal(caption.Bottom, grid.Top);
                 Assert.Equal(Field<PanelControl>(form, "panelProgress").Top, grid.Bottom);
                 Assert.Equal("Оновлення вартості послуг з файлу", caption.Text);

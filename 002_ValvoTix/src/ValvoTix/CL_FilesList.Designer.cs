@@ -143,7 +143,7 @@ namespace ValvoTix {
             // 
             // ButtonImages
             // 
-            this.ButtonImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("g9XxR1nhOZ.ImageStream")));
+            this.ButtonImages.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ButtonImages.ImageStream")));
             this.ButtonImages.TransparentColor = System.Drawing.Color.Transparent;
             this.ButtonImages.Images.SetKeyName(0, "CLFilesList_Filter_del");
             // 

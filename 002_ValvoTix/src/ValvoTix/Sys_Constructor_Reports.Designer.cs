@@ -9,9 +9,9 @@ namespace ValvoTix
             this.components = new System.ComponentModel.Container();
             this.barManager = new DevExpress.XtraBars.BarManager(this.components);
             this.toolsBar = new DevExpress.XtraBars.Bar();
-            this.u7XNOF0dpF = new DevExpress.XtraBars.BarButtonItem();
-            this.LKqNHrFTnA = new DevExpress.XtraBars.BarButtonItem();
-            this.EeHNmCXOqZ = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonCopy = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonReportStructure = new DevExpress.XtraBars.BarButtonItem();
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.labelTitle = new System.Windows.Forms.Label();
             this.tabControl = new DevExpress.XtraTab.XtraTabControl();
@@ -44,9 +44,9 @@ namespace ValvoTix
             this.barManager.DockControls.Add(this.barDockControlTop);
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.u7XNOF0dpF,
-            this.LKqNHrFTnA,
-            this.EeHNmCXOqZ});
+            this.barButtonCopy,
+            this.barButtonDelete,
+            this.barButtonReportStructure});
             this.barManager.MaxItemId = 3;
             // 
             // toolsBar
@@ -54,25 +54,25 @@ namespace ValvoTix
             this.toolsBar.BarName = "Tools";
             this.toolsBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
             this.toolsBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
-            new DevExpress.XtraBars.LinkPersistInfo(this.u7XNOF0dpF),
-            new DevExpress.XtraBars.LinkPersistInfo(this.LKqNHrFTnA),
-            new DevExpress.XtraBars.LinkPersistInfo(this.EeHNmCXOqZ, true)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonCopy),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonDelete),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonReportStructure, true)});
             this.toolsBar.Text = "Tools";
             // 
-            // u7XNOF0dpF
+            // barButtonCopy
             // 
-            this.u7XNOF0dpF.Id = 0;
-            this.u7XNOF0dpF.Name = "u7XNOF0dpF";
+            this.barButtonCopy.Id = 0;
+            this.barButtonCopy.Name = "barButtonCopy";
             // 
-            // LKqNHrFTnA
+            // barButtonDelete
             // 
-            this.LKqNHrFTnA.Id = 1;
-            this.LKqNHrFTnA.Name = "LKqNHrFTnA";
+            this.barButtonDelete.Id = 1;
+            this.barButtonDelete.Name = "barButtonDelete";
             // 
-            // EeHNmCXOqZ
+            // barButtonReportStructure
             // 
-            this.EeHNmCXOqZ.Id = 2;
-            this.EeHNmCXOqZ.Name = "EeHNmCXOqZ";
+            this.barButtonReportStructure.Id = 2;
+            this.barButtonReportStructure.Name = "barButtonReportStructure";
             // 
             // barDockControlTop
             // 
@@ -181,9 +181,9 @@ namespace ValvoTix
 
         private DevExpress.XtraBars.BarManager barManager;
         private DevExpress.XtraBars.Bar toolsBar;
-        private DevExpress.XtraBars.BarButtonItem u7XNOF0dpF;
-        private DevExpress.XtraBars.BarButtonItem LKqNHrFTnA;
-        private DevExpress.XtraBars.BarButtonItem EeHNmCXOqZ;
+        private DevExpress.XtraBars.BarButtonItem barButtonCopy;
+        private DevExpress.XtraBars.BarButtonItem barButtonDelete;
+        private DevExpress.XtraBars.BarButtonItem barButtonReportStructure;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;
     }
 }

@@ -46,30 +46,30 @@ namespace ValvoTix
             InitializeComponent();
 
             //按钮
-            this.u7XNOF0dpF.Caption = "复制";
-            this.LKqNHrFTnA.Caption = "删除";
-            this.EeHNmCXOqZ.Caption = "报表结构";
+            this.barButtonCopy.Caption = "复制";
+            this.barButtonDelete.Caption = "删除";
+            this.barButtonReportStructure.Caption = "报表结构";
 
             this.splitContainerMain.Dock = DockStyle.Fill;
             this.splitContainerMain.SplitterPosition = (int)(80 * Temp.Dpi / 96);
             this.splitContainerMain.PanelVisibility = SplitPanelVisibility.Panel1;
 
-            this.gridReports.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, true, false);
-            this.gridParameters.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, false, false);
+            this.gridReports.DataGrid_Style1(Temp.GridListStyle, DockStyle.Fill, true, false);
+            this.gridParameters.DataGrid_Style1(Temp.GridListStyle, DockStyle.Fill, false, false);
 
             this.tabControl.TabPages.Clear();
             this.tabControl.TabPages.Add(this.tabPageReport);
 
             this.gridDatabases.GV.Columns.Clear();
-            this.gridDatabases.DataGrid_Style1(Temp._0kZntT9brC, DockStyle.Fill, false, false);
+            this.gridDatabases.DataGrid_Style1(Temp.GridDetailStyle, DockStyle.Fill, false, false);
 
             this.splitContainerDetail.SplitterPosition = (int)(80 * Temp.Dpi / 96);
             this.splitContainerDetail.Dock = DockStyle.Fill;
             this.splitContainerDetail.PanelVisibility = SplitPanelVisibility.Panel1;
             this.gridDetail.GV.Columns.Clear();
-            this.gridDetail.DataGrid_Style1(Temp._0kZntT9brC, DockStyle.Fill, false, false);
+            this.gridDetail.DataGrid_Style1(Temp.GridDetailStyle, DockStyle.Fill, false, false);
 
-            this.gridColumns.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, false, false);
+            this.gridColumns.DataGrid_Style1(Temp.GridListStyle, DockStyle.Fill, false, false);
 
             this.reportTable = null;
         }

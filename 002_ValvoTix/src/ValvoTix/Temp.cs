@@ -22,11 +22,11 @@ namespace ValvoTix
         /// <summary>
         /// Стиль гридов-списков
         /// </summary>
-        public static readonly AppearanceObject _3dUiuZbw1g = new AppearanceObject { Font = new Font("Tahoma", 9F) };
+        public static readonly AppearanceObject GridListStyle = new AppearanceObject { Font = new Font("Tahoma", 9F) };
 
         /// <summary>
         /// Стиль гридов-деталей
         /// </summary>
-        public static readonly AppearanceObject _0kZntT9brC = new AppearanceObject { Font = new Font("Tahoma", 8.25F) };
+        public static readonly AppearanceObject GridDetailStyle = new AppearanceObject { Font = new Font("Tahoma", 8.25F) };
     }
 }

@@ -26,7 +26,7 @@ namespace ValvoTix
         {
             InitializeComponent();
 
-            dataGrid.DataGrid_Style1(Temp._3dUiuZbw1g, DockStyle.Fill, false, false);
+            dataGrid.DataGrid_Style1(Temp.GridListStyle, DockStyle.Fill, false, false);
 
             this.Shown += new EventHandler(OnFormShown);
         }
