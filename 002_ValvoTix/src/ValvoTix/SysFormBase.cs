@@ -350,9 +350,9 @@ namespace ValvoTix {
             IsOpenFromReport = IsOpenFromReport_;
             IsSearchModeMultiSelect = IsSearchModeMultiSelect_;
             IsDialogForm = IsDialog_;
-            OnControlDataLoad += SCBaseForm_VLoad;
-            OnControlAfterLoad += OnControlAfterLoad1;
-            OnControlClosed += OnControlClosed1;
+            OnControlDataLoad += SysFormBase_ControlDataLoad;
+            OnControlAfterLoad += SysFormBase_ControlAfterLoad;
+            OnControlClosed += SysFormBase_ControlClosed;
             // задаем параметры формы
             MDI_FormBaseTitle = (CallFormName.Replace("_", " "));
             if (IsSearch_)
@@ -445,7 +445,7 @@ namespace ValvoTix {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void SCBaseForm_VLoad(object sender, System.EventArgs e)
+        private void SysFormBase_ControlDataLoad(object sender, System.EventArgs e)
         {
             DataGridFormName = FormName;
             // вкладки только тех списков, что есть у каталога
@@ -462,12 +462,12 @@ namespace ValvoTix {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnControlAfterLoad1(object sender, System.EventArgs e)
+        private void SysFormBase_ControlAfterLoad(object sender, System.EventArgs e)
         {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnControlClosed1(object sender, System.EventArgs e)
+        private void SysFormBase_ControlClosed(object sender, System.EventArgs e)
         {
         }
 
