@@ -43,7 +43,7 @@ namespace ValvoTix
         /// <summary>
         /// Содержимое каталога, скрываемое когда карточка поиска открыта из отчёта
         /// </summary>
-        private Control hider;
+        private Control catalogContent;
 
         /// <summary>
         /// Имя формы для сохранения разметки гридов
@@ -53,7 +53,7 @@ namespace ValvoTix
         private void InitFormDefaults()
         {
             FormFirstLoad = true;
-            hider = splitContainerMain;
+            catalogContent = splitContainerMain;
         }
 
         /// <summary>

@@ -385,7 +385,7 @@ namespace ValvoTix {
 
                     if (IsOpenFromReport)
                     {
-                        hider.Visible = false;
+                        catalogContent.Visible = false;
                     }
 
                     sc_card.Activate();
