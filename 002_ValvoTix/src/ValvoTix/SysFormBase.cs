@@ -354,7 +354,7 @@ namespace ValvoTix {
             OnControlAfterLoad += SysFormBase_ControlAfterLoad;
             OnControlClosed += SysFormBase_ControlClosed;
             // задаем параметры формы
-            MDI_FormBaseTitle = (CallFormName.Replace("_", " "));
+            MDI_FormBaseTitle = CallFormName.Replace("_", " ");
             if (IsSearch_)
             {
                 IsSearchMode = true;
