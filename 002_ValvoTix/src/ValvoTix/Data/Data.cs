@@ -51,8 +51,7 @@ namespace ValvoTix {
                     MySqlConnect.Open();
                 }
                 PrevState = System.Data.ConnectionState.Open;
-            } catch (Exception exception1) {
-                Exception exception = exception1;
+            } catch (Exception exception) {
                 if (exception.Message.Contains("microsoft.ace.oledb.12.0")) {
                     XtraMessageBox.Show("MS Access 2007 не установлен." + Environment.NewLine + "Пожалуйста, скачайте и установите «2010 Office system Driver: Components for Accessand Excel» по адресу " + Environment.NewLine + "https://www.microsoft.com/en-gb/download/details.aspx?id=13255:32", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 } else {
@@ -167,8 +166,7 @@ namespace ValvoTix {
                         if (s == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
                             try {
                                 returned_value = insertQuerry.ExecuteNonQuery().ToString();
-                            } catch (Exception exception1) {
-                                Exception exception = exception1; //непонятное место, добавлено после перехода на MySQL
+                            } catch (Exception) { //непонятное место, добавлено после перехода на MySQL
                                 returned_value = "";
                             }
                         } else {
@@ -181,8 +179,7 @@ namespace ValvoTix {
                         }
                     }
 
-                } catch (Exception exception1) {
-                    Exception exception = exception1;
+                } catch (Exception exception) {
                     if (exception.Message != "Solution counting did not complete in the given time, please try again." && !exception.Message.Contains("You have an error in your SQL syntax; check the manual that corresponds to your")) {
                         returned_value = "Ошибка запроса. Запрос в базу данных не выполнен: InsertQueryCommand.ExecuteReader ругается на запрос для t= " + Environment.NewLine + Environment.NewLine + " " + e;
                         if (v) {
@@ -220,8 +217,7 @@ namespace ValvoTix {
                 MySqlAdapter.Fill(dt);
                 DBTableSystem.execlogUpd(ref o, ref s, ref e);
                 return dt;
-            } catch (Exception exception1) {
-                Exception exception = exception1;
+            } catch (Exception exception) {
                 XtraMessageBox.Show("Не удалось выполнить запрос в таблицу  " + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 System.Data.DataTable dtret = new System.Data.DataTable();
                 return dtret;
@@ -312,8 +308,7 @@ namespace ValvoTix {
                     MySqlDataReader result = insertQuerry.ExecuteReader();
                     dt2.Load(result);
                 }
-            } catch (Exception exception1) {
-                Exception exception = exception1;
+            } catch (Exception exception) {
                 if (exception.Message.Contains(".oledb.12.0")) {
                     if (o) {
                         XtraMessageBox.Show("MS Access 2007 не установлен." + Environment.NewLine + "Пожалуйста, скачайте и установите «2010 Office system Driver: Components for Accessand Excel» по адресу " + Environment.NewLine + "https://www.microsoft.com/en-gb/download/details.aspx?id=13255:32", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
