@@ -137,7 +137,7 @@ namespace ValvoTix {
                             } else {
                                 id = Convert.ToInt32(dt.Rows[0][0]);
                             }
-                            returned_value = (id.ToString());
+                            returned_value = id.ToString();
                             DBTableSystem.execlogUpd(ref o, ref v, ref returned_value);
                             return returned_value;
                         }
@@ -219,16 +219,14 @@ namespace ValvoTix {
                 return dt;
             } catch (Exception exception) {
                 XtraMessageBox.Show("Не удалось выполнить запрос в таблицу  " + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                System.Data.DataTable dtret = new System.Data.DataTable();
-                return dtret;
+                return new System.Data.DataTable();
             }
         }
 
         public static string DBRequestScalar(string e) {
             DataTable dtl = DBRequest(e, false);
             if (dtl.Rows.Count != 0) {
-                object val = dtl.Rows[0][0];
-                return val.ToString();
+                return dtl.Rows[0][0].ToString();
             }
             return "";
         }
