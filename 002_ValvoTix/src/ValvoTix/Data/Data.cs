@@ -200,18 +200,12 @@ namespace ValvoTix {
             try {
                 ConnectionOpen();
                 if (IsOleDb) {
-                    OleDbCommand insertQuerry = new OleDbCommand();
-                    insertQuerry.Connection = OleConnection;
-                    insertQuerry.CommandText = e;
                     OleAdapter = new OleDbDataAdapter(e, OleConnection);
                     System.Data.DataTable dtret = new System.Data.DataTable();
                     OleAdapter.Fill(dtret);
                     DBTableSystem.execlogUpd(ref o, ref s, ref e);
                     return dtret;
                 }
-                MySqlCommand insertQuerry2 = new MySqlCommand();
-                insertQuerry2.Connection = MySqlConnect;
-                insertQuerry2.CommandText = e;
                 MySqlAdapter = new MySqlDataAdapter(e, MySqlConnect);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 MySqlAdapter.Fill(dt);
