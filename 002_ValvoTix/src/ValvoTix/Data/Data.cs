@@ -148,12 +148,12 @@ namespace ValvoTix {
                         if (OleConnection.State == System.Data.ConnectionState.Closed) {
                             OleConnection.Open();
                         }
-                        OleDbCommand insertQuerry = new OleDbCommand(e, OleConnection);
-                        OleAdapter = new OleDbDataAdapter(insertQuerry);
+                        OleDbCommand command = new OleDbCommand(e, OleConnection);
+                        OleAdapter = new OleDbDataAdapter(command);
                         if (s.TrimEnd() == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") {
-                            returned_value = insertQuerry.ExecuteNonQuery().ToString();
+                            returned_value = command.ExecuteNonQuery().ToString();
                         } else {
-                            object scalar = insertQuerry.ExecuteScalar();
+                            object scalar = command.ExecuteScalar();
                             returned_value = scalar == null ? "NULL" : scalar.ToString();
                         }
                     } else {
@@ -161,20 +161,20 @@ namespace ValvoTix {
                             MySqlConnect.Open();
                         }
 
-                        MySqlCommand insertQuerry = new MySqlCommand(e, MySqlConnect);
-                        MySqlAdapter = new MySqlDataAdapter(insertQuerry);
+                        MySqlCommand command = new MySqlCommand(e, MySqlConnect);
+                        MySqlAdapter = new MySqlDataAdapter(command);
                         if (s == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
                             try {
-                                returned_value = insertQuerry.ExecuteNonQuery().ToString();
+                                returned_value = command.ExecuteNonQuery().ToString();
                             } catch (Exception) { //непонятное место, добавлено после перехода на MySQL
                                 returned_value = "";
                             }
                         } else {
-                            object scalar = insertQuerry.ExecuteScalar();
+                            object scalar = command.ExecuteScalar();
                             returned_value = scalar == null ? "NULL" : scalar.ToString();
                         }
                         try {
-                            LastID = insertQuerry.LastInsertedId.ToString();
+                            LastID = command.LastInsertedId.ToString();
                         } catch (Exception) {
                         }
                     }
@@ -292,12 +292,12 @@ namespace ValvoTix {
 
                 ConnectionOpen();
                 if (IsOleDb) {
-                    var insertQuerry = new OleDbCommand() { Connection = OleConnection, CommandText = e };
-                    OleDbDataReader result = insertQuerry.ExecuteReader();
+                    var command = new OleDbCommand() { Connection = OleConnection, CommandText = e };
+                    OleDbDataReader result = command.ExecuteReader();
                     dt2.Load(result);
                 } else {
-                    var insertQuerry = new MySqlCommand() { Connection = MySqlConnect, CommandText = e };
-                    MySqlDataReader result = insertQuerry.ExecuteReader();
+                    var command = new MySqlCommand() { Connection = MySqlConnect, CommandText = e };
+                    MySqlDataReader result = command.ExecuteReader();
                     dt2.Load(result);
                 }
             } catch (Exception exception) {
