@@ -21,33 +21,33 @@ namespace ValvoTix {
             return log;
         }
 
-        /// <summary>Начало запроса: o - кто выполняет, s - тип запроса, e - текст запроса, v - показывать ли ошибку</summary>
-        public static void execlogAdd(ref string o, ref string s, ref string e, ref bool v) {
+        /// <summary>Начало запроса: owner - кто выполняет, queryType - тип запроса, query - текст запроса, showError - показывать ли ошибку</summary>
+        public static void execlogAdd(ref string owner, ref string queryType, ref string query, ref bool showError) {
             lock (ExecLog) {
                 if (ExecLog.Rows.Count >= ExecLogMaxRows) {
                     ExecLog.Rows.RemoveAt(0);
                 }
-                ExecLog.Rows.Add(o, s, e, v, DateTime.Now, DBNull.Value, DBNull.Value);
+                ExecLog.Rows.Add(owner, queryType, query, showError, DateTime.Now, DBNull.Value, DBNull.Value);
             }
         }
 
-        /// <summary>Завершение запроса с результатом r</summary>
-        public static void execlogUpd(ref string o, ref bool v, ref string r) {
-            Finish(o, r);
+        /// <summary>Завершение запроса с результатом result</summary>
+        public static void execlogUpd(ref string owner, ref bool showError, ref string result) {
+            Finish(owner, result);
         }
 
         /// <summary>Завершение запроса, вернувшего таблицу</summary>
-        public static void execlogUpd(ref string o, ref string s, ref string e) {
-            Finish(o, "");
+        public static void execlogUpd(ref string owner, ref string queryType, ref string query) {
+            Finish(owner, "");
         }
 
-        private static void Finish(string o, string r) {
+        private static void Finish(string owner, string result) {
             lock (ExecLog) {
                 for (int i = ExecLog.Rows.Count - 1; i >= 0; i--) {
                     DataRow row = ExecLog.Rows[i];
-                    if (Equals(row["Owner"], o) && row["Finished"] == DBNull.Value) {
+                    if (Equals(row["Owner"], owner) && row["Finished"] == DBNull.Value) {
                         row["Finished"] = DateTime.Now;
-                        row["Result"] = r;
+                        row["Result"] = result;
                         return;
                     }
                 }

@@ -75,82 +75,82 @@ namespace ValvoTix {
             }
         }
 
-        public static string ConvertSharpSQL(string e) {
-            while (e.Contains("{0}{0}")) {
-                e = e.Replace("{0}{0}", "{0}");
+        public static string ConvertSharpSQL(string query) {
+            while (query.Contains("{0}{0}")) {
+                query = query.Replace("{0}{0}", "{0}");
             }
 
-            return e;
+            return query;
         }
 
-        public static string ConvertAccessToSQL(string e) {
+        public static string ConvertAccessToSQL(string query) {
             if (!IsOleDb) {
-                e = e.Replace("[", "`");
-                e = e.Replace("]", "`");
-                e = e.Replace("#", "'");
-                e = e.Replace("Не √", "!= ");
-                e = e.Replace("Ќе №", "!= ");
-                e = e.Replace("№", "= ");
-                e = e.Replace("&&", " ");
-                e = e.Replace("  ", " AND ");
-                e = e.Replace("От {", " ");
-                if (e.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
-                    e = e.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
+                query = query.Replace("[", "`");
+                query = query.Replace("]", "`");
+                query = query.Replace("#", "'");
+                query = query.Replace("Не √", "!= ");
+                query = query.Replace("Ќе №", "!= ");
+                query = query.Replace("№", "= ");
+                query = query.Replace("&&", " ");
+                query = query.Replace("  ", " AND ");
+                query = query.Replace("От {", " ");
+                if (query.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
+                    query = query.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
                 }
-                e = e.Replace("SELECT -", "SELECT ");
-                if (e.Contains("Word¬ерси¤ '97-02") || e.Contains("Convert")) {
-                    e = e.Replace("' ", "'; ");
+                query = query.Replace("SELECT -", "SELECT ");
+                if (query.Contains("Word¬ерси¤ '97-02") || query.Contains("Convert")) {
+                    query = query.Replace("' ", "'; ");
                 }
 
-                e = e.Replace("`CODE` = #", "`CODE` = '");
-                e = e.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
-                e = e.Replace("`Код органи<ации`", "`Код`");
-                e = e.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
+                query = query.Replace("`CODE` = #", "`CODE` = '");
+                query = query.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
+                query = query.Replace("`Код органи<ации`", "`Код`");
+                query = query.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
 
-                e = e.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
-                e = e.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
-                e = e.Replace("`DEL_UP_ID` "," `UP_ID` ");
-                if (e.Contains("SELECT `CODE` FROM `PRPrice`")) {
-                    e = e.Replace("WHERE `FORM_ID`","WHERE  `TYPE` = 0 and  `FORM_ID`");
+                query = query.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
+                query = query.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
+                query = query.Replace("`DEL_UP_ID` "," `UP_ID` ");
+                if (query.Contains("SELECT `CODE` FROM `PRPrice`")) {
+                    query = query.Replace("WHERE `FORM_ID`","WHERE  `TYPE` = 0 and  `FORM_ID`");
                 }
             }
-            return e;
+            return query;
         }
 
-        public static string DBRequestWithParam(string e, string o, string s, bool v) {
+        public static string DBRequestWithParam(string query, string owner, string queryType, bool showError) {
             string returned_value = "";
-            e = e.Replace("{$}", Environment.NewLine);
-            e = e.Replace("{mojo}", "'");
-            if (e.StartsWith("/")) {
-                e = e.Remove(0, 1);
+            query = query.Replace("{$}", Environment.NewLine);
+            query = query.Replace("{mojo}", "'");
+            if (query.StartsWith("/")) {
+                query = query.Remove(0, 1);
             }
 
-            DBTableSystem.execlogAdd(ref o, ref s, ref e, ref v);
+            DBTableSystem.execlogAdd(ref owner, ref queryType, ref query, ref showError);
             try {
                 try {
-                    if (s.Length > 30) {
-                        if (s.Substring(0, 31) == "SELECT ISNULL(MAX(`ID`), 0) + 1") {
+                    if (queryType.Length > 30) {
+                        if (queryType.Substring(0, 31) == "SELECT ISNULL(MAX(`ID`), 0) + 1") {
                             int id =0;
-                            dt = DBRequest(e, true);
+                            dt = DBRequest(query, true);
                             if (dt.Rows.Count == 0) {
                                 id = 0;
                             } else {
                                 id = Convert.ToInt32(dt.Rows[0][0]);
                             }
                             returned_value = id.ToString();
-                            DBTableSystem.execlogUpd(ref o, ref v, ref returned_value);
+                            DBTableSystem.execlogUpd(ref owner, ref showError, ref returned_value);
                             return returned_value;
                         }
-                        s = s.Substring(0, 11);
+                        queryType = queryType.Substring(0, 11);
                     }
                     ConnectionOpen();
                     if (IsOleDb) {
                         if (OleConnection.State == System.Data.ConnectionState.Closed) {
                             OleConnection.Open();
                         }
-                        OleDbCommand command = new OleDbCommand(e, OleConnection);
+                        OleDbCommand command = new OleDbCommand(query, OleConnection);
                         OleAdapter = new OleDbDataAdapter(command);
-                        if (s.TrimEnd() == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") {
+                        if (queryType.TrimEnd() == "INSERT INTO" || queryType.StartsWith("UPDATE `") || queryType == "DELETE FROM" || queryType == "") {
                             returned_value = command.ExecuteNonQuery().ToString();
                         } else {
                             object scalar = command.ExecuteScalar();
@@ -161,9 +161,9 @@ namespace ValvoTix {
                             MySqlConnect.Open();
                         }
 
-                        MySqlCommand command = new MySqlCommand(e, MySqlConnect);
+                        MySqlCommand command = new MySqlCommand(query, MySqlConnect);
                         MySqlAdapter = new MySqlDataAdapter(command);
-                        if (s == "INSERT INTO" || s.StartsWith("UPDATE `") || s == "DELETE FROM" || s == "") { // типовые обработки для ассинхронных запросов 
+                        if (queryType == "INSERT INTO" || queryType.StartsWith("UPDATE `") || queryType == "DELETE FROM" || queryType == "") { // типовые обработки для ассинхронных запросов 
                             try {
                                 returned_value = command.ExecuteNonQuery().ToString();
                             } catch (Exception) { //непонятное место, добавлено после перехода на MySQL
@@ -181,35 +181,35 @@ namespace ValvoTix {
 
                 } catch (Exception exception) {
                     if (exception.Message != "Solution counting did not complete in the given time, please try again." && !exception.Message.Contains("You have an error in your SQL syntax; check the manual that corresponds to your")) {
-                        returned_value = "Ошибка запроса. Запрос в базу данных не выполнен: InsertQueryCommand.ExecuteReader ругается на запрос для t= " + Environment.NewLine + Environment.NewLine + " " + e;
-                        if (v) {
-                            XtraMessageBox.Show(returned_value + Environment.NewLine + e + Environment.NewLine + exception.Message + Environment.NewLine + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        returned_value = "Ошибка запроса. Запрос в базу данных не выполнен: InsertQueryCommand.ExecuteReader ругается на запрос для t= " + Environment.NewLine + Environment.NewLine + " " + query;
+                        if (showError) {
+                            XtraMessageBox.Show(returned_value + Environment.NewLine + query + Environment.NewLine + exception.Message + Environment.NewLine + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                 }
             } catch (Exception exception) {
                 ;
             }
-            DBTableSystem.execlogUpd(ref o, ref v, ref returned_value);
+            DBTableSystem.execlogUpd(ref owner, ref showError, ref returned_value);
             return returned_value;
         }
 
-        public static System.Data.DataTable DBRequestWithParamDT(string e, string o, string s) {
-            bool v = false;
-            DBTableSystem.execlogAdd(ref o, ref s, ref e, ref v);
+        public static System.Data.DataTable DBRequestWithParamDT(string query, string owner, string queryType) {
+            bool showError = false;
+            DBTableSystem.execlogAdd(ref owner, ref queryType, ref query, ref showError);
             try {
                 ConnectionOpen();
                 if (IsOleDb) {
-                    OleAdapter = new OleDbDataAdapter(e, OleConnection);
+                    OleAdapter = new OleDbDataAdapter(query, OleConnection);
                     System.Data.DataTable dtret = new System.Data.DataTable();
                     OleAdapter.Fill(dtret);
-                    DBTableSystem.execlogUpd(ref o, ref s, ref e);
+                    DBTableSystem.execlogUpd(ref owner, ref queryType, ref query);
                     return dtret;
                 }
-                MySqlAdapter = new MySqlDataAdapter(e, MySqlConnect);
+                MySqlAdapter = new MySqlDataAdapter(query, MySqlConnect);
                 System.Data.DataTable dt = new System.Data.DataTable();
                 MySqlAdapter.Fill(dt);
-                DBTableSystem.execlogUpd(ref o, ref s, ref e);
+                DBTableSystem.execlogUpd(ref owner, ref queryType, ref query);
                 return dt;
             } catch (Exception exception) {
                 XtraMessageBox.Show("Не удалось выполнить запрос в таблицу  " + exception.ToString(), "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -217,60 +217,60 @@ namespace ValvoTix {
             }
         }
 
-        public static string DBRequestScalar(string e) {
-            DataTable dtl = DBRequest(e, false);
+        public static string DBRequestScalar(string query) {
+            DataTable dtl = DBRequest(query, false);
             if (dtl.Rows.Count != 0) {
                 return dtl.Rows[0][0].ToString();
             }
             return "";
         }
 
-        public static System.Data.DataTable DBRequest(string e, bool o) {
-            e = e.Replace("{mojo}", "'");
-            e = e.Replace("{$}", Environment.NewLine);
-            if (e.Contains("Microsoft JET database engine came across")) {
-                MessageBox.Show(e);
+        public static System.Data.DataTable DBRequest(string query, bool showError) {
+            query = query.Replace("{mojo}", "'");
+            query = query.Replace("{$}", Environment.NewLine);
+            if (query.Contains("Microsoft JET database engine came across")) {
+                MessageBox.Show(query);
             }
             switch (DBType) {
                 case 0: {
-                    e = e.Replace("\n", "\r\n");
-                    e = e.Replace("--", "-");
-                    e = e.Replace("--", "-");
-                    e = e.Replace("--", "-");
+                    query = query.Replace("\n", "\r\n");
+                    query = query.Replace("--", "-");
+                    query = query.Replace("--", "-");
+                    query = query.Replace("--", "-");
                     if (!string.IsNullOrEmpty(top1)) {
-                        e = e.Replace(top1, "");
+                        query = query.Replace(top1, "");
                     }
                     if (!IsOleDb) {
-                        e = e.Replace("[", "`");
-                        e = e.Replace("]", "`");
-                        e = e.Replace("Не √", "!= ");
-                        e = e.Replace("Ќе №", "!= ");
-                        e = e.Replace("№", "= ");
-                        e = e.Replace("&&", " ");
-                        e = e.Replace("#", "'");
-                        e = e.Replace("  ", " AND ");
-                        e = e.Replace("От {", " ");
-                        if (e.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
-                            e = e.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
+                        query = query.Replace("[", "`");
+                        query = query.Replace("]", "`");
+                        query = query.Replace("Не √", "!= ");
+                        query = query.Replace("Ќе №", "!= ");
+                        query = query.Replace("№", "= ");
+                        query = query.Replace("&&", " ");
+                        query = query.Replace("#", "'");
+                        query = query.Replace("  ", " AND ");
+                        query = query.Replace("От {", " ");
+                        if (query.IndexOf("Ј¬“ќ¬≈ЉѕЋ≈ и") >= 0) {
+                            query = query.Replace("RIGHT(`PL_LIST`.`CODE`, 2) <= ", ""); //Исправление для подбора первого свободного кода в списке
                         }
-                        e = e.Replace("SELECT -", "SELECT ");
-                        if (e.Contains("Word¬ерси¤ '97-02") || e.Contains("Convert")) {
-                            e = e.Replace("' ", "'; ");
+                        query = query.Replace("SELECT -", "SELECT ");
+                        if (query.Contains("Word¬ерси¤ '97-02") || query.Contains("Convert")) {
+                            query = query.Replace("' ", "'; ");
                         }
 
-                        e = e.Replace("`CODE` = #", "`CODE` = '");
-                        e = e.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
-                        e = e.Replace("`Код органи<ации`", "`Код`");
-                        e = e.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
+                        query = query.Replace("`CODE` = #", "`CODE` = '");
+                        query = query.Replace("DateTimeValueChanged(object sender, EventArgs e)Object", "");
+                        query = query.Replace("`Код органи<ации`", "`Код`");
+                        query = query.Replace("`OrgValue`.`SYSTEM_ID`", "`SYSTEM_ID`");
 
-                        e = e.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
-                        e = e.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
+                        query = query.Replace("`PERIOD` =  *", "`PERIOD` =  '*'");
+                        query = query.Replace("`PERIOD` = пусто", "`PERIOD` = ''");
 
-                        e = e.Replace("`  `SYSTEM_ID`", "`  SYSTEM_ID`");
+                        query = query.Replace("`  `SYSTEM_ID`", "`  SYSTEM_ID`");
 
-                        e = e.Replace("`DEL_UP_ID` "," `UP_ID` ");
-                        if (e.Contains("SELECT `CODE` FROM `PRPrice`")) {
-                            e = e.Replace("WHERE `FORM_ID`", "WHERE  `TYPE` = 0 and  `FORM_ID`");
+                        query = query.Replace("`DEL_UP_ID` "," `UP_ID` ");
+                        if (query.Contains("SELECT `CODE` FROM `PRPrice`")) {
+                            query = query.Replace("WHERE `FORM_ID`", "WHERE  `TYPE` = 0 and  `FORM_ID`");
                         }
 
                     }
@@ -286,42 +286,42 @@ namespace ValvoTix {
             Boolean priznakoshibki = false;
             DataTable dt2 = new DataTable();
             try {
-                if (e == "") {
+                if (query == "") {
                     return dt2;
                 }
 
                 ConnectionOpen();
                 if (IsOleDb) {
-                    var command = new OleDbCommand() { Connection = OleConnection, CommandText = e };
+                    var command = new OleDbCommand() { Connection = OleConnection, CommandText = query };
                     OleDbDataReader result = command.ExecuteReader();
                     dt2.Load(result);
                 } else {
-                    var command = new MySqlCommand() { Connection = MySqlConnect, CommandText = e };
+                    var command = new MySqlCommand() { Connection = MySqlConnect, CommandText = query };
                     MySqlDataReader result = command.ExecuteReader();
                     dt2.Load(result);
                 }
             } catch (Exception exception) {
                 if (exception.Message.Contains(".oledb.12.0")) {
-                    if (o) {
+                    if (showError) {
                         XtraMessageBox.Show("MS Access 2007 не установлен." + Environment.NewLine + "Пожалуйста, скачайте и установите «2010 Office system Driver: Components for Accessand Excel» по адресу " + Environment.NewLine + "https://www.microsoft.com/en-gb/download/details.aspx?id=13255:32", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         Environment.Exit(0);
                     }
                 } else {
                     if (exception.Message != "Несовместимый тип ячейки на листе." && !exception.Message.Contains("Too many connections") && !exception.Message.Contains("Microsoft JET database engine") && !exception.Message.Contains("«PERIOD»") && !exception.Message.Contains("BEGIN_DATE") && !exception.Message.Contains("Недостаточно прав доступа")) {
-                        if (o) {
-                            XtraMessageBox.Show("Возникла ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + e + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        if (showError) {
+                            XtraMessageBox.Show("Возникла ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + query + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     } else {
                         priznakoshibki = true;
-                        if (o) {
-                            XtraMessageBox.Show("Возникла новая ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + e + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        if (showError) {
+                            XtraMessageBox.Show("Возникла новая ошибка {Что-то с запросом в БД} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + Environment.NewLine + Environment.NewLine + query + Environment.NewLine + Environment.NewLine + exception.ToString() + "Далее с этой проблемой следует обращаться в службу технической поддержки.", "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                 }
             }
 
-            if (priznakoshibki && o) {
-                XtraMessageBox.Show("Возникла ошибка{ Недостаточно прав доступа на чтение} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + e, "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            if (priznakoshibki && showError) {
+                XtraMessageBox.Show("Возникла ошибка{ Недостаточно прав доступа на чтение} Не удалось выполнить запрос на получение данных таблицы. Проверьте правильность выполнения SQL запроса:" + query, "Внимание", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             return dt2;
