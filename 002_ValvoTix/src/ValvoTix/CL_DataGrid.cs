@@ -505,7 +505,7 @@ namespace ValvoTix
             {
                 if (GV.GetSelectedRows().Length > 0)
                 {
-                    DataTable DetailTable = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
+                    DataTable mainTable = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
 
                     string addWhere = "";
 
@@ -518,8 +518,8 @@ namespace ValvoTix
                         {
                             string sqlQuery = MappingFields.FormMain.NewSelectQuery(((SysFormBase)this.ParentForm).MainDataGrid.BaseSQLTable, addWhere);
 
-                            FormMain.LoadGridData(ref DetailTable, sqlQuery);
-                            ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable = DetailTable;
+                            FormMain.LoadGridData(ref mainTable, sqlQuery);
+                            ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable = mainTable;
 
                             ((SysFormBase)this.ParentForm).MainDataGrid.GC.DataSource = ((SysFormBase)this.ParentForm).MainDataGrid.GridDataTable;
                             ((CL_GridCommon)(((SysFormBase)this.ParentForm).MainDataGrid.GC)).GridRefreshFromRefreshData();
