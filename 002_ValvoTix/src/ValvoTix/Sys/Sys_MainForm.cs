@@ -115,7 +115,7 @@ namespace ValvoTix
             base.MinimumSize = new Size(800, 600);
             base.ShowInTaskbar = true;
             this.refreshTimer = new Timer();
-            this.refreshTimer.Interval = 0x1388;
+            this.refreshTimer.Interval = 5000;
             this.refreshTimer.Tick += new EventHandler(this.RefreshBarItems);
             this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Width;
 
@@ -493,7 +493,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
 
 {23}
 ";
-            string[] strArray = new string[0x18];
+            string[] strArray = new string[24];
             strArray[0] = "AND Sys_Form.FormID = 'f12001'";
             strArray[1] = this.GetSecondLevelFilter();
             strArray[2] = this.GetThirdLevelFilter();
@@ -510,14 +510,14 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             strArray[13] = this.GetSecondLevelFilter();
             strArray[14] = this.GetThirdLevelFilter();
             strArray[15] = this.GetFourthLevelFilter();
-            strArray[0x10] = "AND Sys_Form.FormID = 'f85001'";
-            strArray[0x11] = this.GetSecondLevelFilter();
-            strArray[0x12] = this.GetThirdLevelFilter();
-            strArray[0x13] = this.GetFourthLevelFilter();
+            strArray[16] = "AND Sys_Form.FormID = 'f85001'";
+            strArray[17] = this.GetSecondLevelFilter();
+            strArray[18] = this.GetThirdLevelFilter();
+            strArray[19] = this.GetFourthLevelFilter();
             strArray[20] = "AND Sys_Form.FormID = 'f92001'";
-            strArray[0x15] = this.GetSecondLevelFilter();
-            strArray[0x16] = this.GetThirdLevelFilter();
-            strArray[0x17] = this.GetFourthLevelFilter();
+            strArray[21] = this.GetSecondLevelFilter();
+            strArray[22] = this.GetThirdLevelFilter();
+            strArray[23] = this.GetFourthLevelFilter();
             sQLStr = string.Format(sQLStr, strArray);
             DataTable dataTable = DataTableEx.WQA(this.connectionString, sQLStr, null);
             this.ApplyDateToTable(dataTable, this.workDate);
@@ -560,7 +560,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void StatusTimer_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow(string.Concat(new object[] { "SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = ", AppGlobals._CompanyGroupID })) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
+            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals._CompanyGroupID) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
             this.factoryStaticItem.Caption = "工厂:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
             this.macStaticItem.Caption = AppGlobals.CurrentUser.Mac;
         }
