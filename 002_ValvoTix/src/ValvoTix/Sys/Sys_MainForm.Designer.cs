@@ -9,7 +9,7 @@ namespace ValvoTix
             this.components = new System.ComponentModel.Container();
             this.mainBarManager = new DevExpress.XtraBars.BarManager(this.components);
             this.MainMenuBar = new DevExpress.XtraBars.Bar();
-            this.mainBar = new DevExpress.XtraBars.Bar();
+            this.statusBar = new DevExpress.XtraBars.Bar();
             this.barSubItem1 = new DevExpress.XtraBars.BarSubItem();
             this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
@@ -33,7 +33,7 @@ namespace ValvoTix
             this.notesLabel = new DevExpress.XtraEditors.LabelControl();
             this.keysLogGrid = new ValvoTix.CL_DataGrid();
             this.TabbedMdiManager = new DevExpress.XtraTabbedMdi.XtraTabbedMdiManager(this.components);
-            this.reminderTimer = new System.Windows.Forms.Timer(this.components);
+            this.statusTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.mainBarManager)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager)).BeginInit();
             this.MainNavigationDockPanel.SuspendLayout();
@@ -46,7 +46,7 @@ namespace ValvoTix
             // 
             this.mainBarManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
             this.MainMenuBar,
-            this.mainBar});
+            this.statusBar});
             this.mainBarManager.DockControls.Add(this.barDockControl1);
             this.mainBarManager.DockControls.Add(this.barDockControl2);
             this.mainBarManager.DockControls.Add(this.barDockControl3);
@@ -63,7 +63,7 @@ namespace ValvoTix
             this.progressEditItem});
             this.mainBarManager.MainMenu = this.MainMenuBar;
             this.mainBarManager.MaxItemId = 8;
-            this.mainBarManager.StatusBar = this.mainBar;
+            this.mainBarManager.StatusBar = this.statusBar;
             // 
             // MainMenuBar
             // 
@@ -75,17 +75,17 @@ namespace ValvoTix
             this.MainMenuBar.OptionsBar.UseWholeRow = true;
             this.MainMenuBar.Text = "Main menu";
             // 
-            // mainBar
+            // statusBar
             // 
-            this.mainBar.BarName = "Status bar";
-            this.mainBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
-            this.mainBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            this.statusBar.BarName = "Status bar";
+            this.statusBar.DockStyle = DevExpress.XtraBars.BarDockStyle.Bottom;
+            this.statusBar.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.accountStaticItem),
             new DevExpress.XtraBars.LinkPersistInfo(this.factoryStaticItem, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.macStaticItem, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.progressEditItem, true)});
-            this.mainBar.OptionsBar.UseWholeRow = true;
-            this.mainBar.Text = "Status bar";
+            this.statusBar.OptionsBar.UseWholeRow = true;
+            this.statusBar.Text = "Status bar";
             // 
             // barSubItem1
             // 
@@ -212,11 +212,11 @@ namespace ValvoTix
             this.TabbedMdiManager.CustomHeaderButtons.Add(new DevExpress.XtraTabbedMdi.CustomHeaderButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Close));
             this.TabbedMdiManager.PageHeader.Text = "（示例厂）进销存-> 首页";
             // 
-            // reminderTimer
+            // statusTimer
             // 
-            this.reminderTimer.Enabled = true;
-            this.reminderTimer.Interval = 1000;
-            this.reminderTimer.Tick += new System.EventHandler(this.StatusTimer_Tick);
+            this.statusTimer.Enabled = true;
+            this.statusTimer.Interval = 1000;
+            this.statusTimer.Tick += new System.EventHandler(this.StatusTimer_Tick);
             // 
             // Sys_MainForm
             // 

@@ -34,7 +34,7 @@ namespace ValvoTix
 
         public static DataTable RemindLogDT;
         private Timer refreshTimer;
-        private Timer reminderTimer;
+        private Timer statusTimer;
         private CL_DataGrid keysLogGrid;
         private DateTime workDate;
         private ToolTipController toolTipController;
@@ -47,7 +47,7 @@ namespace ValvoTix
         private BarDockControl barDockControl3;
         private BarDockControl barDockControl4;
         private BarManager mainBarManager;
-        private Bar mainBar;
+        private Bar statusBar;
         private BarSubItem barSubItem1;
         private BarButtonItem barButtonItem1;
         private BarButtonItem barButtonItem2;
@@ -100,12 +100,6 @@ namespace ValvoTix
         private MySqlConnectionEx MySQLConnection = new MySqlConnectionEx(Data.GetDBConnectionStr());
         private string connectionString = Data.GetDBConnectionStr();
         private string lastFormName = "";
-
-        // страницы вкладок MDI
-        private XtraTabbedMdiManager tabControl
-        {
-            get { return this.TabbedMdiManager; }
-        }
 
         public Sys_MainForm()
         {
@@ -535,9 +529,9 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             this.navigationTreeList.DataSource = dataTable;
             this.navigationTreeList.ExpandAll();
             this.navigationTreeList.EndUpdate();
-            if ((this.tabControl.PageCollection.Count > 0) && (this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Text == "临时窗体"))
+            if ((this.TabbedMdiManager.PageCollection.Count > 0) && (this.TabbedMdiManager.PageCollection.ItemsArray[this.TabbedMdiManager.PageCollection.Count - 1].Text == "临时窗体"))
             {
-                this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Close();
+                this.TabbedMdiManager.PageCollection.ItemsArray[this.TabbedMdiManager.PageCollection.Count - 1].Close();
             }
             this.UpdateKeysLog();
             this.UpdateNavigationState();
