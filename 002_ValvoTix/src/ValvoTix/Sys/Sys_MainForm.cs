@@ -207,7 +207,7 @@ namespace ValvoTix
         private void RefreshNavigationTree(object sender, EventArgs e)
         {
             CL_InputForm.Dispose();
-            string sQLStr = @"
+            string sql = @"
 SELECT
     'Material-BuyerMaterial' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
 FROM
@@ -487,44 +487,44 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
 
 {23}
 ";
-            string[] strArray = new string[24];
-            strArray[0] = "AND Sys_Form.FormID = 'f12001'";
-            strArray[1] = this.GetSecondLevelFilter();
-            strArray[2] = this.GetThirdLevelFilter();
-            strArray[3] = this.GetFourthLevelFilter();
-            strArray[4] = "AND Sys_Form.FormID = 'f14001'";
-            strArray[5] = this.GetSecondLevelFilter();
-            strArray[6] = this.GetThirdLevelFilter();
-            strArray[7] = this.GetFourthLevelFilter();
-            strArray[8] = "AND Sys_Form.FormID = 'f97002'";
-            strArray[9] = this.GetSecondLevelFilter();
-            strArray[10] = this.GetThirdLevelFilter();
-            strArray[11] = this.GetFourthLevelFilter();
-            strArray[12] = "AND Sys_Form.FormID = 'f93002'";
-            strArray[13] = this.GetSecondLevelFilter();
-            strArray[14] = this.GetThirdLevelFilter();
-            strArray[15] = this.GetFourthLevelFilter();
-            strArray[16] = "AND Sys_Form.FormID = 'f85001'";
-            strArray[17] = this.GetSecondLevelFilter();
-            strArray[18] = this.GetThirdLevelFilter();
-            strArray[19] = this.GetFourthLevelFilter();
-            strArray[20] = "AND Sys_Form.FormID = 'f92001'";
-            strArray[21] = this.GetSecondLevelFilter();
-            strArray[22] = this.GetThirdLevelFilter();
-            strArray[23] = this.GetFourthLevelFilter();
-            sQLStr = string.Format(sQLStr, strArray);
-            DataTable dataTable = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            string[] filters = new string[24];
+            filters[0] = "AND Sys_Form.FormID = 'f12001'";
+            filters[1] = this.GetSecondLevelFilter();
+            filters[2] = this.GetThirdLevelFilter();
+            filters[3] = this.GetFourthLevelFilter();
+            filters[4] = "AND Sys_Form.FormID = 'f14001'";
+            filters[5] = this.GetSecondLevelFilter();
+            filters[6] = this.GetThirdLevelFilter();
+            filters[7] = this.GetFourthLevelFilter();
+            filters[8] = "AND Sys_Form.FormID = 'f97002'";
+            filters[9] = this.GetSecondLevelFilter();
+            filters[10] = this.GetThirdLevelFilter();
+            filters[11] = this.GetFourthLevelFilter();
+            filters[12] = "AND Sys_Form.FormID = 'f93002'";
+            filters[13] = this.GetSecondLevelFilter();
+            filters[14] = this.GetThirdLevelFilter();
+            filters[15] = this.GetFourthLevelFilter();
+            filters[16] = "AND Sys_Form.FormID = 'f85001'";
+            filters[17] = this.GetSecondLevelFilter();
+            filters[18] = this.GetThirdLevelFilter();
+            filters[19] = this.GetFourthLevelFilter();
+            filters[20] = "AND Sys_Form.FormID = 'f92001'";
+            filters[21] = this.GetSecondLevelFilter();
+            filters[22] = this.GetThirdLevelFilter();
+            filters[23] = this.GetFourthLevelFilter();
+            sql = string.Format(sql, filters);
+            DataTable dataTable = DataTableEx.WQA(this.connectionString, sql, null);
             this.ApplyDateToTable(dataTable, this.workDate);
-            sQLStr = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
-            DataTable table2 = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            sql = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
+            DataTable workOrders = DataTableEx.WQA(this.connectionString, sql, null);
             this.navigationTreeList.BeginUpdate();
-            for (int i = 0; i < table2.Rows.Count; i++)
+            for (int i = 0; i < workOrders.Rows.Count; i++)
             {
-                DataRow row1 = dataTable.NewRow();
-                row1["ItemType"] = table2.Rows[i]["DocType"];
-                row1["ItemLevel"] = 1;
-                row1["FormName"] = table2.Rows[i]["ProduceKey"];
-                dataTable.Rows.Add(row1);
+                DataRow row = dataTable.NewRow();
+                row["ItemType"] = workOrders.Rows[i]["DocType"];
+                row["ItemLevel"] = 1;
+                row["FormName"] = workOrders.Rows[i]["ProduceKey"];
+                dataTable.Rows.Add(row);
             }
             this.navigationTreeList.DataSource = dataTable;
             this.navigationTreeList.ExpandAll();
