@@ -52,7 +52,7 @@ namespace ValvoTix
             Data.SetDBConnectionStr(1, "", "", "", false, "", "", connection.Server, connection.Database, connection.UserID, connection.Password);
 
             // текущий пользователь по его коду
-            DataTable users = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_User WHERE UserCode = @code",
+            DataTable users = DataTableEx.GetTable(Data.GetDBConnectionStr(), "SELECT * FROM Sys_User WHERE UserCode = @code",
                                            new[] { new MySqlParameter("@code", user_current_email_code) });
             if (users.Rows.Count == 0)
             {
@@ -66,7 +66,7 @@ namespace ValvoTix
 
             // права: ключи пользователя, его строки Sys_UserItems - действия и формы с правом правки
             FormMain.Grant = new Grant { PK = user["UserID"].ToString(), DaPK = user["DepartmentID"].ToString(), CoPK = user["CompanyGroupID"].ToString() };
-            DataTable items = DataTableEx.WQA(Data.GetDBConnectionStr(),
+            DataTable items = DataTableEx.GetTable(Data.GetDBConnectionStr(),
                 "SELECT Sys_UserItems.BaseID, Sys_UserItems.IsCanEdit, COALESCE(Sys_CLForm.FormName, Sys_Form.FormName) AS FormName FROM Sys_UserItems " +
                 "LEFT JOIN Sys_CLForm ON Sys_CLForm.FormID = Sys_UserItems.BaseID LEFT JOIN Sys_Form ON Sys_Form.FormID = Sys_UserItems.BaseID WHERE Sys_UserItems.UserID = @id",
                 new[] { new MySqlParameter("@id", user["UserID"]) });
@@ -220,7 +220,7 @@ namespace ValvoTix
                 return form;
             }
             // каталог: таблица, ключ и вкладки записи из его строки Sys_CLForm
-            DataTable settings = DataTableEx.WQA(Data.GetDBConnectionStr(), "SELECT * FROM Sys_CLForm WHERE FormName = @name AND TableName IS NOT NULL",
+            DataTable settings = DataTableEx.GetTable(Data.GetDBConnectionStr(), "SELECT * FROM Sys_CLForm WHERE FormName = @name AND TableName IS NOT NULL",
                                                  new[] { new MySqlParameter("@name", key_words) });
             if (settings.Rows.Count == 0)
             {

@@ -49,7 +49,7 @@ namespace ValvoTix
         /// </summary>
         public static string GetRow(string sql)
         {
-            DataTable table = DataTableEx.WQA(Data.GetDBConnectionStr(), sql, null);
+            DataTable table = DataTableEx.GetTable(Data.GetDBConnectionStr(), sql, null);
             return table.Rows.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]);
         }
 
@@ -67,7 +67,7 @@ namespace ValvoTix
         /// <summary>
         /// Таблица результата запроса к MySQL
         /// </summary>
-        public static DataTable WQA(string connectionString, string sql, MySqlParameter[] parameters)
+        public static DataTable GetTable(string connectionString, string sql, MySqlParameter[] parameters)
         {
             DataTable table = new DataTable();
             using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, connectionString))

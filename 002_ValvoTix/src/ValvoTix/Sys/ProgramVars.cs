@@ -38,7 +38,7 @@ namespace ValvoTix
         /// </summary>
         public string DefaultValueSQLQuery(string SQL, string DefaultValue)
         {
-            DataTable table = DataTableEx.WQA(Data.GetDBConnectionStr(), SQL, null);
+            DataTable table = DataTableEx.GetTable(Data.GetDBConnectionStr(), SQL, null);
             return table.Rows.Count == 0 || table.Rows[0][0] == DBNull.Value ? DefaultValue : Convert.ToString(table.Rows[0][0]);
         }
 
@@ -47,7 +47,7 @@ namespace ValvoTix
         /// </summary>
         public DataTable GetTable(string SQL, string TableName)
         {
-            DataTable table = DataTableEx.WQA(Data.GetDBConnectionStr(), SQL, null);
+            DataTable table = DataTableEx.GetTable(Data.GetDBConnectionStr(), SQL, null);
             table.TableName = TableName;
             return table;
         }

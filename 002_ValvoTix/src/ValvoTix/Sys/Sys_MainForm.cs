@@ -513,10 +513,10 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             filters[22] = this.GetThirdLevelFilter();
             filters[23] = this.GetFourthLevelFilter();
             sql = string.Format(sql, filters);
-            DataTable dataTable = DataTableEx.WQA(this.connectionString, sql, null);
+            DataTable dataTable = DataTableEx.GetTable(this.connectionString, sql, null);
             this.ApplyDateToTable(dataTable, this.workDate);
             sql = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
-            DataTable workOrders = DataTableEx.WQA(this.connectionString, sql, null);
+            DataTable workOrders = DataTableEx.GetTable(this.connectionString, sql, null);
             this.navigationTreeList.BeginUpdate();
             for (int i = 0; i < workOrders.Rows.Count; i++)
             {
@@ -589,7 +589,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void Sys_MainForm_Load(object sender, EventArgs e)
         {
             this.workDate = DateTime.Today;
-            this.companyInfoTable = DataTableEx.WQA(this.connectionString, "SELECT * FROM Com_CoInfo WHERE CompanyGroupID = " + AppGlobals.FactoryGroupID, null);
+            this.companyInfoTable = DataTableEx.GetTable(this.connectionString, "SELECT * FROM Com_CoInfo WHERE CompanyGroupID = " + AppGlobals.FactoryGroupID, null);
             this.InitializeTabbedMdi();
             this.RefreshNavigationTree(sender, e);
         }
