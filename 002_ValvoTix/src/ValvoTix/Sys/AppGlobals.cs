@@ -47,7 +47,7 @@ namespace ValvoTix
         /// <summary>
         /// Первое значение первой строки запроса, "" если строк нет
         /// </summary>
-        public static string GetRow(string sql)
+        public static string GetValue(string sql)
         {
             DataTable table = DataTableEx.GetTable(Data.GetDBConnectionStr(), sql, null);
             return table.Rows.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]);

@@ -554,8 +554,8 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void StatusTimer_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals._CompanyGroupID) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
-            this.factoryStaticItem.Caption = "工厂:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
+            this.accountStaticItem.Caption = "账套:" + UseValue.GetValue("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals._CompanyGroupID) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
+            this.factoryStaticItem.Caption = "工厂:" + UseValue.GetValue("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
             this.macStaticItem.Caption = AppGlobals.CurrentUser.Mac;
         }
 
@@ -613,7 +613,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
             if (type == null)
             {
-                if (UseValue.GetRow("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
+                if (UseValue.GetValue("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
                 {
                     Sys_Methods.Open_CRM(name, "", "", ""); // код формы CRM
                     return;
