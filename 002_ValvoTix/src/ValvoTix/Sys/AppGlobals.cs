@@ -35,7 +35,7 @@ namespace ValvoTix
         public static UserInfo CurrentUser = new UserInfo();
         public static int FactoryGroupID;
         public static int _CompanyGroupID;
-        public static Size MainNaiYueBiao_Width = new Size(220, 400);
+        public static Size MainNaiYueBiao_Size = new Size(220, 400);
         public static BaoCunSet _BaoCunSet = new BaoCunSet();
     }
 

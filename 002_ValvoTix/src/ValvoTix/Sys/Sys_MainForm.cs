@@ -111,7 +111,7 @@ namespace ValvoTix
             this.refreshTimer = new Timer();
             this.refreshTimer.Interval = 5000;
             this.refreshTimer.Tick += new EventHandler(this.RefreshBarItems);
-            this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Width;
+            this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Size;
 
             this.MainNavigationDockPanel.Width = AppGlobals._BaoCunSet.MainNaiYueBiao_Width;
             if (AppGlobals._BaoCunSet.MainNaiYueBiao_X != "")
