@@ -510,20 +510,20 @@ namespace ValvoTix
                     gridControl1.DataSource = tempDS.Tables[0];
                     gridControl1.BeginUpdate();
                     gridControl1.ForceInitialize();
-                    for (int i_TT = 0; i_TT < gridControl1.ViewCollection.Count; i_TT++)
+                    for (int viewIndex = 0; viewIndex < gridControl1.ViewCollection.Count; viewIndex++)
                     {
-                        DataTable dtGrid = ProgramVars.sys_Settings.GetTable("select grid_id, field_ID, caption_for_user, width, visible, colIndex from " + ProgramVars.SchemaPrefix + ".form_grid WHERE grid_id = " + (i_TT + 1) + " ORDER BY grid_id, colIndex",
+                        DataTable dtGrid = ProgramVars.sys_Settings.GetTable("select grid_id, field_ID, caption_for_user, width, visible, colIndex from " + ProgramVars.SchemaPrefix + ".form_grid WHERE grid_id = " + (viewIndex + 1) + " ORDER BY grid_id, colIndex",
                                                                             "GRID_PARAM_EL");
                         for (int i = 0; i < dtGrid.Rows.Count; i++)
                         {
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[i_TT]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].VisibleIndex = Convert.ToInt32(dtGrid.Rows[i][5]);
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[i_TT]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Caption = dtGrid.Rows[i][2].ToString();
-                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[i_TT]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Width = IntParse(dtGrid.Rows[i][3].ToString());
+                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[viewIndex]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].VisibleIndex = Convert.ToInt32(dtGrid.Rows[i][5]);
+                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[viewIndex]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Caption = dtGrid.Rows[i][2].ToString();
+                            ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[viewIndex]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Width = IntParse(dtGrid.Rows[i][3].ToString());
                             if (Convert.ToInt16(dtGrid.Rows[i][4]) == 0)
-                                ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[i_TT]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Visible = false;
+                                ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[viewIndex]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Visible = false;
                             else
                             {
-                                ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[i_TT]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Visible = true;
+                                ((DevExpress.XtraGrid.Views.Grid.GridView)gridControl1.ViewCollection[viewIndex]).Columns[Convert.ToInt32(dtGrid.Rows[i][1])].Visible = true;
                             }
                         }
                     }
@@ -555,23 +555,23 @@ namespace ValvoTix
                 Cursor currentCursor = this.Cursor;
                 this.Cursor = Cursors.WaitCursor;
                 commandBarItem_FileExportToXLS.Enabled = false;
-                SaveFileDialog __saveFileDialog = this.exportDialog as SaveFileDialog;
+                SaveFileDialog saveFileDialog = this.exportDialog as SaveFileDialog;
                 try
                 {
-                    if (__saveFileDialog != null)
+                    if (saveFileDialog != null)
                     {
                         DevExpress.XtraPrinting.PrintableComponentLink link = new DevExpress.XtraPrinting.PrintableComponentLink(new DevExpress.XtraPrinting.PrintingSystem());
                         link.Component = this.schedulerControl1;
                         try
                         {
                             link.CreateDocument();
-                            if (__saveFileDialog.FilterIndex == 1)
+                            if (saveFileDialog.FilterIndex == 1)
                             {
-                                link.PrintingSystem.ExportToXlsx(__saveFileDialog.FileName);
+                                link.PrintingSystem.ExportToXlsx(saveFileDialog.FileName);
                             }
                             else
                             {
-                                link.PrintingSystem.ExportToRtf(__saveFileDialog.FileName);
+                                link.PrintingSystem.ExportToRtf(saveFileDialog.FileName);
                             }
                         }
                         finally
