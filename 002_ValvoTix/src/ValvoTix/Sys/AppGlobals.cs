@@ -35,7 +35,7 @@ namespace ValvoTix
         public static UserInfo CurrentUser = new UserInfo();
         public static int FactoryGroupID;
         public static int _CompanyGroupID;
-        public static Size MainNaiYueBiao_Width = new Size(220, 400);
+        public static Size MainNaiYueBiao_Size = new Size(220, 400);
         public static BaoCunSet _BaoCunSet = new BaoCunSet();
     }
 
@@ -47,9 +47,9 @@ namespace ValvoTix
         /// <summary>
         /// Первое значение первой строки запроса, "" если строк нет
         /// </summary>
-        public static string GetRow(string sql)
+        public static string GetValue(string sql)
         {
-            DataTable table = DataTableEx.WQA(Data.GetDBConnectionStr(), sql, null);
+            DataTable table = DataTableEx.GetTable(Data.GetDBConnectionStr(), sql, null);
             return table.Rows.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]);
         }
 
@@ -67,7 +67,7 @@ namespace ValvoTix
         /// <summary>
         /// Таблица результата запроса к MySQL
         /// </summary>
-        public static DataTable WQA(string connectionString, string sql, MySqlParameter[] parameters)
+        public static DataTable GetTable(string connectionString, string sql, MySqlParameter[] parameters)
         {
             DataTable table = new DataTable();
             using (MySqlDataAdapter adapter = new MySqlDataAdapter(sql, connectionString))

@@ -34,7 +34,7 @@ namespace ValvoTix
 
         public static DataTable RemindLogDT;
         private Timer refreshTimer;
-        private Timer reminderTimer;
+        private Timer statusTimer;
         private CL_DataGrid keysLogGrid;
         private DateTime workDate;
         private ToolTipController toolTipController;
@@ -47,7 +47,7 @@ namespace ValvoTix
         private BarDockControl barDockControl3;
         private BarDockControl barDockControl4;
         private BarManager mainBarManager;
-        private Bar mainBar;
+        private Bar statusBar;
         private BarSubItem barSubItem1;
         private BarButtonItem barButtonItem1;
         private BarButtonItem barButtonItem2;
@@ -101,12 +101,6 @@ namespace ValvoTix
         private string connectionString = Data.GetDBConnectionStr();
         private string lastFormName = "";
 
-        // страницы вкладок MDI
-        private XtraTabbedMdiManager tabControl
-        {
-            get { return this.TabbedMdiManager; }
-        }
-
         public Sys_MainForm()
         {
 
@@ -115,9 +109,9 @@ namespace ValvoTix
             base.MinimumSize = new Size(800, 600);
             base.ShowInTaskbar = true;
             this.refreshTimer = new Timer();
-            this.refreshTimer.Interval = 0x1388;
+            this.refreshTimer.Interval = 5000;
             this.refreshTimer.Tick += new EventHandler(this.RefreshBarItems);
-            this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Width;
+            this.navigationContainer.Size = AppGlobals.MainNaiYueBiao_Size;
 
             this.MainNavigationDockPanel.Width = AppGlobals._BaoCunSet.MainNaiYueBiao_Width;
             if (AppGlobals._BaoCunSet.MainNaiYueBiao_X != "")
@@ -213,7 +207,7 @@ namespace ValvoTix
         private void RefreshNavigationTree(object sender, EventArgs e)
         {
             CL_InputForm.Dispose();
-            string sQLStr = @"
+            string sql = @"
 SELECT
     'Material-BuyerMaterial' AS ItemType, Sys_UserItems.UserID, 1 AS ItemLevel, Sys_FormGroup.GroupID, Sys_FormGroup.GroupName, Sys_Form.FormID, Sys_Form.FormName, Connect.PassDays
 FROM
@@ -493,51 +487,51 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
 
 {23}
 ";
-            string[] strArray = new string[0x18];
-            strArray[0] = "AND Sys_Form.FormID = 'f12001'";
-            strArray[1] = this.GetSecondLevelFilter();
-            strArray[2] = this.GetThirdLevelFilter();
-            strArray[3] = this.GetFourthLevelFilter();
-            strArray[4] = "AND Sys_Form.FormID = 'f14001'";
-            strArray[5] = this.GetSecondLevelFilter();
-            strArray[6] = this.GetThirdLevelFilter();
-            strArray[7] = this.GetFourthLevelFilter();
-            strArray[8] = "AND Sys_Form.FormID = 'f97002'";
-            strArray[9] = this.GetSecondLevelFilter();
-            strArray[10] = this.GetThirdLevelFilter();
-            strArray[11] = this.GetFourthLevelFilter();
-            strArray[12] = "AND Sys_Form.FormID = 'f93002'";
-            strArray[13] = this.GetSecondLevelFilter();
-            strArray[14] = this.GetThirdLevelFilter();
-            strArray[15] = this.GetFourthLevelFilter();
-            strArray[0x10] = "AND Sys_Form.FormID = 'f85001'";
-            strArray[0x11] = this.GetSecondLevelFilter();
-            strArray[0x12] = this.GetThirdLevelFilter();
-            strArray[0x13] = this.GetFourthLevelFilter();
-            strArray[20] = "AND Sys_Form.FormID = 'f92001'";
-            strArray[0x15] = this.GetSecondLevelFilter();
-            strArray[0x16] = this.GetThirdLevelFilter();
-            strArray[0x17] = this.GetFourthLevelFilter();
-            sQLStr = string.Format(sQLStr, strArray);
-            DataTable dataTable = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            string[] filters = new string[24];
+            filters[0] = "AND Sys_Form.FormID = 'f12001'";
+            filters[1] = this.GetSecondLevelFilter();
+            filters[2] = this.GetThirdLevelFilter();
+            filters[3] = this.GetFourthLevelFilter();
+            filters[4] = "AND Sys_Form.FormID = 'f14001'";
+            filters[5] = this.GetSecondLevelFilter();
+            filters[6] = this.GetThirdLevelFilter();
+            filters[7] = this.GetFourthLevelFilter();
+            filters[8] = "AND Sys_Form.FormID = 'f97002'";
+            filters[9] = this.GetSecondLevelFilter();
+            filters[10] = this.GetThirdLevelFilter();
+            filters[11] = this.GetFourthLevelFilter();
+            filters[12] = "AND Sys_Form.FormID = 'f93002'";
+            filters[13] = this.GetSecondLevelFilter();
+            filters[14] = this.GetThirdLevelFilter();
+            filters[15] = this.GetFourthLevelFilter();
+            filters[16] = "AND Sys_Form.FormID = 'f85001'";
+            filters[17] = this.GetSecondLevelFilter();
+            filters[18] = this.GetThirdLevelFilter();
+            filters[19] = this.GetFourthLevelFilter();
+            filters[20] = "AND Sys_Form.FormID = 'f92001'";
+            filters[21] = this.GetSecondLevelFilter();
+            filters[22] = this.GetThirdLevelFilter();
+            filters[23] = this.GetFourthLevelFilter();
+            sql = string.Format(sql, filters);
+            DataTable dataTable = DataTableEx.GetTable(this.connectionString, sql, null);
             this.ApplyDateToTable(dataTable, this.workDate);
-            sQLStr = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
-            DataTable table2 = DataTableEx.WQA(this.connectionString, sQLStr, null);
+            sql = "SELECT Inv_WorkOrderDetails.ProduceKey, 'CompOrder' AS DocType FROM Inv_WorkOrderDetails WHERE ((Closed = 'False') AND (OtherSend = 'False')) AND (Inv_WorkOrderDetails.YaoQiuWanGongRiQi BETWEEN '" + this.workDate.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + this.workDate.ToString("yyyy-MM-dd 23:59:59") + "') group by ProduceKey order by ProduceKey ASC";
+            DataTable workOrders = DataTableEx.GetTable(this.connectionString, sql, null);
             this.navigationTreeList.BeginUpdate();
-            for (int i = 0; i < table2.Rows.Count; i++)
+            for (int i = 0; i < workOrders.Rows.Count; i++)
             {
-                DataRow row1 = dataTable.NewRow();
-                row1["ItemType"] = table2.Rows[i]["DocType"];
-                row1["ItemLevel"] = 1;
-                row1["FormName"] = table2.Rows[i]["ProduceKey"];
-                dataTable.Rows.Add(row1);
+                DataRow row = dataTable.NewRow();
+                row["ItemType"] = workOrders.Rows[i]["DocType"];
+                row["ItemLevel"] = 1;
+                row["FormName"] = workOrders.Rows[i]["ProduceKey"];
+                dataTable.Rows.Add(row);
             }
             this.navigationTreeList.DataSource = dataTable;
             this.navigationTreeList.ExpandAll();
             this.navigationTreeList.EndUpdate();
-            if ((this.tabControl.PageCollection.Count > 0) && (this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Text == "临时窗体"))
+            if ((this.TabbedMdiManager.PageCollection.Count > 0) && (this.TabbedMdiManager.PageCollection.ItemsArray[this.TabbedMdiManager.PageCollection.Count - 1].Text == "临时窗体"))
             {
-                this.tabControl.PageCollection.ItemsArray[this.tabControl.PageCollection.Count - 1].Close();
+                this.TabbedMdiManager.PageCollection.ItemsArray[this.TabbedMdiManager.PageCollection.Count - 1].Close();
             }
             this.UpdateKeysLog();
             this.UpdateNavigationState();
@@ -560,8 +554,8 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void StatusTimer_Tick(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            this.accountStaticItem.Caption = "账套:" + UseValue.GetRow(string.Concat(new object[] { "SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = ", AppGlobals._CompanyGroupID })) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
-            this.factoryStaticItem.Caption = "工厂:" + UseValue.GetRow("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
+            this.accountStaticItem.Caption = "账套:" + UseValue.GetValue("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals._CompanyGroupID) + "/" + AppGlobals.CurrentUser.UserName.Trim() + now.ToString(" /yyyy/MM/dd HH:mm:ss ");
+            this.factoryStaticItem.Caption = "工厂:" + UseValue.GetValue("SELECT Com_CoInfo.RL_QiYemingcheng FROM Com_CoInfo WHERE Com_CoInfo.CompanyGroupID = " + AppGlobals.FactoryGroupID);
             this.macStaticItem.Caption = AppGlobals.CurrentUser.Mac;
         }
 
@@ -595,7 +589,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
         private void Sys_MainForm_Load(object sender, EventArgs e)
         {
             this.workDate = DateTime.Today;
-            this.companyInfoTable = DataTableEx.WQA(this.connectionString, "SELECT * FROM Com_CoInfo WHERE CompanyGroupID = " + AppGlobals.FactoryGroupID, null);
+            this.companyInfoTable = DataTableEx.GetTable(this.connectionString, "SELECT * FROM Com_CoInfo WHERE CompanyGroupID = " + AppGlobals.FactoryGroupID, null);
             this.InitializeTabbedMdi();
             this.RefreshNavigationTree(sender, e);
         }
@@ -619,7 +613,7 @@ WHERE    (Connect.DisItemClassType = 'Asset' AND Connect.NowItemFromType = 'Devi
             Type type = typeof(Sys_MainForm).Assembly.GetTypes().FirstOrDefault(t => t.Name == name && typeof(Form).IsAssignableFrom(t));
             if (type == null)
             {
-                if (UseValue.GetRow("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
+                if (UseValue.GetValue("SELECT COUNT(*) FROM form_list WHERE CODE = '" + name.Replace("'", "''") + "'") != "0")
                 {
                     Sys_Methods.Open_CRM(name, "", "", ""); // код формы CRM
                     return;
