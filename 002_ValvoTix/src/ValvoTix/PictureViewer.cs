@@ -56,23 +56,23 @@ namespace ValvoTix
 			this.InitializeComponent();
 		}
 
-		private void ViewMode_Changed(object e, EventArgs o)
+		private void ViewMode_Changed(object sender, EventArgs e)
 		{
 		}
 
-		private void Preview_MouseMove(object e, MouseEventArgs o)
+		private void Preview_MouseMove(object sender, MouseEventArgs e)
 		{
 		}
 
-		private void Grid_FocusedRowChanged(object e, FocusedRowChangedEventArgs o)
+		private void Grid_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
 		{
 		}
 
-		private void PictureViewer_Load(object e, EventArgs o)
+		private void PictureViewer_Load(object sender, EventArgs e)
 		{
 		}
 
-		private void PictureViewer_FormClosing(object e, FormClosingEventArgs o)
+		private void PictureViewer_FormClosing(object sender, FormClosingEventArgs e)
 		{
 		}
 
@@ -80,23 +80,23 @@ namespace ValvoTix
 		{
 		}
 
-		private void HideButtons(object e, EventArgs o)
+		private void HideButtons(object sender, EventArgs e)
 		{
 		}
 
-		private void Grid_DataChanged(object e, EventArgs o)
+		private void Grid_DataChanged(object sender, EventArgs e)
 		{
 		}
 
-		private void Grid_PrintRender(object e, CreateAreaEventArgs o)
+		private void Grid_PrintRender(object sender, CreateAreaEventArgs e)
 		{
 		}
 
-		private void SaveImage_Click(object e, EventArgs o)
+		private void SaveImage_Click(object sender, EventArgs e)
 		{
 		}
 
-		private void SaveOriginal_Click(object e, EventArgs o)
+		private void SaveOriginal_Click(object sender, EventArgs e)
 		{
 		}
 
@@ -104,10 +104,10 @@ namespace ValvoTix
 		{
 		}
 
-		protected override void Dispose(bool e)
+		protected override void Dispose(bool disposing)
 		{
-			if (e && components != null) components.Dispose();
-			base.Dispose(e);
+			if (disposing && components != null) components.Dispose();
+			base.Dispose(disposing);
 		}
 
 		private void InitializeComponent()
