@@ -79,9 +79,9 @@ namespace ValvoTix
             imagesLoaded = false;
         }
 
-        private CL_ImageFile CreateImageFile(AnyFile AnyFile)
+        private CL_ImageFile CreateImageFile(AnyFile anyFile)
         {
-            if (CL_ImageFile.IsImageFile(AnyFile.Name) == false)
+            if (CL_ImageFile.IsImageFile(anyFile.Name) == false)
             {
                 // not an image
                 return null;
@@ -89,19 +89,19 @@ namespace ValvoTix
 
             CL_ImageFile NewPicture = new CL_ImageFile();
             NewPicture.MaximumSize = new Size(90,90);
-            NewPicture.NewFile = AnyFile.IsNewFile(this.FormSQLTableName);
+            NewPicture.NewFile = anyFile.IsNewFile(this.FormSQLTableName);
 
             NewPicture.SQLTableName = this.FormSQLTableName;
             NewPicture.ItemID = this.ItemID;
 
-            using (Image w2Image = AnyFile.ReadImage())
+            using (Image w2Image = anyFile.ReadImage())
             {
                 NewPicture.Image = w2Image.GetThumbnailImage(90, 90, null, IntPtr.Zero);
             }
-            NewPicture.FileName = AnyFile.ReadFullFileName();
-            NewPicture.FileID = AnyFile.ReadSimpleFileName();
+            NewPicture.FileName = anyFile.ReadFullFileName();
+            NewPicture.FileID = anyFile.ReadSimpleFileName();
 
-            FileInfo w2FileInfo = AnyFile.FileInfos();
+            FileInfo w2FileInfo = anyFile.FileInfos();
             NewPicture.FileID_DB = NewPicture.FileID + (int)(w2FileInfo.LastWriteTimeUtc - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
             NewPicture.Remove += new EventHandler(OnDeleteClick);
             CL_ToolTip.CL_ToolTip_Utils.ActivateOnControl(NewPicture, CL_Localization_Utils.getString("ImageManip_Click") + " (" + System.IO.Path.GetFileName(NewPicture.FileName) + ")");
@@ -168,30 +168,30 @@ namespace ValvoTix
 
         public bool AddNewPicture()
         {
-            OpenFileDialog xtraOpenFileDialog1 = new OpenFileDialog();
+            OpenFileDialog openFileDialog = new OpenFileDialog();
 
-            xtraOpenFileDialog1.Title = CL_Localization_Utils.getString("ImageManip_AddItem");
-            xtraOpenFileDialog1.CheckFileExists = true;
-            xtraOpenFileDialog1.CheckPathExists = true;
-            xtraOpenFileDialog1.DefaultExt = "txt";
-            xtraOpenFileDialog1.Filter = CL_Localization_Utils.getString("ImageManip_FilterPics") + " (*.*)|*.*";
-            xtraOpenFileDialog1.FilterIndex = 1;
-            xtraOpenFileDialog1.RestoreDirectory = true;
-            xtraOpenFileDialog1.ReadOnlyChecked = true;
-            xtraOpenFileDialog1.ShowReadOnly = false;
-            xtraOpenFileDialog1.SupportMultiDottedExtensions = true;
-            xtraOpenFileDialog1.RestoreDirectory = true;
-            xtraOpenFileDialog1.Multiselect = true;
+            openFileDialog.Title = CL_Localization_Utils.getString("ImageManip_AddItem");
+            openFileDialog.CheckFileExists = true;
+            openFileDialog.CheckPathExists = true;
+            openFileDialog.DefaultExt = "txt";
+            openFileDialog.Filter = CL_Localization_Utils.getString("ImageManip_FilterPics") + " (*.*)|*.*";
+            openFileDialog.FilterIndex = 1;
+            openFileDialog.RestoreDirectory = true;
+            openFileDialog.ReadOnlyChecked = true;
+            openFileDialog.ShowReadOnly = false;
+            openFileDialog.SupportMultiDottedExtensions = true;
+            openFileDialog.RestoreDirectory = true;
+            openFileDialog.Multiselect = true;
 
             if (CL_SQL.NotOffService())
             {
-                DialogResult NewDialogResult = xtraOpenFileDialog1.ShowDialog();
+                DialogResult NewDialogResult = openFileDialog.ShowDialog();
                 if (NewDialogResult != DialogResult.OK)
                 {
                     return false;
                 }
 
-                foreach (String w2FileName in xtraOpenFileDialog1.FileNames)
+                foreach (String w2FileName in openFileDialog.FileNames)
                 {
                     FileInfo w2FileInfo = new FileInfo(w2FileName);
                     if (w2FileInfo.Length > 32 * 1024 * 1024)
@@ -233,7 +233,7 @@ namespace ValvoTix
             fileNameLabel.Text = "";
         }
 
-        private void ShowViewer(CL_ImageFile w2pictureEdit)
+        private void ShowViewer(CL_ImageFile w2ImageFile)
         {
             explorerBtn.Enabled = true;
             toggleViewBtn.Enabled = true;
@@ -241,13 +241,13 @@ namespace ValvoTix
             imagesFlowPanel.Width = GetImagesPerLine() * 145;
             viewerPanel.Visible = true;
             if (this.viewerPictureEdit.Image != null) this.viewerPictureEdit.Image.Dispose();
-            this.viewerPictureEdit.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(w2pictureEdit.FileName)));
-            this.viewerPictureEdit.Tag = w2pictureEdit;
+            this.viewerPictureEdit.Image = new Bitmap(new MemoryStream(File.ReadAllBytes(w2ImageFile.FileName)));
+            this.viewerPictureEdit.Tag = w2ImageFile;
             this.viewerPictureEdit.Parent = viewerPanel;
             this.viewerPictureEdit.Properties.ZoomPercent = -1;
             this.viewerPictureEdit.Padding = new Padding(20, 20, viewerPanel.Width - this.viewerPictureEdit.Image.Width - 20, viewerPanel.Height - this.viewerPictureEdit.Image.Height - 20);
             viewerPanel.ToolTip = CL_Localization_Utils.getString("images_Control_Plus_MouseWheel_ZoomInOut");
-            fileNameLabel.Text = w2pictureEdit.FileName;
+            fileNameLabel.Text = w2ImageFile.FileName;
         }
 
         private void OnFlowPanelClick(object sender, EventArgs e)
