@@ -21,13 +21,13 @@ namespace ValvoTix
         /// </summary>
         public AnyFile(string formName, int fileID)
         {
-            DataTable row = Data.DBRequest("SELECT FileID, FormName, ItemID, FileName, FileSize FROM Files WHERE FileID = " + fileID, false);
+            DataTable table = Data.DBRequest("SELECT FileID, FormName, ItemID, FileName, FileSize FROM Files WHERE FileID = " + fileID, false);
             Record.FormName = formName;
-            if (row.Rows.Count == 0) return;
-            Record.FileID = row.Rows[0]["FileID"].ToString();
-            Record.ItemID = row.Rows[0]["ItemID"].ToString();
-            Record.FileName = row.Rows[0]["FileName"].ToString();
-            Record.FileSize = Convert.ToDecimal(row.Rows[0]["FileSize"]);
+            if (table.Rows.Count == 0) return;
+            Record.FileID = table.Rows[0]["FileID"].ToString();
+            Record.ItemID = table.Rows[0]["ItemID"].ToString();
+            Record.FileName = table.Rows[0]["FileName"].ToString();
+            Record.FileSize = Convert.ToDecimal(table.Rows[0]["FileSize"]);
             path = Path.Combine(CL_Files_Utils.FilesPath, formName, Record.FileName);
         }
 
