@@ -31,7 +31,7 @@ namespace ValvoTix
         public void InitValidation()
         {
             Base_DxValidation = new DXValidationProvider();
-            Base_DxValidation.ValidationFailed += new ValidationFailedEventHandler(this.OKBtn_Click);            
+            Base_DxValidation.ValidationFailed += new ValidationFailedEventHandler(this.Base_DxValidation_ValidationFailed);            
             notEmptyValidationRule.ConditionOperator = ConditionOperator.IsNotBlank;
         }
         public InputDialog(string title, string DBName)
@@ -61,7 +61,7 @@ namespace ValvoTix
         }
         #endregion
         #region Event
-        private void OKBtn_Click(object sender, EventArgs e)
+        private void Base_DxValidation_ValidationFailed(object sender, EventArgs e)
         {
             Console.WriteLine("");
         }
