@@ -16,9 +16,9 @@ namespace ValvoTix
             this.imageList = new System.Windows.Forms.ImageList(this.components);
             this.treePanel = new System.Windows.Forms.Panel();
             this.buttonsPanel = new System.Windows.Forms.Panel();
-            this.firstButton = new DevExpress.XtraEditors.SimpleButton();
-            this.secondButton = new DevExpress.XtraEditors.SimpleButton();
-            this.thirdButton = new DevExpress.XtraEditors.SimpleButton();
+            this.expandAllButton = new DevExpress.XtraEditors.SimpleButton();
+            this.collapseAllButton = new DevExpress.XtraEditors.SimpleButton();
+            this.collapseOtherNodesButton = new DevExpress.XtraEditors.SimpleButton();
             this.TopPanelControl = new DevExpress.XtraEditors.PanelControl();
             this.treeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.AddToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -67,38 +67,38 @@ namespace ValvoTix
             this.CollapseOtherNodesToolStripMenuItem.Text = "Свернуть остальные узлы";
             this.CollapseOtherNodesToolStripMenuItem.Click += new System.EventHandler(this.CollapseOtherNodesToolStripMenuItem_Click);
             // 
-            // firstButton
+            // expandAllButton
             // 
-            this.firstButton.Dock = System.Windows.Forms.DockStyle.Left;
-            this.firstButton.Name = "firstButton";
-            this.firstButton.Size = new System.Drawing.Size(24, 24);
-            this.firstButton.Text = "+";
-            this.firstButton.ToolTip = "Развернуть все";
-            this.firstButton.Click += new System.EventHandler(this.ExpandAllToolStripMenuItem_Click);
+            this.expandAllButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.expandAllButton.Name = "expandAllButton";
+            this.expandAllButton.Size = new System.Drawing.Size(24, 24);
+            this.expandAllButton.Text = "+";
+            this.expandAllButton.ToolTip = "Развернуть все";
+            this.expandAllButton.Click += new System.EventHandler(this.ExpandAllToolStripMenuItem_Click);
             // 
-            // secondButton
+            // collapseAllButton
             // 
-            this.secondButton.Dock = System.Windows.Forms.DockStyle.Left;
-            this.secondButton.Name = "secondButton";
-            this.secondButton.Size = new System.Drawing.Size(24, 24);
-            this.secondButton.Text = "−";
-            this.secondButton.ToolTip = "Свернуть все";
-            this.secondButton.Click += new System.EventHandler(this.CollapseAllToolStripMenuItem_Click);
+            this.collapseAllButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.collapseAllButton.Name = "collapseAllButton";
+            this.collapseAllButton.Size = new System.Drawing.Size(24, 24);
+            this.collapseAllButton.Text = "−";
+            this.collapseAllButton.ToolTip = "Свернуть все";
+            this.collapseAllButton.Click += new System.EventHandler(this.CollapseAllToolStripMenuItem_Click);
             // 
-            // thirdButton
+            // collapseOtherNodesButton
             // 
-            this.thirdButton.Dock = System.Windows.Forms.DockStyle.Left;
-            this.thirdButton.Name = "thirdButton";
-            this.thirdButton.Size = new System.Drawing.Size(24, 24);
-            this.thirdButton.Text = "◦";
-            this.thirdButton.ToolTip = "Свернуть остальные узлы";
-            this.thirdButton.Click += new System.EventHandler(this.CollapseOtherNodesToolStripMenuItem_Click);
+            this.collapseOtherNodesButton.Dock = System.Windows.Forms.DockStyle.Left;
+            this.collapseOtherNodesButton.Name = "collapseOtherNodesButton";
+            this.collapseOtherNodesButton.Size = new System.Drawing.Size(24, 24);
+            this.collapseOtherNodesButton.Text = "◦";
+            this.collapseOtherNodesButton.ToolTip = "Свернуть остальные узлы";
+            this.collapseOtherNodesButton.Click += new System.EventHandler(this.CollapseOtherNodesToolStripMenuItem_Click);
             // 
             // buttonsPanel
             // 
-            this.buttonsPanel.Controls.Add(this.thirdButton);
-            this.buttonsPanel.Controls.Add(this.secondButton);
-            this.buttonsPanel.Controls.Add(this.firstButton);
+            this.buttonsPanel.Controls.Add(this.collapseOtherNodesButton);
+            this.buttonsPanel.Controls.Add(this.collapseAllButton);
+            this.buttonsPanel.Controls.Add(this.expandAllButton);
             this.buttonsPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.buttonsPanel.Name = "buttonsPanel";
             this.buttonsPanel.Size = new System.Drawing.Size(200, 24);

@@ -22,9 +22,9 @@ namespace ValvoTix
         private System.Windows.Forms.ImageList imageList;
         private System.Windows.Forms.Panel treePanel;
         private System.Windows.Forms.Panel buttonsPanel;
-        private DevExpress.XtraEditors.SimpleButton firstButton;
-        private DevExpress.XtraEditors.SimpleButton secondButton;
-        private DevExpress.XtraEditors.SimpleButton thirdButton;
+        private DevExpress.XtraEditors.SimpleButton expandAllButton;
+        private DevExpress.XtraEditors.SimpleButton collapseAllButton;
+        private DevExpress.XtraEditors.SimpleButton collapseOtherNodesButton;
         public DevExpress.XtraEditors.PanelControl TopPanelControl;
         public CL_TreeListControl()
         {
