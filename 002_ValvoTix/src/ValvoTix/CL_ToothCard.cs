@@ -122,7 +122,7 @@ namespace ValvoTix
         }
         private void CopyToCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if ((BaseCardOrderID != "" || CardOrderID != "") && CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 SaveTCState(
@@ -140,7 +140,7 @@ namespace ValvoTix
         }
         private void SelectCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if (CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 LoadToothCard(
@@ -156,7 +156,7 @@ namespace ValvoTix
         public void LoadToothCardHistory()
         {
             IsLoading = true;
-            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            object focused = CL_HistoryGC.GV.GetFocusedRowCellValue("CardOrderID");
             string focusedOrderID = focused != null ? focused.ToString() : CardOrderID;
             string clientID = Data.DBRequestScalar("SELECT ClientID FROM CardOrders WHERE CardOrderID = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(BaseCardOrderID != "" ? BaseCardOrderID : CardOrderID) + "'");
             CL_HistoryGC.LoadGridEditData("CardOrders", "CardOrders", "CardOrders", false, false, false, "ClientID", clientID);
@@ -172,7 +172,7 @@ namespace ValvoTix
         /// </summary>
         private void LoadToothCard(bool otherOrder)
         {
-            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            object focused = CL_HistoryGC.GV.GetFocusedRowCellValue("CardOrderID");
             if (otherOrder && focused != null)
             {
                 if (BaseCardOrderID == "") BaseCardOrderID = CardOrderID;
@@ -222,7 +222,7 @@ namespace ValvoTix
         private void CL_HistoryGridView_RowStyle(
             object sender, RowStyleEventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if (e.RowHandle >= 0)
             {
                 if (CL_HistoryGCV.GetRowCellValue(e.RowHandle, "IsCheckOutStatus").ToString() == "1")
