@@ -85,16 +85,9 @@ namespace ValvoTix
         #region 自動生成的程式碼
         public CL_ToothCard()
         {
-            this.components = new System.ComponentModel.Container();
             this.panel3 = new DevExpress.XtraEditors.PanelControl();
             this.TopStatusLabel = new DevExpress.XtraEditors.LabelControl();
             this.CL_HistoryGC = new CL_DataGrid();
-            this.CardOrderID = "";
-            this.BaseCardOrderID = "";
-            this.ToothStateDT = new System.Data.DataTable();
-            this.IsLoading = false;
-            this.IsDisposing = false;
-            this.components = null;
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.panel6 = new Panel();
             this.panel_Bottom = new Panel();
