@@ -169,7 +169,7 @@ namespace ValvoTix
             this.SuspendLayout();
 
             // 
-            // splitContainerControl1
+            // splitContainer
             //             
             splitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             splitContainer.Panel1.Controls.Add(constructorTreeEdit);
@@ -182,23 +182,23 @@ namespace ValvoTix
             constructorTreeEdit.Size = new System.Drawing.Size(964, 683);
             constructorTreeEdit.MinWidth = 120;
             // 
-            // xtraTabControl2
+            // editTabControl
             // 
             editTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             editTabControl.TabPages.AddRange(new XtraTabPage[] {
                 editTabPage});
             // 
-            // xtraTabControl20
+            // mainTabControl
             // 
             mainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             mainTabControl.TabPages.AddRange(new XtraTabPage[] {
                 constructorTabPage});
             // 
-            // Sys_Constructor1
+            // constructorTabPage
             // 
             constructorTabPage.Controls.Add(splitContainer);
             // 
-            // Sys_Constructor
+            // Sys_Constructor_Trees
             // 
             ClientSize = new System.Drawing.Size(1411, 751);
             this.Controls.Add(mainTabControl);
