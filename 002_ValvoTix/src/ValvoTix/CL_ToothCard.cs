@@ -85,16 +85,9 @@ namespace ValvoTix
         #region 自動生成的程式碼
         public CL_ToothCard()
         {
-            this.components = new System.ComponentModel.Container();
             this.panel3 = new DevExpress.XtraEditors.PanelControl();
             this.TopStatusLabel = new DevExpress.XtraEditors.LabelControl();
             this.CL_HistoryGC = new CL_DataGrid();
-            this.CardOrderID = "";
-            this.BaseCardOrderID = "";
-            this.ToothStateDT = new System.Data.DataTable();
-            this.IsLoading = false;
-            this.IsDisposing = false;
-            this.components = null;
             this.flowLayoutPanel1 = new FlowLayoutPanel();
             this.panel6 = new Panel();
             this.panel_Bottom = new Panel();
@@ -122,7 +115,7 @@ namespace ValvoTix
         }
         private void CopyToCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if ((BaseCardOrderID != "" || CardOrderID != "") && CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 SaveTCState(
@@ -140,7 +133,7 @@ namespace ValvoTix
         }
         private void SelectCurrentOrderBtn_Click(object sender, EventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if (CL_HistoryGCV.FocusedRowHandle >= 0)
             {
                 LoadToothCard(
@@ -156,7 +149,7 @@ namespace ValvoTix
         public void LoadToothCardHistory()
         {
             IsLoading = true;
-            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            object focused = CL_HistoryGC.GV.GetFocusedRowCellValue("CardOrderID");
             string focusedOrderID = focused != null ? focused.ToString() : CardOrderID;
             string clientID = Data.DBRequestScalar("SELECT ClientID FROM CardOrders WHERE CardOrderID = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(BaseCardOrderID != "" ? BaseCardOrderID : CardOrderID) + "'");
             CL_HistoryGC.LoadGridEditData("CardOrders", "CardOrders", "CardOrders", false, false, false, "ClientID", clientID);
@@ -172,7 +165,7 @@ namespace ValvoTix
         /// </summary>
         private void LoadToothCard(bool otherOrder)
         {
-            object focused = ((GridView)CL_HistoryGC.GV).GetFocusedRowCellValue("CardOrderID");
+            object focused = CL_HistoryGC.GV.GetFocusedRowCellValue("CardOrderID");
             if (otherOrder && focused != null)
             {
                 if (BaseCardOrderID == "") BaseCardOrderID = CardOrderID;
@@ -222,7 +215,7 @@ namespace ValvoTix
         private void CL_HistoryGridView_RowStyle(
             object sender, RowStyleEventArgs e)
         {
-            GridView CL_HistoryGCV = (GridView)CL_HistoryGC.GV;
+            GridView CL_HistoryGCV = CL_HistoryGC.GV;
             if (e.RowHandle >= 0)
             {
                 if (CL_HistoryGCV.GetRowCellValue(e.RowHandle, "IsCheckOutStatus").ToString() == "1")
