@@ -334,7 +334,6 @@ namespace ValvoTix {
         #endregion
         #region Форма
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         /// <summary>
         /// Конструктор каталога таблиц
         /// </summary>
@@ -393,7 +392,6 @@ namespace ValvoTix {
             }
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -444,7 +442,6 @@ namespace ValvoTix {
             this.ResumeLayout(false);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SysFormBase_ControlDataLoad(object sender, System.EventArgs e)
         {
             DataGridFormName = FormName;
@@ -461,29 +458,24 @@ namespace ValvoTix {
             if (tabControlCard.SelectedTabPage != null) LoadTabPage(tabControlCard.SelectedTabPage);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SysFormBase_ControlAfterLoad(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SysFormBase_ControlClosed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int SetBarItemVisibility(Bar bar, string itemName, bool visible, bool enabled)
         {
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private int SetBarItemVisibility(Bar bar, string itemName, bool visible)
         {
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LoadTabPage(DevExpress.XtraTab.XtraTabPage page)
         {
             Control list = null;
@@ -520,12 +512,10 @@ namespace ValvoTix {
             return id == null ? "" : id.ToString();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void TabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CardTabControl_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
         {
             if (e.Page != null) LoadTabPage(e.Page);
@@ -536,7 +526,6 @@ namespace ValvoTix {
         /// <summary>
         /// Обновить связанные гриды
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshLinkedGrids()
         {
         }
@@ -544,7 +533,6 @@ namespace ValvoTix {
         /// <summary>
         ///  Перезагрузить текущие данные карточки
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshCardData()
         {
         }
@@ -553,7 +541,6 @@ namespace ValvoTix {
         /// <summary>
         /// Перезагрузить все данные формы
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshAllData(bool refresh_all, bool RestoreReport)
         {
             if (MainDataGrid != null) MainDataGrid.RefreshData();
@@ -563,7 +550,6 @@ namespace ValvoTix {
         /// Функция сохранения данных в SQL таблице сервиса
         /// </summary>
         /// <returns>сохранение завершено</returns>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SaveData(bool EditQuestion)
         {
             return true;
@@ -575,7 +561,6 @@ namespace ValvoTix {
         /// <summary>
         /// Загрузка данных
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void InitCardFormData(string MainFormName, string MainFormImageField)
         {
         }
@@ -584,7 +569,6 @@ namespace ValvoTix {
         /// Инициализируем Адаптер и его свойства, без которых нельзя провести SELECT
         /// Задает запросы INSERT, UPDATE, DELETE, и SELECT в таблице SQL
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void InitAdapterCommand(DbDataAdapter MainCardDataAdapter_,
             string BaseMainSQLTable_, int FormViewType_,
             string BaseMainKeyFieldName_, string CardConditionParentField_, string CardConditionField_,
@@ -595,7 +579,6 @@ namespace ValvoTix {
         /// <summary>
         /// Формирует строку команды SELECT-запроса из SQL таблицы
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DbCommand Get_Select_Command(string BaseMainSQLTable_, int FormViewType_, string BaseMainKeyFieldName_,
             string CardConditionParentField_, string CardConditionField_, string conditionValue_, List<string> XMoneyTextFields)
         {
@@ -604,7 +587,6 @@ namespace ValvoTix {
         /// <summary>
         /// Формирует строку комманды INSERT-запроса to SQL таблице
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DbCommand Get_Insert_Command(string BaseMainSQLTable_, int FormViewType_, List<string> XMoneyTextFields)
         {
             return null;
@@ -612,7 +594,6 @@ namespace ValvoTix {
         /// <summary>
         /// Формирует строку команды UPDATE-запроса в SQL таблице 
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DbCommand Get_Update_Command(string BaseMainSQLTable_, int FormViewType_, List<string> XMoneyTextFields)
         {
             return null;
@@ -621,14 +602,12 @@ namespace ValvoTix {
         /// <summary>
         /// Формирует строку команды DELETE-запроса in SQL Таблице
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DbCommand Get_Delete_Command(string BaseMainSQLTable_, int FormViewType_)
         {
             return null;
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PrepareFieldValue(string fieldName, string value)
         {
 
@@ -638,7 +617,6 @@ namespace ValvoTix {
         /// <summary>
         /// Загрузка данных для формы из MySQL
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public CL_DataGrid Load_Table_Form(string BaseMainSQLTable_, string BaseMainKeyFieldName_, string SingleSelect_,
                                             string RefreshRowCount_, string ConditionValue_,
                                             bool IsDataAdding_, bool IsDataRefreshing_, bool IsFirstLoad_, bool NonDefaultSelect,
@@ -659,143 +637,117 @@ namespace ValvoTix {
         #endregion
 
         #region MainCard ModuleCardDataChanges
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainCardBindingSource_PositionChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateCardControls()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             RefreshImageCommentsFilesHistoryGrids(FocusedRecordId());
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
         }
         #endregion
 
         #region Hide config right panel
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RightPanel_Hide(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region Функции поиска основной выборки обработки управления формой
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchClear_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CardForm_Shown(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region Кнопки формы
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonSelect_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonCancel_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ButtonAdd_Click(object sender, System.EventArgs e)
         {
             if (MainDataGrid != null && MainDataGrid.DataCanInsert) MainDataGrid.GV.AddNewRow();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonEdit_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonDelete_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonSave_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void ButtonRefresh_Click(object sender, System.EventArgs e)
         {
             RefreshAllData(true, false);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonCopy_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonPrint_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonExport_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonSettings_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonClose_Click(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region Таблица данных
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttachDataTableEvents()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainDataTable_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainDataTable_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static void SetObjectValue(object target, object name, object value)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void ExecProcedure(string procedureName, System.Data.DataRow drRow, string parameters)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool DoFormTrigger(int triggerType, string formName, string tableName, System.Data.DataRow drRow,
                                          object sender, object control, bool showMessage)
         {
@@ -807,31 +759,26 @@ namespace ValvoTix {
         /// <summary>
         /// Функция проверки введённых данных валидации
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Editor_ValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
         {
         }
         #endregion
 
         #region
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
         {
         }
         #endregion
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string PrepareSql(System.Data.DataRow drRow, string cFieldName, string cLookUpField, bool bCaptionWidth)
         {
             return null;
         }
         #region
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object GetFieldDefValue(System.Data.DataRow drRow, string cFieldName, string cDefValue)
         {
             return null;
@@ -839,34 +786,28 @@ namespace ValvoTix {
         #endregion
 
         #region Навигация
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DataNavigator_ButtonClick(object sender, DevExpress.XtraEditors.NavigatorButtonClickEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SelectRecord(int recordId)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void UpdateNavigator()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CategorysGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LinkedGridView_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
         }
         #endregion
 
         #region Комментарии, картинки, файлы, история
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshImageCommentsFilesHistoryGrids(string recordId)
         {
             RefreshCommentsList(recordId);
@@ -876,7 +817,6 @@ namespace ValvoTix {
             RefreshToothCard(recordId);
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshCommentsList(string recordId)
         {
             if (CommentsList == null) return;
@@ -884,7 +824,6 @@ namespace ValvoTix {
             CommentsList.LoadCommentsList();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshImagesList(string recordId)
         {
             if (ImagesList == null) return;
@@ -892,7 +831,6 @@ namespace ValvoTix {
             ImagesList.LoadImagesList();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshFilesList(string recordId)
         {
             if (FilesList == null) return;
@@ -900,7 +838,6 @@ namespace ValvoTix {
             FilesList.LoadFilesList();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshHistoryList(string recordId)
         {
             if (HistoryList == null) return;
@@ -908,7 +845,6 @@ namespace ValvoTix {
             HistoryList.LoadHistoryList();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshToothCard(string recordId)
         {
             if (ToothCard == null) return;
@@ -917,71 +853,58 @@ namespace ValvoTix {
             ToothCard.LoadToothCardHistory();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshBottomImage(string recordId)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitDataGrid(CL_DataGrid dataGrid, bool isMain, bool isCategory, bool isLinked)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BottomPictureEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void TreeListControl_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FileEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CommentsList_Changed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImagesList_Changed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FilesList_Changed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImageEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainGridView_ColumnFilterChanged(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region GetFontStyle
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Drawing.FontStyle GetFontStyle(int fontStyleID)
         {
             return System.Drawing.FontStyle.Regular;
         }
         #endregion 
         #region
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static DevExpress.XtraGrid.StyleFormatCondition GetCondition(int conditionType, DevExpress.XtraGrid.Columns.GridColumn column,
             string value1, string value2, System.Drawing.Color backColor, System.Drawing.Color foreColor, int fontStyleID, bool applyToRow)
         {
@@ -992,242 +915,198 @@ namespace ValvoTix {
         /// <summary>
         /// Формируем условия для выборки таблицы
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Load_Table_Conditions(ValvoTix.CL_DataGrid dataGrid, int formViewType)
         {
         }
         #endregion
 
         #region Контекстное меню
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private string GetFieldCaption(string fieldName)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MenuItemCopy_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MenuItemPaste_Click(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private System.Windows.Forms.DialogResult ShowQuestion(string text, string caption)
         {
             return System.Windows.Forms.DialogResult.None;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Form_Activated(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BarButtonReport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
         }
         #endregion
 
         #region Save Params
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SaveGridLayout(CL_DataGrid dataGrid)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RestoreGridLayout(CL_DataGrid dataGrid, string layoutName)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLayout_Changed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyRights()
         {
         }
         #endregion
 
         #region Контролы карточки
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DevExpress.XtraEditors.BaseEdit Get_BaseEdit_Control_By_Name(string controlName, string fieldName, bool searchInLayout)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BaseEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BaseEdit_Enter(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BaseEdit_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BaseEdit_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LookUpEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LookUpEdit_Popup(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LookUpEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DateEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void DateEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CheckEdit_CheckedChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ClearCardControls()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LookUpEdit_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
         #endregion
 
         #region Password
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PasswordEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
         #endregion
 
         #region
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void FileNameEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ButtonEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SetButtonEditValue(DevExpress.XtraEditors.ButtonEdit buttonEdit, string value, bool readOnly)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OpenLinkedForm(string formName)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LinkedFormEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SearchModeEdit_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MemoEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SpinEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MoneyEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
         #endregion
 
         #region Связанные каталоги
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void RefreshLinkedControl(DevExpress.XtraEditors.GridLookUpEdit lookUpEdit)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLookUpEdit_EditValueChanged(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLookUpEdit_Popup(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLookUpEdit_Closed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLookUpEdit_Enter(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GridLookUpEdit_QueryPopUp(object sender, System.ComponentModel.CancelEventArgs e)
         {
         }
         #endregion
 
         #region Разметка карточки
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DevExpress.XtraLayout.LayoutControlItem ControlsLayout_Add(string itemName, string caption, System.Windows.Forms.Control control,
                                                                          bool textVisible, bool newRow)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void LayoutControl_Changed(object sender, System.EventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public DevExpress.XtraLayout.BaseLayoutItem GetLayoutControl(string itemName)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public System.Windows.Forms.Control Controls_Get(string controlName)
         {
             return null;
@@ -1235,27 +1114,22 @@ namespace ValvoTix {
         #endregion
 
         #region Перегрузки
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BarButtonAddRecord_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void BarButtonOpenForm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitBarItem(DevExpress.XtraBars.BarItem barItem, CL_DataGrid dataGrid)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void CallDLLMethod(string dllName, string typeName, string methodName, string parameters)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool CheckRights(int rightType, string tableName, string fieldName, bool showMessage, CL_DataGrid dataGrid, string recordId)
         {
             return true;

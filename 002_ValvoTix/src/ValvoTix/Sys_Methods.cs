@@ -45,7 +45,6 @@ namespace ValvoTix
 
 
         #region "Стартер приложения"
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Launch_App(string connection_string, string user_current_email_code)
         {
             MySqlConnectionStringBuilder connection = new MySqlConnectionStringBuilder(connection_string);
@@ -92,12 +91,10 @@ namespace ValvoTix
             return "";
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Load_DB_Table_List()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Load_Sys_Objects()
         {
         }
@@ -105,61 +102,51 @@ namespace ValvoTix
 
 
         #region "Утилиты навигации в системе"
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object Get_Sys_Forms_Value(string branch_select, string key_words)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object Get_Sys_Forms_Fields_Value(string branch_select, string form_key_words, string form_type)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object Get_Sys_CRM_Value(string branch_select, string key_words)
         {
             return null;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static object Get_Sys_Reports_Value(string branch_select, string key_words)
         {
             return null;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Get_Sys_Role_Access_Settings_Value(string branch_select)
         {
             return true;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Get_Sys_Role_Access_Forms_Value(string branch_select, string form_key_words)
         {
             return true;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static int Get_Sys_Role_Access_Forms_Fields_Value(string branch_select, string form_key_words)
         {
             return 0;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Get_Sys_Role_Access_Forms_Reports_Value(string branch_select, string form_key_words)
         {
             return true;
         }
         
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Get_Sys_Role_Access_Forms_Menus_Items_Value(string branch_select)
         {
             return true;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static bool Get_Sys_Role_Access_Forms_Menus_Groups_Value(string branch_select)
         {
             return true;
@@ -168,7 +155,6 @@ namespace ValvoTix
 
 
         #region "Утишуовщик"
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void GCCollect()
         {
         }
@@ -176,31 +162,26 @@ namespace ValvoTix
 
 
         #region "Панель управления на форме"
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BarSubItem Menu_Add_Group(Bar BarItemsControll, string key_words, string first_caption, byte[] image)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption, string type, int keyID, Keys shc)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BarItem Menu_Add_Item(Bar BarItemsControll, string key_words, string first_caption, string type_1, string type_2, string date_to, bool use_settings, byte[] image, int keyID, Keys shc)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static BarItem Menu_Get_Item(Bar barItems, string item_tag)
         {
             return null;
@@ -210,7 +191,6 @@ namespace ValvoTix
 
         #region "Раздежчик активных форм"
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SysFormBase Open_Form(string key_words, int form_sett_id, string researcher_form_id, string a3_value, string a3_tag, bool show_all_records)
         {
             SysFormBase form;
@@ -242,13 +222,11 @@ namespace ValvoTix
             return form;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SysFormBase Open_Form(string key_words, int form_sett_id, string researcher_form_id, string a3_value, string a3_tag, CL_DataGrid key_words_grid, bool is_value_header, int max_width, int max_height, bool is_modal_dialog)
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static SysFormCRM Open_CRM(string key_words, string sys_forms_kwors, string researcher_form_id, string value_object)
         {
             SysFormCRM form;
@@ -267,23 +245,19 @@ namespace ValvoTix
 
 
         #region "Менеджер печатных отчётов"
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Open_Report(string sys_reports_key_words, string branch_select, DataRow researh_header, bool is_designer_only, bool setfi, bool is_dialog, bool is_database_report, bool is_preview_only)
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void Clear_System_Cache()
         {
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static System.Drawing.Bitmap GetScreenshot()
         {
             return null;
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static void PrintBitmap(Bitmap m_CurrentBitmap)
         {
         }
@@ -296,23 +270,19 @@ namespace ValvoTix
             private XRDesignFormEx form;
             private ReportCommand PrevComman;
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public SaveCommandHandler(XRDesignPanel panel, XRDesignFormEx _form)
             {
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual void HandleCommand(ReportCommand command, object[] args)
             {
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public virtual bool CanHandleCommand(ReportCommand command, ref bool useNextHandler)
             {
                 return true;
             }
 
-            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             private void Save()
             {
             }
