@@ -32,7 +32,7 @@ namespace ValvoTix
 
             this.CL_CommentsGC.BaseSQLTable = "Comments";
 
-            ValvoTix_Common.CreateLocalizatonFromItem(this.CL_CommentsGC.GV.Columns["LocalizationString"], CL_CommentsGC.GV);
+            ValvoTix_Common.CreateLocalizationFromItem(this.CL_CommentsGC.GV.Columns["LocalizationString"], CL_CommentsGC.GV);
 
             //====================================================
             ValvoTix_Common.CreatePopupMenu(CL_CommentsGC);

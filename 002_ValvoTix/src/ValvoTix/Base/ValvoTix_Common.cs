@@ -13,7 +13,7 @@ namespace ValvoTix
         /// <summary>
         /// Заголовок колонки - строка интерфейса по имени её поля
         /// </summary>
-        public static void CreateLocalizatonFromItem(GridColumn column, GridView view)
+        public static void CreateLocalizationFromItem(GridColumn column, GridView view)
         {
             if (column != null) column.Caption = CL_Localization_Utils.getString(column.FieldName);
         }
