@@ -134,7 +134,7 @@ namespace Program.Tests
                 Assert.True(notice.NeedAutoUpdate);
 
                 notice = new CheckForUpdateForm();
-                Assert.Equal(DialogResult.Cancel, Ui.Modal(notice, () => Field<Button>(notice, "btnOk").PerformClick()));
+                Assert.Equal(DialogResult.Cancel, Ui.Modal(notice, () => Field<Button>(notice, "btnCancel").PerformClick()));
                 Assert.False(notice.NeedAutoUpdate);
             });
         }

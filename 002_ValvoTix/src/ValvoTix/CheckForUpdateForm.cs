@@ -12,7 +12,7 @@ namespace ValvoTix
 	{
 		public bool NeedAutoUpdate;
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.Button btnOk;
+		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private DevExpress.XtraEditors.LabelControl lblUpdateGuide;
 		private System.Windows.Forms.GroupBox groupBoxMethods;
@@ -30,7 +30,7 @@ namespace ValvoTix
 			InitializeComponent();
 
             this.btnAutoUpdate.Click += new System.EventHandler(this.btnAutoUpdate_Click);
-            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 
 			this.lblVersionInfo.Text = string.Format(this.lblVersionInfo.Text, ValvoTix.SysConfig.SoftwareVersion, ValvoTix.SysConfig.UpdateVersion);
 			this.WebBrowser1.Navigate(
@@ -61,7 +61,7 @@ namespace ValvoTix
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.btnOk = new System.Windows.Forms.Button();
+			this.btnCancel = new System.Windows.Forms.Button();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.btnAutoUpdate = new DevExpress.XtraEditors.SimpleButton();
 			this.lblUpdateGuide = new DevExpress.XtraEditors.LabelControl();
@@ -76,15 +76,15 @@ namespace ValvoTix
 			this.groupBox2.SuspendLayout();
 			this.SuspendLayout();
 			// 
-			// btnOk
+			// btnCancel
 			// 
-			this.btnOk.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			this.btnOk.Location = new System.Drawing.Point(760, 506);
-			this.btnOk.Name = "btnOk";
-			this.btnOk.Size = new System.Drawing.Size(75, 23);
-			this.btnOk.TabIndex = 0;
-			this.btnOk.Text = "取消";
+			this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.btnCancel.Location = new System.Drawing.Point(760, 506);
+			this.btnCancel.Name = "btnCancel";
+			this.btnCancel.Size = new System.Drawing.Size(75, 23);
+			this.btnCancel.TabIndex = 0;
+			this.btnCancel.Text = "取消";
 			// 
 			// groupBox1
 			// 
@@ -182,13 +182,13 @@ namespace ValvoTix
 			this.AcceptButton = this.btnAutoUpdate;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.CancelButton = this.btnOk;
+			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(1120, 545);
 			this.Controls.Add(this.groupBox2);
 			this.Controls.Add(this.btnAutoUpdate);
 			this.Controls.Add(this.groupBoxMethods);
 			this.Controls.Add(this.groupBox1);
-			this.Controls.Add(this.btnOk);
+			this.Controls.Add(this.btnCancel);
 			this.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
@@ -210,7 +210,7 @@ namespace ValvoTix
             this.NeedAutoUpdate = true;
                 }
 
-        private void btnOk_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.NeedAutoUpdate = false;
                     }
