@@ -21,7 +21,6 @@ namespace ValvoTix
     using System.Drawing;
     using System.Linq;
     using System.Media;
-    using System.Runtime.CompilerServices;
     using System.Security;
     using System.Security.Cryptography;
     using System.Text;

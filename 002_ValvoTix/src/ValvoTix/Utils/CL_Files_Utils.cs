@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
